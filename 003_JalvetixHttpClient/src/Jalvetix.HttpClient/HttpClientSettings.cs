@@ -1,0 +1,7 @@
+namespace Jalvetix.HttpClient
+{
+    public class HttpClientSettings
+    {
+        public int RetryCount { get; set; }
+    }
+}

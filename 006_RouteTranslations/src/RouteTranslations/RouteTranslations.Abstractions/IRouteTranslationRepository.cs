@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Jalvetix.RouteTranslations.Abstractions
+{
+    public interface IRouteTranslationRepository
+    {
+        IEnumerable<RouteTranslation> GetRouteTranslations();
+    }
+}

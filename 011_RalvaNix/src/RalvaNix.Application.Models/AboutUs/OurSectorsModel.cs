@@ -1,0 +1,13 @@
+using RalvaNix.Application.Models.Breadcrumbs;
+using System.Collections.Generic;
+
+namespace RalvaNix.Application.Models.AboutUs
+{
+    public class OurSectorsModel : BreadcrumbsModel
+    {
+        public string Title { get; set; }
+        public IEnumerable<SectorModel> Items { get; set; }
+        public Dictionary<string, string> Localization { get; set; }
+        public Dictionary<string, string> Url { get; set; }
+    }
+}

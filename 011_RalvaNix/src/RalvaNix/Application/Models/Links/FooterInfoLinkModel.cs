@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Links
+{
+    public class FooterInfoLinkModel : FooterLinkModel
+    {
+    }
+}

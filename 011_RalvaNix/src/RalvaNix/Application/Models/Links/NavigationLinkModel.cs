@@ -1,0 +1,7 @@
+namespace RalvaNix.Application.Models.Links
+{
+    public class NavigationLinkModel : LinkModel
+    {
+        public bool Selected { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaNix.Application.Models.Links
+{
+    public class SocialLinkModel : LinkModel
+    {
+        public string Icon { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Pages
+{
+    public class TilePageModel : BasePageModel
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using RalvaNix.Application.Models.Images;
+
+namespace RalvaNix.Application.Models.Products
+{
+    public class ProductTeaserModel
+    {
+        public string Id { get; set; }
+
+        public string Title { get; set; }
+
+        public ResponsiveImageModel Image { get; set; }
+
+        public string Url { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace RalvaNix.Application.Models.Stores
+{
+    public class OpeningHoursModel
+    {
+        public string Day { get; set; }
+
+        public string Time { get; set; }
+    }
+}

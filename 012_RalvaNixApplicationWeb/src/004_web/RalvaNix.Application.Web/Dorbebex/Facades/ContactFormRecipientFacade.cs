@@ -1,0 +1,25 @@
+namespace RalvaNix.Application.Web.Dorbebex.Facades
+{
+    using RalvaNix.Domain.Services.Forms;
+    using RalvaNix.Application.Web.Facades;
+    using RalvaNix.Domain.Forms;
+
+    public class ContactFormRecipientFacade
+    {
+        private readonly ContactFormRecipientService contactFormRecipientService;
+        private readonly SiteFacade siteFacade;
+
+        public ContactFormRecipientFacade(ContactFormRecipientService contactFormRecipientService, SiteFacade siteFacade)
+        {
+            this.contactFormRecipientService = contactFormRecipientService;
+            this.siteFacade = siteFacade;
+        }
+
+        public ContactFormRecipient GetContactFormRecipient()
+        {
+            string currentCulture = this.siteFacade.GetCurrentCulture();
+
+            return this.contactFormRecipientService.GetContactFormRecipientByCulture(currentCulture);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace RalvaNix.Application.Web.Dorbebex.Facades
+{
+    using RalvaNix.Domain.Services.Forms;
+    using RalvaNix.Application.Web.Facades;
+    using RalvaNix.Domain.Forms;
+
+    public class FranchiseFormRecipientFacade
+    {
+        private readonly FranchiseFormRecipientService franchiseFormRecipientService;
+        private readonly SiteFacade siteFacade;
+
+        public FranchiseFormRecipientFacade(FranchiseFormRecipientService franchiseFormRecipientService, SiteFacade siteFacade)
+        {
+            this.franchiseFormRecipientService = franchiseFormRecipientService;
+            this.siteFacade = siteFacade;
+        }
+
+        public FranchiseFormRecipient GetFranchiseFormRecipient()
+        {
+            string currentCulture = this.siteFacade.GetCurrentCulture();
+
+            return this.franchiseFormRecipientService.GetFranchiseFormRecipientByCulture(currentCulture);
+        }
+    }
+}

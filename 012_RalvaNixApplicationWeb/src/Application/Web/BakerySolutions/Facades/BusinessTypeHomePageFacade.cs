@@ -1,0 +1,31 @@
+namespace RalvaNix.Application.Web.BakerySolutions.Facades {
+    using RalvaNix.Domain.BakerySolutions.Pages;
+    using RalvaNix.Domain.Services.BakerySolutions.Services;
+    using RalvaNix.Domain.Services.BusinessType;
+    using RalvaNix.Application.Web.Facades;
+    public class BusinessTypeHomePageFacade {
+        public const string ItemKey = "BusinessTypeHomePageFacade";
+
+        private readonly SiteFacade siteFacade;
+        private readonly BusinessTypeHomePageService businessTypeHomePageService;
+        private readonly BusinessTypeService businessTypeService;
+
+        public BusinessTypeHomePageFacade(SiteFacade siteFacade, BusinessTypeHomePageService businessTypeHomePageService, BusinessTypeService businessTypeService) {
+            this.siteFacade = siteFacade;
+            this.businessTypeHomePageService = businessTypeHomePageService;
+            this.businessTypeService = businessTypeService;
+
+        }
+
+        public BusinessTypeHomePage GetBusinessTypeHomePage(int documentId) {
+            return this.businessTypeHomePageService.GetBusinessTypeHomePage(documentId);
+        }
+
+        public BusinessTypeHomePage GetBusinessTypeHomePageForBusiness(int businessTypeId) {
+            var siteId = this.siteFacade.GetCurrentSiteId();
+            var businessType = this.businessTypeService.GetBusinessType(businessTypeId);
+            var cultureCode = businessType.CultureCode;
+            return this.businessTypeHomePageService.GetBusinessTypeHomePageForBusiness(siteId, cultureCode, businessTypeId);
+        }
+    }
+}

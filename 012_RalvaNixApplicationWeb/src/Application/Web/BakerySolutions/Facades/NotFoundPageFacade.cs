@@ -1,0 +1,21 @@
+namespace RalvaNix.Application.Web.BakerySolutions.Facades {
+    using RalvaNix.Domain.BakerySolutions.Pages;
+    using RalvaNix.Domain.Services.BakerySolutions.Services;
+    using RalvaNix.Application.Web.Facades;
+    public class NotFoundPageFacade {
+        private readonly NotFoundPageService notFoundPageService;
+        private readonly SiteFacade siteFacade;
+
+        public NotFoundPageFacade(NotFoundPageService notFoundPageService, SiteFacade siteFacade) {
+            this.notFoundPageService = notFoundPageService;
+            this.siteFacade = siteFacade;
+        }
+
+        public NotFoundPageAggregate GetNotFoundPageData() {
+            var currentSiteId = this.siteFacade.GetCurrentSiteId();
+            var currentCultureCode = this.siteFacade.GetCurrentCulture();
+
+            return this.notFoundPageService.GetNotFoundPageData(currentSiteId, currentCultureCode);
+        }
+    }
+}

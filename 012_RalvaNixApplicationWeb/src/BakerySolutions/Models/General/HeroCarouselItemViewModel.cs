@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using RalvaNix.Application.Web.RalvaNix.Models;
+
+namespace RalvaNix.Application.Web.BakerySolutions.Models
+{
+    public class HeroCarouselItemViewModel
+    {
+        public string Id { get; set; }
+        public string Title { get; set; }
+        public string TitleTheme  { get; set; }
+        public string Description { get; set; }
+        public LinkViewModel Link { get; set; }
+        public LinkViewModel PrimaryLink { get; set; }
+        public LinkViewModel SecondaryLink { get; set; }
+        public ImageViewModel Image { get; set; }
+        public List<VideoViewModel> Video { get; set; }
+    }
+}

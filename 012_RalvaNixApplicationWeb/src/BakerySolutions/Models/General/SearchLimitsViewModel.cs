@@ -1,0 +1,7 @@
+namespace RalvaNix.Application.Web.BakerySolutions.Models
+{
+    public class SearchLimitsViewModel
+    {
+        public int LoadMore { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using RalvaNix.Application.Models.Forms;
+using System.Collections.Generic;
+
+namespace RalvaNix.Application.Web.Zalrenex.Models.Widgets.Forms
+{
+    public class FormFieldsViewModel
+    {
+        public List<FormFieldModel> Left { get; set; }
+        public List<FormFieldModel> Right { get; set; }
+        public List<FormFieldModel> Bottom { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace RalvaNix.Application.Web.RalvaNix.Models
+{
+    public class FaqItemViewModel
+    {
+        public string Id { get; set; }
+        public string Question { get; set; }
+        public string Answer { get; set; }
+    }
+}

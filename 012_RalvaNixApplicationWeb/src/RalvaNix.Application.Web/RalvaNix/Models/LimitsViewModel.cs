@@ -1,0 +1,8 @@
+namespace RalvaNix.Application.Web.RalvaNix.Models
+{
+    public class LimitsViewModel
+    {
+        public int InitialLoad { get; set; }
+        public int LoadMore { get; set; }
+    }
+}

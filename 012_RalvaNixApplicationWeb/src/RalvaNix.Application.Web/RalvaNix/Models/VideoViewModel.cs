@@ -1,0 +1,9 @@
+namespace RalvaNix.Application.Web.RalvaNix.Models
+{
+    public class VideoViewModel
+    {
+        public int Size { get; set; }
+        public string Url { get; set; }
+        public string UrlHiRes { get; set; }
+    }
+}

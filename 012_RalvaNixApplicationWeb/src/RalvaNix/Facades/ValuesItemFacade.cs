@@ -1,0 +1,27 @@
+using RalvaNix.Application.Web.Facades;
+using RalvaNix.Domain.RalvaNix.Pages;
+using RalvaNix.Domain.Services.RalvaNix.Services;
+using System.Collections.Generic;
+
+namespace RalvaNix.Application.Web.RalvaNix.Facades
+{
+    public class ValuesItemFacade
+    {
+        private readonly ValuesItemService heroCarouselItemService;
+        private readonly SiteFacade siteFacade;
+
+        public ValuesItemFacade(ValuesItemService heroCarouselItemService, SiteFacade siteFacade)
+        {
+            this.siteFacade = siteFacade;
+            this.heroCarouselItemService = heroCarouselItemService;
+        }
+
+        public IEnumerable<ValuesItem> GetValuesItemsByNodeAliasPath(string nodeAliasPath)
+        {
+            var siteId = this.siteFacade.GetCurrentSiteId();
+            var culture = this.siteFacade.GetCurrentCulture();
+
+            return this.heroCarouselItemService.GetValuesItemsByNodeAliasPath(siteId, culture, nodeAliasPath);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using RalvaNix.Application.Web.RalvaNix.Models;
+using System.Collections.Generic;
+
+namespace RalvaNix.Application.Web.Calrator.Models
+{
+    public class HeroCarouselItemViewModel
+    {
+        public string Id { get; set; }
+        public string Title { get; set; }
+        public string TitleTheme { get; set; }
+        public string Description { get; set; }
+        public LinkViewModel PrimaryLink { get; set; }
+        public LinkViewModel SecondaryLink { get; set; }
+        public ImageViewModel Image { get; set; }
+        public List<VideoViewModel> Video { get; set; }
+    }
+}

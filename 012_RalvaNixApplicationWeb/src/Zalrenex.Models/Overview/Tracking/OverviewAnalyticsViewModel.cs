@@ -1,0 +1,8 @@
+namespace RalvaNix.Application.Web.Zalrenex.Models.Overview
+{
+    
+    public class OverviewAnalyticsViewModel
+    {
+        public FilterChangeViewModel FilterChange { get; set; }
+    }
+}

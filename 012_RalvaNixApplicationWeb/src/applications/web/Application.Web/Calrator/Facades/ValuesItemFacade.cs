@@ -1,0 +1,41 @@
+namespace RalvaNix.Application.Web.Calrator.Facades
+{
+    using System.Collections.Generic;
+    using RalvaNix.Application.Web.Facades;
+    using RalvaNix.Domain.Calrator.Pages;
+    using RalvaNix.Domain.Services.Calrator.Services;
+
+    /// <summary>
+    /// The Values items facade.
+    /// </summary>
+    public class ValuesItemFacade
+    {
+        private readonly ValuesItemService valiuesItemService;
+        private readonly SiteFacade siteFacade;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ValuesItemFacade"/> class.
+        /// </summary>
+        /// <param name="valiuesItemService">The values item service.</param>
+        /// <param name="siteFacade">The site facade.</param>
+        public ValuesItemFacade(
+            ValuesItemService valiuesItemService,
+            SiteFacade siteFacade)
+        {
+            this.siteFacade = siteFacade;
+            this.valiuesItemService = valiuesItemService;
+        }
+
+        /// <summary>
+        /// Gets the values item by node alias path.
+        /// </summary>
+        /// <param name="nodeAliasPath">The node alias path.</param>
+        /// <returns>Values item collection.</returns>
+        public IEnumerable<ValuesItem> GetValuesItemsByNodeAliasPath(string nodeAliasPath)
+        {
+            var siteId = this.siteFacade.GetCurrentSiteId();
+            var culture = this.siteFacade.GetCurrentCulture();
+            return this.valiuesItemService.GetValuesItemsByNodeAliasPath(siteId, culture, nodeAliasPath);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace RalvaNix.Application.Web.Zalrenex.Models.Benefits
+{
+    using System.Collections.Generic;
+    using RalvaNix.Application.Web.Zalrenex.Models.Widgets;
+
+    public class BenefitsSectionViewModel : BaseWidgetViewModel
+    {
+        public List<BenefitViewModel> Benefits { get; set; }
+    }
+}

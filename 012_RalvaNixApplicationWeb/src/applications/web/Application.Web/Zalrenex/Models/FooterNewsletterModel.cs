@@ -1,0 +1,9 @@
+namespace RalvaNix.Application.Web.Zalrenex.Models
+{
+    public class FooterNewsletterModel
+    {
+        public string Api { get; set; }
+
+        public bool Show { get; set; }
+    }
+}

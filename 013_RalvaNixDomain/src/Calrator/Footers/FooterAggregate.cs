@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace RalvaNix.Domain.Calrator.Footers
+{
+    public class FooterAggregate
+    {
+        public Footer Footer { get; set; }
+
+        public IEnumerable<FooterLink> Links { get; set; }
+
+        public IEnumerable<FooterSocialLink> SocialLinks { get; set; }
+
+        public IEnumerable<FooterInfoLink> InfoLinks { get; set; }
+
+        public IEnumerable<FooterContactLink> ContactList { get; set; }
+    }
+}

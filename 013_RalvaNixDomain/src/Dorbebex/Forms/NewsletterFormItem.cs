@@ -1,0 +1,15 @@
+using System;
+
+namespace RalvaNix.Domain.Dorbebex.Forms
+{
+    public class NewsletterFormItem : global::RalvaNix.Domain.Forms.FormItem
+    {
+        public string Email { get; set; }
+        public string Language { get; set; }
+        public string Url { get; set; }
+        public bool IsAgreed { get; set; }
+        public Guid Agreement { get; set; }
+        public bool IsMarketingAgreed { get; set; }
+        public Guid MarketingAgreement { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaNix.Domain.Dorbebex.General
+{
+    public class RobotsTxt
+    {
+        public string Text { get; set; }
+    }
+}

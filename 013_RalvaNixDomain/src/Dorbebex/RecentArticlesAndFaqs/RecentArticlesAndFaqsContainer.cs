@@ -1,0 +1,8 @@
+namespace RalvaNix.Domain.Dorbebex.RecentArticlesAndFaqs
+{
+    public class RecentArticlesAndFaqsContainer : Base
+    {
+        public string ShowAllButtonLabel { get; set; }
+        public string ShowAllButtonUrl { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaNix.Domain.Links
+{
+    // ReSharper disable once ClassNeverInstantiated.Global
+    public class FooterInfoLink : FooterLink
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Pages
+{
+    public class LoyaltyProgramPage : BasePage
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Pages
+{
+    public class OurSectorsPage : AboutUsChildPage
+    {
+    }
+}

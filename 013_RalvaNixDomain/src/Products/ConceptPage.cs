@@ -1,0 +1,9 @@
+using System;
+
+namespace RalvaNix.Domain.Products
+{
+    public class ConceptPage
+    {
+        public String ConceptName { get; set; }
+    }
+}

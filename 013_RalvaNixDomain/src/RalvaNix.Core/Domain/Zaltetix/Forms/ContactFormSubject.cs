@@ -1,0 +1,9 @@
+namespace RalvaNix.Domain.Zaltetix.Forms
+{
+    public class ContactFormSubject
+    {
+        public string Subject { get; set; }
+        public bool ShowAdditionalFields { get; set; }
+        public int Order { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace RalvaNix.Domain.BakerySolutions.Pages
+{
+    public class HeaderLink : Base
+    {
+        public string Url { get; set; }
+        public string Target { get; set; }
+        public string BusinessTypes { get; set; }
+
+        public HeaderLink Parent { get; set; }
+
+        public List<HeaderLink> Children { get; } = new List<HeaderLink>();
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaNix.Domain.Products
+{
+    public class SubcategoryPage : CategoryPage
+    {
+        public ConceptPage Concept { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.RalvaNix.Pages
+{
+    public class ArticleCategory : Base
+    {
+    }
+}

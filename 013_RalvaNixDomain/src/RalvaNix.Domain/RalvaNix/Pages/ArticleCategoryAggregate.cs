@@ -1,0 +1,11 @@
+using RalvaNix.Domain.Common;
+
+namespace RalvaNix.Domain.RalvaNix.Pages
+{
+    public class ArticleCategoryAggregate
+    {
+        public ArticleCategory ArticleCategory { get; set; }
+
+        public ListedData<Article> Articles { get; set; }
+    }
+}

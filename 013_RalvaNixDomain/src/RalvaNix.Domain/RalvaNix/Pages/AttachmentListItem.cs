@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace RalvaNix.Domain.RalvaNix.Pages
+{
+    public class AttachmentListItem : Base
+    {
+        public List<AttachmentListItemFile> Files { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace RalvaNix.Domain.RalvaNix.Pages
+{
+    public class BrandsAggregate
+    {
+        public Brands Brands { get; set; }
+
+        public IEnumerable<BrandsItem> Items { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace RalvaNix.Domain.RalvaNix.Pages
+{
+    public class Flags : Base
+    {
+        public string Text { get; set; }
+    }
+}

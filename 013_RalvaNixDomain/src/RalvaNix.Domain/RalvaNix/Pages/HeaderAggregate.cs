@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace RalvaNix.Domain.RalvaNix.Pages
+{
+    public class HeaderAggregate
+    {
+        public Header Header { get; set; }
+
+        public List<HeaderLink> Navigation { get; set; }
+
+        public Dictionary<string, List<HeaderTopLink>> TopNavigation { get; set; }
+
+        public List<LanguageSwitcherItem> LanguageSwitcher { get; set; }
+    }
+}

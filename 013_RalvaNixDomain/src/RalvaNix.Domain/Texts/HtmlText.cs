@@ -1,0 +1,7 @@
+namespace RalvaNix.Domain.Texts
+{
+    public class HtmlText : Base
+    {
+        public string Text { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace RalvaNix.Domain.Newsletters
+{
+    public enum ApprovalResultEnum
+    {
+        Success,
+        Failed,
+        NotFound,
+        TimeExceeded,
+        AlreadyApproved
+    }
+}

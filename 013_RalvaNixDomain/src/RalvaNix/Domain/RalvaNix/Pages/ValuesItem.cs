@@ -1,0 +1,18 @@
+using RalvaNix.Domain.Attachments;
+using System;
+
+namespace RalvaNix.Domain.RalvaNix.Pages
+{
+    public class ValuesItem : Base
+    {
+        public string TitleTheme { get; set; }
+
+        public string Text { get; set; }
+
+        public Guid Image { get; set; }
+
+        public bool HideWatermark { get; set; }
+
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Donuts.Pages.Homepags
+{
+    public class SectionContainer : Base
+    {
+    }
+}

@@ -1,0 +1,15 @@
+namespace RalvaNix.Domain.Donuts.Pages.Homepags
+{
+    public class SideTurnSection : Base
+    {
+        public string Text { get; set; }
+
+        public string ButtonLabel { get; set; }
+
+        public string ButtonUrl { get; set; }
+
+        public string ButtonTheme { get; set; }
+
+        public string ButtonIcon { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Donuts.Pages
+{
+    public class Page : BasePage
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaNix.Domain.Calrator.Pages
+{
+    public class ContentPage : BasePage
+    {
+        public bool DisallowIndexing { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace RalvaNix.Domain.Zalrenex.Benefits
+{
+    public class BenefitsSection : Base
+    {
+        public List<Benefit> Items { get; set; }
+    }
+}

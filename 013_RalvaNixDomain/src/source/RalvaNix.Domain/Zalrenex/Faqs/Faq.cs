@@ -1,0 +1,7 @@
+namespace RalvaNix.Domain.Zalrenex.Faqs
+{
+    public class Faq : Base
+    {
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Zalrenex.Pages
+{
+    public class ContentPage : BasePage
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Zalrenex.Widgets.ContentCarousel
+{
+    public class ContentCarouselContainerPage : Base
+    {
+    }
+}

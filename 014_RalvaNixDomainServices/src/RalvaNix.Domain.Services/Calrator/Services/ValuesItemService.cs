@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using RalvaNix.Domain.Abstractions.Calrator.Pages;
+using RalvaNix.Domain.Calrator.Pages;
+
+namespace RalvaNix.Domain.Services.Calrator.Services {
+    public class ValuesItemService {
+        private readonly IValuesItemRepository valuesItemRepository;
+
+        public ValuesItemService(IValuesItemRepository valuesItemRepository) {
+            this.valuesItemRepository = valuesItemRepository;
+        }
+
+        public IEnumerable<ValuesItem> GetValuesItemsByNodeAliasPath(int siteId, string culture, string nodeAliasPath) {
+            return valuesItemRepository.GetValuesItemsByNodeAliasPath(siteId, culture, nodeAliasPath);
+        }
+    }
+}

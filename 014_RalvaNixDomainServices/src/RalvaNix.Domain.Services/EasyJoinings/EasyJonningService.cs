@@ -1,0 +1,20 @@
+namespace RalvaNix.Domain.Services.EasyJoinings
+{
+    using RalvaNix.Domain.Abstractions.Repositories.EasyJoinings;
+    using RalvaNix.Domain.EasyJoinings;
+
+    public class EasyJoiningService
+    {
+        private IEasyJoiningRepository easyJoiningRepository;
+
+        public EasyJoiningService(IEasyJoiningRepository easyJoiningRepository)
+        {
+            this.easyJoiningRepository = easyJoiningRepository;
+        }
+
+        public EasyJoining GetEasyJoining(int siteId, string culture, int parentNodeId)
+        {
+            return easyJoiningRepository.GetSingle(siteId, culture, x => x.NodeParentId == parentNodeId);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace RalvaNix.Domain.Services.Links
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using RalvaNix.Domain.Abstractions.Repositories.Links;
+    using RalvaNix.Domain.Links;
+
+    public class FooterInfoLinkService
+    {
+        private readonly IFooterInfoLinkRepository footerInfoLinkRepository;
+
+        public FooterInfoLinkService(IFooterInfoLinkRepository footerInfoLinkRepository)
+        {
+            this.footerInfoLinkRepository = footerInfoLinkRepository;
+        }
+
+        public List<FooterInfoLink> GetFooterInfoLinks(int siteId, string culture)
+        {
+            return footerInfoLinkRepository.GetAll(siteId, culture, null, x => x.OrderBy(l => l.Order))?.ToList();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace RalvaNix.Domain.Services.Links
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using RalvaNix.Domain.Abstractions.Repositories.Links;
+    using RalvaNix.Domain.Links;
+
+    public class NavigationLinkService
+    {
+        private readonly INavigationLinkRepository navigationLinkRepository;
+
+        public NavigationLinkService(INavigationLinkRepository navigationLinkRepository)
+        {
+            this.navigationLinkRepository = navigationLinkRepository;
+        }
+
+        public List<NavigationLink> GetNavigationLinks(int siteId, string culture)
+        {
+            return navigationLinkRepository.GetAll(siteId, culture, null, x => x.OrderBy(l => l.Order))?.ToList();
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace RalvaNix.Domain.Services.Zalrenex.Services
+{
+    using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Pages;
+    using RalvaNix.Domain.Zalrenex.Pages;
+    using RalvaNix.Domain.Services.Exceptions;
+
+    public class HomePageService
+    {
+        private readonly IHomePageRepository repository;
+
+        public HomePageService(IHomePageRepository repository)
+        {
+            this.repository = repository;
+        }
+
+        public HomePage GetHomePage(int siteId, string culture)
+        {
+            return this.repository.GetSingle(siteId, culture);
+        }
+    }
+}

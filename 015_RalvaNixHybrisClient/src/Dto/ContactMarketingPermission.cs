@@ -1,0 +1,19 @@
+namespace RalvaNix.Hybris.Client.Dto.BakerySolutions
+{
+    public class ContactMarketingPermission
+    {
+        public string CommunicationMedium { get; set; }
+
+        public bool IsConfirmationRequired { get; set; }
+
+        public string ContactPermissionID { get; set; }
+
+        public string ContactPermissionOrigin { get; set; }
+
+        public string ContactPermission { get; set; }
+
+        public string PermissionUTCDateTime { get; set; }
+
+        public int MarketingArea { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace RalvaNix.Hybris.Client
+{
+    public interface IHybrisAuthenticationClient
+    {
+        Task<HybrisAuthenticationData> GetAuthenticationDataAsync();
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaNix.Hybris.Client.Dto
+{
+    public class ContactEvent
+    {
+        public Contact Contact { get; set; }
+    }
+}

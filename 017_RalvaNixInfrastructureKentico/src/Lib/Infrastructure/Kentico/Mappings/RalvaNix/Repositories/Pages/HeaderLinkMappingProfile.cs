@@ -1,0 +1,43 @@
+using AutoMapper;
+
+using CMS.DocumentEngine.Types.RalvaNix;
+
+using RalvaNix.Infrastructure.Kentico.Repositories;
+
+namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
+{
+    public class HeaderLinkMappingProfile : Profile
+    {
+        public HeaderLinkMappingProfile()
+        {
+            CreateMap<HeaderLink, Domain.RalvaNix.Pages.HeaderLink>()
+                .MapBaseFields()
+                .ForMember(dst => dst.Url, opt =>
+                {
+                    opt.MapFrom(src => src.Url);
+                })
+                .ForMember(dst => dst.Target, opt =>
+                {
+                    opt.MapFrom(src => src.Target);
+                })
+                .ForAllOtherMembers(opt =>
+                {
+                    opt.Ignore();
+                });
+            CreateMap<Domain.RalvaNix.Pages.HeaderLink, HeaderLink>()
+                .MapTreeNodeBaseFields()
+                .ForMember(dst => dst.Url, opt =>
+                {
+                    opt.MapFrom(src => src.Url);
+                })
+                .ForMember(dst => dst.Target, opt =>
+                {
+                    opt.MapFrom(src => src.Target);
+                })
+                .ForAllOtherMembers(opt =>
+                {
+                    opt.Ignore();
+                });
+        }
+    }
+}

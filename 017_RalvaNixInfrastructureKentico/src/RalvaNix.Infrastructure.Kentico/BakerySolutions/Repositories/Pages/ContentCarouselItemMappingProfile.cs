@@ -1,0 +1,145 @@
+using AutoMapper;
+using CMS.DocumentEngine;
+
+using RalvaNix.Domain.BakerySolutions.Pages;
+using RalvaNix.Infrastructure.Kentico.Repositories;
+
+namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
+{
+    public class ContentCarouselItemMappingProfile : Profile
+    {
+        public ContentCarouselItemMappingProfile() {
+            CreateMap<CMS.DocumentEngine.Types.BakerySolutions.ContentCarouselItem, ContentCarouselItem>()
+                .MapBaseFields()
+                .ForMember(
+                    dst => dst.TitleImage,
+                    opt => { opt.MapFrom(src => src.Fields.TitleImage); }
+                )
+                .ForMember(
+                    dst => dst.Text,
+                    opt => { opt.MapFrom(src => src.Text); }
+                )
+                .ForMember(
+                    dst => dst.ImageShape,
+                    opt => { opt.MapFrom(src => src.ImageShape); }
+                )
+                .ForMember(
+                    dst => dst.Image,
+                    opt => { opt.MapFrom(src => src.Image); }
+                )
+                .ForMember(
+                    dst => dst.Layout,
+                    opt => { opt.MapFrom(src => src.Layout); }
+                )
+                .ForMember(
+                    dst => dst.PrimaryLinkTitle,
+                    opt => { opt.MapFrom(src => src.PrimaryLinkTitle); }
+                )
+                .ForMember(
+                    dst => dst.PrimaryLinkUrl,
+                    opt => { opt.MapFrom(src => src.PrimaryLinkUrl); }
+                )
+                .ForMember(
+                    dst => dst.PrimaryLinkTarget,
+                    opt => { opt.MapFrom(src => src.PrimaryLinkTarget); }
+                )
+                .ForMember(
+                    dst => dst.PrimaryLinkIcon,
+                    opt => { opt.MapFrom(src => src.PrimaryLinkIcon); }
+                )
+                .ForMember(
+                    dst => dst.PrimaryLinkTheme,
+                    opt => { opt.MapFrom(src => src.PrimaryLinkTheme); }
+                )
+                .ForMember(
+                    dst => dst.SecondaryLinkTitle,
+                    opt => { opt.MapFrom(src => src.SecondaryLinkTitle); }
+                )
+                .ForMember(
+                    dst => dst.SecondaryLinkUrl,
+                    opt => { opt.MapFrom(src => src.SecondaryLinkUrl); }
+                )
+                .ForMember(
+                    dst => dst.SecondaryLinkTarget,
+                    opt => { opt.MapFrom(src => src.SecondaryLinkTarget); }
+                )
+                .ForMember(
+                    dst => dst.SecondaryLinkIcon,
+                    opt => { opt.MapFrom(src => src.SecondaryLinkIcon); }
+                )
+                .ForMember(
+                    dst => dst.SecondaryLinkTheme,
+                    opt => { opt.MapFrom(src => src.SecondaryLinkTheme); }
+                )
+                .ForMember(
+                    dst => dst.Attachments,
+                    opt => { opt.MapFrom(src => src.Fields.Attachments); }
+                )
+                .ForAllOtherMembers(opt => opt.Ignore());
+
+            CreateMap<ContentCarouselItem, CMS.DocumentEngine.Types.BakerySolutions.ContentCarouselItem>()
+                .MapTreeNodeBaseFields<ContentCarouselItem, CMS.DocumentEngine.Types.BakerySolutions.ContentCarouselItem>()
+                .ForMember(
+                    dst => dst.TitleImage,
+                    opt => { opt.ResolveUsing((src) => src.TitleImage.Guid); }
+                )
+                .ForMember(
+                    dst => dst.Text,
+                    opt => { opt.MapFrom(src => src.Text); }
+                )
+                .ForMember(
+                    dst => dst.ImageShape,
+                    opt => { opt.MapFrom(src => src.ImageShape); }
+                )
+                .ForMember(
+                    dst => dst.Image,
+                    opt => { opt.MapFrom(src => src.Image); }
+                )
+                .ForMember(
+                    dst => dst.Layout,
+                    opt => { opt.MapFrom(src => src.Layout); }
+                )
+                .ForMember(
+                    dst => dst.PrimaryLinkTitle,
+                    opt => { opt.MapFrom(src => src.PrimaryLinkTitle); }
+                )
+                .ForMember(
+                    dst => dst.PrimaryLinkUrl,
+                    opt => { opt.MapFrom(src => src.PrimaryLinkUrl); }
+                )
+                .ForMember(
+                    dst => dst.PrimaryLinkTarget,
+                    opt => { opt.MapFrom(src => src.PrimaryLinkTarget); }
+                )
+                .ForMember(
+                    dst => dst.PrimaryLinkIcon,
+                    opt => { opt.MapFrom(src => src.PrimaryLinkIcon); }
+                )
+                .ForMember(
+                    dst => dst.PrimaryLinkTheme,
+                    opt => { opt.MapFrom(src => src.PrimaryLinkTheme); }
+                )
+                .ForMember(
+                    dst => dst.SecondaryLinkTitle,
+                    opt => { opt.MapFrom(src => src.SecondaryLinkTitle); }
+                )
+                .ForMember(
+                    dst => dst.SecondaryLinkUrl,
+                    opt => { opt.MapFrom(src => src.SecondaryLinkUrl); }
+                )
+                .ForMember(
+                    dst => dst.SecondaryLinkTarget,
+                    opt => { opt.MapFrom(src => src.SecondaryLinkTarget); }
+                )
+                .ForMember(
+                    dst => dst.SecondaryLinkIcon,
+                    opt => { opt.MapFrom(src => src.SecondaryLinkIcon); }
+                )
+                .ForMember(
+                    dst => dst.SecondaryLinkTheme,
+                    opt => { opt.MapFrom(src => src.SecondaryLinkTheme); }
+                )
+                .ForAllOtherMembers(opt => opt.Ignore());
+        }
+    }
+}

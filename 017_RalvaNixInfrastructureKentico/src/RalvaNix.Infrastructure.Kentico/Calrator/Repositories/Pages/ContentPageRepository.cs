@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using AutoMapper;
+using CMS.DocumentEngine;
+using CMS.Helpers;
+using CMS.PortalEngine;
+using CMS.SiteProvider;
+using RalvaNix.Domain.Abstractions.Calrator.Pages;
+using RalvaNix.Infrastructure.Kentico.Repositories;
+
+namespace RalvaNix.Infrastructure.Kentico.Calrator.Repositories.Pages
+{
+    public class ContentPageRepository : CachedPageRepository<CMS.DocumentEngine.Types.Calrator.ContentPage, Domain.Calrator.Pages.ContentPage>, IContentPageRepository
+    {
+        public ContentPageRepository(IMapper mapper)
+            : base(mapper, false)
+        {
+        }
+
+        #region Public Methods
+
+        public IEnumerable<Domain.Calrator.Pages.ContentPage> GetContentPagesByNodeAliasPath(int siteId, string culture, string nodeAliasPath)
+        {
+            string siteName = SiteContext.CurrentSiteName;
+            bool isLiveSite = PortalContext.ViewMode.IsLiveSite();
+            var cacheSettings = new CacheSettings(
+                isLiveSite ? CacheHelper.CacheMinutes(siteName) : 0,
+                "repCache_" + nameof(GetContentPagesByNodeAliasPath),
+                siteId,
+                CacheHelper.GetCultureCacheKey(culture),
+                nodeAliasPath);
+
+            return CacheHelper.Cache(cs =>
+            {
+                var query = provider.GetPages()
+                    .OnSite(siteId, false)
+                    .Culture(culture)//one specific language
+                    .Published(isLiveSite)
+                    .Path(nodeAliasPath, PathTypeEnum.Children)
+                    .OrderBy("NodeOrder");
+
+                return mapper.Map<IEnumerable<Domain.Calrator.Pages.ContentPage>>(query, opts => opts.Items["pageInfoProvider"] = provider);
+            }, cacheSettings);
+        }
+
+        #endregion
+    }
+}

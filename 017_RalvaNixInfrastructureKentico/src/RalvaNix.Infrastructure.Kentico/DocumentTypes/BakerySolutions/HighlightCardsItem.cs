@@ -1,0 +1,256 @@
+using System;
+using System.Data;
+using CMS;
+using CMS.Base;
+using CMS.Helpers;
+using CMS.DocumentEngine;
+using CMS.DocumentEngine.Types.BakerySolutions;
+using CMS.DataEngine;
+
+[assembly: RegisterDocumentType(HighlightCardsItem.CLASS_NAME, typeof(HighlightCardsItem))]
+
+namespace CMS.DocumentEngine.Types.BakerySolutions
+{
+    /// <summary>
+    /// Represents a content item of type HighlightCardsItem.
+    /// </summary>
+    public class HighlightCardsItem : TreeNode
+    {  
+        #region "Constants and variables"
+
+        /// <summary>
+        /// The name of the data class.
+        /// </summary>
+        public const string CLASS_NAME = "BakerySolutions.HighlightCardsItem";
+        
+        #endregion
+
+        #region "Properties"
+
+        /// <summary>
+        /// HighlightCardsItemID.
+        /// </summary>
+        [DatabaseIDField]
+        public int HighlightCardsItemID
+        {
+            get
+            {
+                return ValidationHelper.GetInteger(GetValue("HighlightCardsItemID"), 0);
+            }
+            set
+            {
+                SetValue("HighlightCardsItemID", value);
+            }
+        }
+
+
+        /// <summary>
+        /// Title.
+        /// </summary>
+        [DatabaseField]
+        public string Title
+        {
+            get
+            {
+                return ValidationHelper.GetString(GetValue("Title"), @"");
+            }
+            set
+            {
+                SetValue("Title", value);
+            }
+        }
+
+
+        /// <summary>
+        /// Text.
+        /// </summary>
+        [DatabaseField]
+        public string Text
+        {
+            get
+            {
+                return ValidationHelper.GetString(GetValue("Text"), @"");
+            }
+            set
+            {
+                SetValue("Text", value);
+            }
+        }
+
+
+        /// <summary>
+        /// Image.
+        /// </summary>
+        [DatabaseField]
+        public Guid Image
+        {
+            get
+            {
+                return ValidationHelper.GetGuid(GetValue("Image"), Guid.Empty);
+            }
+            set
+            {
+                SetValue("Image", value);
+            }
+        }
+
+
+        /// <summary>
+        /// LinkTitle.
+        /// </summary>
+        [DatabaseField]
+        public string LinkTitle
+        {
+            get
+            {
+                return ValidationHelper.GetString(GetValue("LinkTitle"), @"");
+            }
+            set
+            {
+                SetValue("LinkTitle", value);
+            }
+        }
+
+
+        /// <summary>
+        /// LinkUrl.
+        /// </summary>
+        [DatabaseField]
+        public string LinkUrl
+        {
+            get
+            {
+                return ValidationHelper.GetString(GetValue("LinkUrl"), @"");
+            }
+            set
+            {
+                SetValue("LinkUrl", value);
+            }
+        }
+
+
+        /// <summary>
+        /// LinkTarget.
+        /// </summary>
+        [DatabaseField]
+        public string LinkTarget
+        {
+            get
+            {
+                return ValidationHelper.GetString(GetValue("LinkTarget"), @"_blank");
+            }
+            set
+            {
+                SetValue("LinkTarget", value);
+            }
+        }
+
+
+        /// <summary>
+        /// LinkIcon.
+        /// </summary>
+        [DatabaseField]
+        public string LinkIcon
+        {
+            get
+            {
+                return ValidationHelper.GetString(GetValue("LinkIcon"), @"");
+            }
+            set
+            {
+                SetValue("LinkIcon", value);
+            }
+        }
+
+
+        /// <summary>
+        /// Gets an object that provides extended API for working with HighlightCardsItem fields.
+        /// </summary>
+        [RegisterProperty]
+        public HighlightCardsItemFields Fields
+        {
+            get
+            {
+                return mFields;
+            }
+        }
+
+        #endregion
+
+
+        #region "Constructor"
+        private readonly HighlightCardsItemFields mFields;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="HighlightCardsItem"/> class.
+        /// </summary>
+        public HighlightCardsItem() : base(CLASS_NAME)
+        {
+            mFields = new HighlightCardsItemFields(this);
+        }
+
+        #endregion
+
+        [RegisterAllProperties]
+        public class HighlightCardsItemFields : AbstractHierarchicalObject<HighlightCardsItemFields>
+        {
+            #region Constructors
+
+            private readonly HighlightCardsItem mInstance;
+
+            public HighlightCardsItemFields(HighlightCardsItem instance)
+            {
+                mInstance = instance;
+            }
+
+            #endregion
+
+            public int ID
+            {
+                get { return mInstance.HighlightCardsItemID; }
+                set { mInstance.HighlightCardsItemID = value; }
+            }
+
+            public string Title
+            {
+                get { return mInstance.Title; }
+                set { mInstance.Title = value; }
+            }
+
+            public string Text
+            {
+                get { return mInstance.Text; }
+                set { mInstance.Text = value; }
+            }
+
+            public DocumentAttachment Image
+            {
+                get { return mInstance.GetFieldDocumentAttachment("Image"); }
+            }
+
+            public string LinkTitle
+            {
+                get { return mInstance.LinkTitle; }
+                set { mInstance.LinkTitle = value; }
+            }
+
+            public string LinkUrl
+            {
+                get { return mInstance.LinkUrl; }
+                set { mInstance.LinkUrl = value; }
+            }
+
+            public string LinkTarget
+            {
+                get { return mInstance.LinkTarget; }
+                set { mInstance.LinkTarget = value; }
+            }
+
+            public string LinkIcon
+            {
+                get { return mInstance.LinkIcon; }
+                set { mInstance.LinkIcon = value; }
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using AutoMapper;
+using RalvaNix.Domain.Abstractions.RalvaNix.Pages;
+using RalvaNix.Domain.RalvaNix.Pages;
+using RalvaNix.Infrastructure.Kentico.Repositories;
+using CMS.DocumentEngine.Types.RalvaNix;
+
+namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
+{
+	public class FlagsRepository : CachedPageRepository<Flags, Domain.RalvaNix.Pages.Flags>, IFlagsRepository
+    {
+        public FlagsRepository(IMapper mapper) : base(mapper)
+        {
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using AutoMapper;
+using CMS.DocumentEngine;
+using CMS.DocumentEngine.Types.RalvaNix;
+using RalvaNix.Infrastructure.Kentico.Repositories;
+
+namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
+{
+	public class SocialMediaLinkMappingProfile : Profile
+    {
+        public SocialMediaLinkMappingProfile()
+        {
+            CreateMap<SocialMediaLink, Domain.RalvaNix.Pages.SocialMediaLink>()
+                .MapBaseFields()
+                .ForMember(dst => dst.Url, opt => opt.MapFrom(src => src.Url))
+                .ForMember(dst => dst.Target, opt => opt.MapFrom(src => src.Target))
+                .ForMember(dst => dst.Icon, opt => opt.MapFrom(src => src.Icon1))
+                .ForAllOtherMembers(opt => opt.Ignore());
+
+            CreateMap<Domain.RalvaNix.Pages.SocialMediaLink, SocialMediaLink>()
+                .MapTreeNodeBaseFields()
+                .ForMember(dst => dst.Url, opt => opt.MapFrom(src => src.Url))
+                .ForMember(dst => dst.Target, opt => opt.MapFrom(src => src.Target))
+                .ForMember(dst => dst.Icon1, opt => opt.MapFrom(src => src.Icon))
+                .ForAllOtherMembers(opt => opt.Ignore());
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using AutoMapper;
+using CMS.DocumentEngine.Types.RalvaNix;
+using CMS.MediaLibrary;
+using RalvaNix.Domain.Attachments;
+using static RalvaNix.Infrastructure.Kentico.Repositories.MappingExtensions;
+
+namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
+{
+    /// <summary>
+    /// AutoMapper mapping profile for Kentico.Repositories.RalvaNix.Pages.AttachmentListItem.AttachmentListItem.
+    /// </summary>
+    public class AttachmentListItemMappingProfile : Profile
+    {
+        /// <summary>
+        /// Mapping profile for Kentico.Repositories.RalvaNix.Pages.AttachmentListItem.AttachmentListItem.
+        /// </summary>
+        public AttachmentListItemMappingProfile()
+        {
+            // Page -> Domain model
+            MapBaseFields(CreateMap<AttachmentListItem, Domain.RalvaNix.Pages.AttachmentListItem>())
+                .ForAllOtherMembers(opt => { opt.Ignore(); } );
+
+            // Domain model -> Page
+            MapTreeNodeBaseFields(CreateMap<Domain.RalvaNix.Pages.AttachmentListItem, AttachmentListItem>())
+                .ForAllOtherMembers(opt => { opt.Ignore(); } );
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using AutoMapper;
+using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Faqs;
+using RalvaNix.Domain.Zalrenex.Faqs;
+using RalvaNix.Infrastructure.Kentico.Repositories;
+using RalvaNix.Infrastructure.Kentico.Utils;
+
+namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.Faqs
+{
+    public class FaqSectionRepository : CachedPageRepository<CMS.DocumentEngine.Types.Zalrenex.FaqSection, FaqSection>, IFaqSectionRepository
+    {
+        public FaqSectionRepository(IMapper mapper) : base(mapper, false)
+        {
+            
+        }
+
+    }
+
+}

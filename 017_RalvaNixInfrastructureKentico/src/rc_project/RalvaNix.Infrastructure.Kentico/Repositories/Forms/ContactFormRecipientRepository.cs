@@ -1,0 +1,14 @@
+namespace RalvaNix.Infrastructure.Kentico.Repositories.Forms
+{
+    using RalvaNix.Domain.Abstractions.Forms;
+    using CMS.CustomTables.Types.Dorbebex;
+    using RalvaNix.Domain.Forms;
+    using AutoMapper;
+
+    public class ContactFormRecipientRepository : TableItemRepository<ContactFormRecipientItem, ContactFormRecipient>, IContactFormRecipientRepository
+    {
+        public ContactFormRecipientRepository(IMapper mapper)
+            : base(mapper)
+        {        }
+    }
+}

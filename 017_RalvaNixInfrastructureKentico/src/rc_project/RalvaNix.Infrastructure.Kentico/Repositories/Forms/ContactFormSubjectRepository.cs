@@ -1,0 +1,14 @@
+namespace RalvaNix.Infrastructure.Kentico.Repositories.Forms
+{
+    using RalvaNix.Domain.Abstractions.Repositories.Forms;
+    using CMS.CustomTables.Types.Dorbebex;
+    using AutoMapper;
+    using RalvaNix.Domain.Forms;
+
+    public class ContactFormSubjectRepository : TableItemRepository<ContactFormSubjectItem, ContactFormSubject>, IContactFormSubjectRepository
+    {
+        public ContactFormSubjectRepository(IMapper mapper)
+            : base(mapper)
+        {        }
+    }
+}

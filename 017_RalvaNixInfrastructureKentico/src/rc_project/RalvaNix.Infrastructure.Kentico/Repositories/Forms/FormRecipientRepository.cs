@@ -1,0 +1,14 @@
+namespace RalvaNix.Infrastructure.Kentico.Repositories.Forms
+{
+    using RalvaNix.Domain.Abstractions.Forms;
+    using CMS.CustomTables.Types.RalvaNix;
+    using RalvaNix.Domain.Forms;
+    using AutoMapper;
+
+    public class FormRecipientRepository : TableItemRepository<FormRecipientItem, FormRecipient>, IFormRecipientRepository
+    {
+        public FormRecipientRepository(IMapper mapper)
+            : base(mapper)
+        {        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace RalvaNix.Infrastructure.Kentico.Repositories.Popups
+{
+    using CMS.DocumentEngine.Types.Donuts;
+    using RalvaNix.Domain.Abstractions.Donuts.Repositories.Pages.Popups;
+    using AutoMapper;
+
+    public class PopupRepository : CachedPageRepository<Popup, RalvaNix.Domain.Popups.Popup>, IPopupRepository
+    {
+        public PopupRepository(IMapper mapper)
+            : base(mapper, false)
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Infrastructure.Stores {
+    public class StoresApiOptions {
+        public string ApiUrl { get; set; }
+        public string ApiKey { get; set; }
+    }
+}

@@ -1,0 +1,59 @@
+using AutoMapper;
+using RalvaNix.Application.Web.Facades;
+using RalvaNix.Domain.Forms;
+
+namespace RalvaNix.WebAPI.Models.Forms
+{
+    public class FranchiseFormItemMappingProfile : Profile
+    {
+        public const string RecipientItemKey = "FranchiseFormRecipient";
+        public const string ReferrerItemKey = "FranchiseFormReferer";
+        public const string LanguageItemKey = "FranchiseFormLanguage";
+
+        public FranchiseFormItemMappingProfile()
+        {
+            CreateMap<FranchiseFormItemRequest, FranchiseFormItem>()
+                .ForMember(
+                    dst => dst.FirstName,
+                    opt => opt.MapFrom(src => src.Name))
+                .ForMember(
+                    dst => dst.LastName,
+                    opt => opt.MapFrom(src => src.Surname))
+                .ForMember(
+                    dst => dst.Email,
+                    opt => opt.MapFrom(src => src.Email))
+                .ForMember(
+                    dst => dst.Birthday,
+                    opt => opt.ResolveUsing(src => src.Birthday.Date.AddDays(1)))
+                .ForMember(
+                    dst => dst.Subject,
+                    opt => opt.MapFrom(src => src.Subject))
+                .ForMember(
+                    dst => dst.Description,
+                    opt => opt.MapFrom(src => src.Description))
+                .ForMember(
+                    dst => dst.IsAgreed,
+                    opt => opt.MapFrom(src => src.Gdpr))
+                .ForMember(
+                    dst => dst.IsMarketingAgreed,
+                    opt => opt.MapFrom(src => src.Marketing))
+                .ForMember(
+                    dst => dst.Recipient,
+                    opt => opt.ResolveUsing((src, dst, mem, ctx) =>
+                    {
+                        SiteFacade siteFacade = (SiteFacade)ctx.Items["SiteFacade"];
+
+                        return ((FranchiseFormRecipient)ctx.Items[RecipientItemKey])?.Recipient
+                            ?? siteFacade.GetSettingsKey<string>("FranchiseFormRecipients");
+                    }))
+                .ForMember(
+                    dst => dst.Language,
+                    opt => opt.ResolveUsing((src, dst, mem, ctx) => ctx.Items[LanguageItemKey].ToString()))
+                .ForMember(
+                    dst => dst.Url,
+                    opt => opt.ResolveUsing((src, dst, mem, ctx) => ctx.Items[ReferrerItemKey].ToString()))
+                .ForAllOtherMembers(
+                    opt => opt.Ignore());
+        }
+    }
+}

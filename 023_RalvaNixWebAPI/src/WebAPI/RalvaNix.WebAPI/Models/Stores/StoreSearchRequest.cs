@@ -1,0 +1,10 @@
+namespace RalvaNix.WebAPI.Models.Stores
+{
+    using RalvaNix.Application.Models.Stores;
+    using System.Collections.Generic;
+
+    public class SearchStoreResultModel
+    {
+        public List<StoreModel> Items { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace RalvaNix.WebAPI.Models.WishLists
+{
+    public class WishListRequest
+    {
+        public Guid CartId { get; set; }
+    }
+}

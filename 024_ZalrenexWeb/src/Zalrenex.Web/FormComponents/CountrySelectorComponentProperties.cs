@@ -1,0 +1,9 @@
+using Kentico.Forms.Web.Mvc;
+using System.Web.Mvc;
+
+namespace Zalrenex.Web.FormComponents
+{
+    public class CountrySelectorComponentProperties: SelectorProperties
+    {
+    }
+}

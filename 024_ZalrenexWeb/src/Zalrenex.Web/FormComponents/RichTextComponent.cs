@@ -1,0 +1,23 @@
+using Kentico.Forms.Web.Mvc;
+using System.Web.Mvc;
+
+namespace Zalrenex.Web.FormComponents
+{
+    public class RichTextComponent : FormComponent<RichTextProperties, string>
+    {
+        public const string IDENTIFIER = "Jalvetix.RichText";
+
+        [BindableProperty]
+        public string Value { get; set; }
+
+        public override string GetValue()
+        {
+            return Value;
+        }
+
+        public override void SetValue(string value)
+        {
+            Value = value;
+        }
+    }
+}

@@ -1,0 +1,43 @@
+namespace Zalrenex.Web.FormComponents
+{
+    /// <summary>
+    /// Section form component.
+    /// </summary>
+    public class SectionComponent : Kentico.Forms.Web.Mvc.FormComponent<SectionProperties, int>
+    {
+        /// <summary>
+        /// Form component identifier.
+        /// </summary>
+        public const string IDENTIFIER = "Jalvetix.Section";
+
+
+        /// <summary>
+        /// Current form component value.
+        /// </summary>
+        [Kentico.Forms.Web.Mvc.BindableProperty]
+        public int Value
+        {
+            get;
+            set;
+        }
+
+
+        /// <summary>
+        /// Returns value.
+        /// </summary>
+        public override int GetValue()
+        {
+            return Value;
+        }
+
+
+        /// <summary>
+        /// Sets value.
+        /// </summary>
+        /// <param name="value">Value</param>
+        public override void SetValue(int value)
+        {
+            Value = value;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Zalrenex.Web.Models.Analytics
+{
+    public class GtmViewModel
+    {
+        public string GtmCode { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Zalrenex.Web.Models.Metadata
+{
+    public class FacebookSharingViewModel
+    {
+        public string Url { get; set; }
+        public string Type { get; set; }
+        public string Title { get; set; }
+        public string Description { get; set; }
+        public string Image { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Zalrenex.Web.Models.Pages
+{
+    public class ContentPageViewModel: BasePageViewModel
+    {
+        public string Title { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Zalrenex.Web.Models.Pages
+{
+    public class HomePageViewModel : BasePageViewModel
+    {
+        public string Title { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Application.Web.Zalrenex.Models.SearchResult;
+
+namespace Zalrenex.Web.Models.Search
+{
+    public class SearchResultPageViewModel: BasePageViewModel
+    {
+        public SearchResultViewModel SearchResult { get; set; }
+    }
+}

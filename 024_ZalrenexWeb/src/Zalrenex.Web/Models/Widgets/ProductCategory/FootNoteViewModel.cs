@@ -1,0 +1,8 @@
+namespace Zalrenex.Web.Models.Products
+{
+    public class FootNoteViewModel
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Zalrenex.Web.Models {
+    public enum BreakpointEnum
+    {
+        ScreenXl,
+        ScreenMd,
+        ScreenXs
+    }
+}

@@ -1,0 +1,9 @@
+namespace Calrator.WebAPI.Models.Forms
+{
+    public class FormResponse
+    {
+        public string Title { get; set; }
+
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+
+namespace Calrator.WebAPI.Models
+{
+    public class Response
+    {
+        public Response(bool success, string message = null)
+        {
+            Success = success;
+            Message = message;
+        }
+
+        public bool Success { get; set; }
+
+        public string Message { get; set; }
+
+        public IEnumerable<Errors.ErrorModel> ModelErrors { get; set; }
+    }
+
+    public class Response<TPayload> : Response
+        where TPayload : class
+    {
+        public Response(bool success, string message = null, TPayload payload = null) : base(success, message)
+        {
+            Payload = payload;
+        }
+
+        public TPayload Payload { get; set; }
+    }
+}
