@@ -1,0 +1,6 @@
+namespace Jalvetix.EventBus
+{
+    public class IntegrationEvent
+    {
+    }
+}
