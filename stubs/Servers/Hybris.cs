@@ -147,7 +147,7 @@ public class Hybris
     {
         var json = r.Body.ToJsonString();
         var reason = r.Status switch { 200 => "OK", 201 => "Created", 400 => "Bad Request", 404 => "Not Found", 405 => "Method Not Allowed", _ => "Error" };
-        return $"Content-Type: application/http\r\nContent-Transfer-Encoding: binary\r\n\r\nHTTP/1.1 {r.Status} {reason}\r\nContent-Type: application/json\r\n"
+        return $"Content-Type: application/http; msgtype=response\r\nContent-Transfer-Encoding: binary\r\n\r\nHTTP/1.1 {r.Status} {reason}\r\nContent-Type: application/json\r\n"
             + $"Content-Length: {Encoding.UTF8.GetByteCount(json)}\r\nDataServiceVersion: 2.0\r\n\r\n{json}\r\n";
     }
 
@@ -202,7 +202,7 @@ public class Hybris
         var contact = body?["Contact"] as JsonObject;
         if (contact == null || string.IsNullOrEmpty(Http.Str(contact, "ContactID")) || string.IsNullOrEmpty(Http.Str(contact, "ContactOrigin")))
         {
-            Http.Json(ctx, 400, new JsonObject { ["error"] = "Payload must be {\"Contact\":{...}} with ContactID and ContactOrigin" });
+            Http.Json(ctx, 400, new JsonObject { ["error"] = "The payload needs a Contact object with ContactID and ContactOrigin" });
             return;
         }
         var record = new JsonObject
