@@ -20,7 +20,7 @@ namespace RalvaNix.Hybris.Client
             NullValueHandling = NullValueHandling.Ignore
         };
 
-        private readonly IJsonSerializer defaultSerializer = new JsonSerializer();
+        private readonly IJsonSerializer defaultSerializer = new ODataHttpClient.Serializers.JsonSerializer();
 
         public T Deserialize<T>(string json)
         {

@@ -22,7 +22,7 @@ namespace RalvaNix.Application.Web.Zalrenex.Facades
                 .ForMember(dst => dst.IsNew, opt => opt.MapFrom(src => src.Product.IsNew))
                 .ForMember(
                     dst => dst.Url,
-                    opt => opt.ResolveUsing<string>((src, dst, mem, ctx) =>
+                    opt => opt.MapFrom<string>((src, dst, mem, ctx) =>
                         ((UrlFacade)((System.Collections.Generic.IDictionary<string, object>)ctx.Items)["UrlFacade"]).GetProductUrl(src.Product.Alias))
                 )
                 .ForMember(dst => dst.Category, opt => opt.ResolveUsing(src => src.Category?.Title))
@@ -30,7 +30,7 @@ namespace RalvaNix.Application.Web.Zalrenex.Facades
                 .ForMember(dst => dst.Segment, opt => opt.ResolveUsing(src => src.Segment?.Title))
                 .ForMember(
                     dst => dst.Technology,
-                    opt => opt.ResolveUsing<string>((src, dst, mem, ctx) =>
+                    opt => opt.MapFrom<string>((src, dst, mem, ctx) =>
                     {
                         var resourceFacade = (SiteFacade)((System.Collections.Generic.IDictionary<string, object>)ctx.Items)["SiteFacade"];
                         return src.Product.BakingTechnology != null ? resourceFacade.GetLocalizedString(src.Product.BakingTechnology.Title) : string.Empty;

@@ -42,7 +42,7 @@ namespace RalvaNix.Application.Web.Dorbebex.MappingProfiles
                     return string.Empty;
                 }))
                 .ForMember(dst => dst.ActionName, opt => opt.UseValue("Component"))
-                .ForMember(dst => dst.Config, opt => opt.ResolveUsing<object>((src, dst, mem, ctx) =>
+                .ForMember(dst => dst.Config, opt => opt.MapFrom<object>((src, dst, mem, ctx) =>
                 {
                     var urlFacade = ctx.Items["UrlFacade"] as UrlFacade;
                     var siteFacade = ctx.Items["SiteFacade"] as SiteFacade;
