@@ -10,6 +10,21 @@ namespace RalvaNix.Domain.Forms
         RadioButtonList,
         DatePicker,
         Label,
-        Phone
+        Phone,
+        Text = TextBox,
+        Textarea = TextArea,
+        Checkbox = CheckBox,
+        CheckBoxes = MultipleCheckBox,
+        CheckboxMultiple = MultipleCheckBox,
+        MultiCheckbox = MultipleCheckBox,
+        CheckboxGroup = MultipleCheckBox,
+        DropDown = DropDownList,
+        Dropdown = DropDownList,
+        Select = DropDownList,
+        RadioButtons = RadioButtonList,
+        MultiChoice = RadioButtonList,
+        Date = DatePicker,
+        DateTime = DatePicker,
+        AgreementCheckbox
     }
 }

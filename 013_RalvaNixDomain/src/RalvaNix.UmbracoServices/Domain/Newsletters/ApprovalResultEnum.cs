@@ -6,6 +6,7 @@ namespace RalvaNix.Domain.Newsletters
         Failed,
         NotFound,
         TimeExceeded,
-        AlreadyApproved
+        AlreadyApproved,
+        Ok = Success
     }
 }

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Components
+{
+    public class BasePopup
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Products
+{
+    public enum FilterControlTypeEnum
+    {
+    }
+}

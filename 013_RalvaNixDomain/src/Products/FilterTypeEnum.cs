@@ -1,0 +1,8 @@
+namespace RalvaNix.Domain.Products
+{
+    public enum FilterTypeEnum
+    {
+        Parameter,
+        Ingredient
+    }
+}

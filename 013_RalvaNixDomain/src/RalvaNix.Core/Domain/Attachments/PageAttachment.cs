@@ -1,0 +1,18 @@
+using System;
+
+namespace RalvaNix.Domain.Attachments
+{
+    public class PageAttachment
+    {
+        public Int32 Id { get; set; }
+        public Guid Guid { get; set; }
+        public String Name { get; set; }
+        public String Title { get; set; }
+        public String Description { get; set; }
+        public String Extension { get; set; }
+        public Int32 ImageWidth { get; set; }
+        public Int32 ImageHeight { get; set; }
+        public Int32 Order { get; set; }
+        public Int32 Size { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Abstractions.Attachments
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

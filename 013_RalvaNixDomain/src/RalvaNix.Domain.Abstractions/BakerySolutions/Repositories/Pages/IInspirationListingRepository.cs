@@ -1,0 +1,10 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.BakerySolutions.Pages;
+
+namespace RalvaNix.Domain.Abstractions.BakerySolutions.Repositories.Pages
+{
+    public interface IInspirationListingRepository : IBasePageRepository<InspirationListing>
+    {
+        InspirationListing GetFirstByChildClass(int siteId, string culture, string childClassName);
+    }
+}

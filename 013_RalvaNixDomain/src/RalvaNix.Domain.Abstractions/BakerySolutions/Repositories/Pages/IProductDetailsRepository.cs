@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.BakerySolutions.Pages;
+
+namespace RalvaNix.Domain.Abstractions.BakerySolutions.Repositories.Pages
+{
+    public interface IProductDetailsRepository : IBasePageRepository<ProductDetails>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Calrator.Footers;
+
+namespace RalvaNix.Domain.Abstractions.Calrator.Repositories.Footers
+{
+    public interface IFooterInfoLinkRepository : IBasePageRepository<FooterInfoLink>
+    {
+    }
+}

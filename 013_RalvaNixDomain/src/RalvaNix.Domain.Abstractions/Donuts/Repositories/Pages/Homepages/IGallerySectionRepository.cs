@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Donuts.Pages.Homepags;
+
+namespace RalvaNix.Domain.Abstractions.Donuts.Repositories.Pages.Homepages
+{
+    public interface IGallerySectionRepository : IBasePageRepository<GallerySection>
+    {
+    }
+}

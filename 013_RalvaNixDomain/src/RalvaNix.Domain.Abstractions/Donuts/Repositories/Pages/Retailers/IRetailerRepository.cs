@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Donuts.Pages.Retailers;
+
+namespace RalvaNix.Domain.Abstractions.Donuts.Repositories.Pages.Retailers
+{
+    public interface IRetailerRepository : IBasePageRepository<Retailer>
+    {
+    }
+}

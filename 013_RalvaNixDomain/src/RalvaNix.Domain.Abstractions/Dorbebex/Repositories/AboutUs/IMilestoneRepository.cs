@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Dorbebex.AboutUs;
+
+namespace RalvaNix.Domain.Abstractions.Dorbebex.Repositories.AboutUs
+{
+    public interface IMilestoneRepository : IBasePageRepository<Milestone>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Dorbebex.Tiles;
+
+namespace RalvaNix.Domain.Abstractions.Dorbebex.Tiles
+{
+    public interface ICarouselTilePageRepository : IBasePageRepository<CarouselTilePage>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Abstractions.Pages
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Abstractions.Providers.DataProtection
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

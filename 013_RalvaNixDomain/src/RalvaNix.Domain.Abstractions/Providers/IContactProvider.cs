@@ -1,0 +1,7 @@
+namespace RalvaNix.Domain.Abstractions.Providers
+{
+    public interface IContactProvider
+    {
+        int? GetCurrentContactId();
+    }
+}

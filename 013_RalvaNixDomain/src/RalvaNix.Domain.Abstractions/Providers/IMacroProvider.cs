@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Abstractions.Providers
+{
+    public interface IMacroProvider
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaNix.Domain.Abstractions.Providers
+{
+    public interface IReCaptchaProvider
+    {
+        bool ValidateReCaptchaToken(string reCaptchaToken);
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaNix.Domain.Abstractions.Providers.Tracking
+{
+    public interface IUtmTrackingProvider
+    {
+        void TrackUtmParameters();
+    }
+}

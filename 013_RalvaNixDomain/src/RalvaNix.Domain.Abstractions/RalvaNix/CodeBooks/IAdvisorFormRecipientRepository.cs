@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.RalvaNix.CodeBooks;
+
+namespace RalvaNix.Domain.Abstractions.RalvaNix.CodeBooks
+{
+    public interface IAdvisorFormRecipientRepository : IRepository<AdvisorFormRecipient>
+    {
+    }
+}

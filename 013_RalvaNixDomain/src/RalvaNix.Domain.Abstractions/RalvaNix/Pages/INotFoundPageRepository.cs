@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.RalvaNix.Pages;
+
+namespace RalvaNix.Domain.Abstractions.RalvaNix.Pages
+{
+    public interface INotFoundPageRepository : IBasePageRepository<NotFoundPage>
+    {
+    }
+}

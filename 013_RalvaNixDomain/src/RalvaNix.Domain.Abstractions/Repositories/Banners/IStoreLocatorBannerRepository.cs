@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Banners;
+
+namespace RalvaNix.Domain.Abstractions.Repositories.Banners
+{
+    public interface IStoreLocatorBannerRepository : IBasePageRepository<StoreLocatorBanner>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Carousels;
+
+namespace RalvaNix.Domain.Abstractions.Repositories.Carousels
+{
+    public interface ICarouselItemRepository : IBasePageRepository<CarouselItem>
+    {
+    }
+}

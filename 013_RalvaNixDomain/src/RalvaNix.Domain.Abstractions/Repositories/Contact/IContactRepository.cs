@@ -1,0 +1,7 @@
+namespace RalvaNix.Domain.Abstractions.Repositories.Contact
+{
+    public interface IContactRepository
+    {
+        bool IsCurrentContactKnownWithEmail();
+    }
+}

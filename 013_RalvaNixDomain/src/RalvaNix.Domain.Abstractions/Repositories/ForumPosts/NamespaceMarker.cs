@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Abstractions.Repositories.ForumPosts
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

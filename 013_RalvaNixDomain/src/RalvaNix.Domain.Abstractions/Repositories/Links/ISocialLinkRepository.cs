@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Links;
+
+namespace RalvaNix.Domain.Abstractions.Repositories.Links
+{
+    public interface ISocialLinkRepository : IBasePageRepository<SocialLink>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Products;
+
+namespace RalvaNix.Domain.Abstractions.Repositories.Products
+{
+    public interface IProductCategoryDescriptionRepository : IRepository<ProductCategoryDescription>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Abstractions.Services.Catalogs
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Abstractions.Services.Media
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Abstractions.Services
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

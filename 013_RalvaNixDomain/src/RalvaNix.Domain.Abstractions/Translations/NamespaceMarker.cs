@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Abstractions.Translations
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Zalrenex.Benefits;
+
+namespace RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Benefits
+{
+    public interface IBenefitsSectionRepository : IBasePageRepository<BenefitsSection>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Zalrenex.Faqs;
+
+namespace RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Faqs
+{
+    public interface IFaqSectionRepository : IBasePageRepository<FaqSection>
+    {
+    }
+}

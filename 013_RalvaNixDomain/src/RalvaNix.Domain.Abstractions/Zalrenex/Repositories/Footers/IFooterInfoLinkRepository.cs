@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Zalrenex.Footers;
+
+namespace RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Footers
+{
+    public interface IFooterInfoLinkRepository : IBasePageRepository<FooterInfoLink>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Zalrenex.Headers;
+
+namespace RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Headers
+{
+    public interface ILanguageSwitcherRepository : IBasePageRepository<LanguageSwitcher>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Zalrenex.Pages;
+
+namespace RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Pages
+{
+    public interface IContentPageRepository : IBasePageRepository<ContentPage>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Zalrenex.Tips;
+
+namespace RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Tips
+{
+    public interface ITipRepository : IBasePageRepository<Tip>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using RalvaNix.Domain.Abstractions.Repositories;
+using RalvaNix.Domain.Zaltetix.Forms;
+
+namespace RalvaNix.Domain.Abstractions.Zaltetix.Repositories.Forms
+{
+    public interface IContactFormSubjectRepository : IRepository<ContactFormSubject>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.BakerySolutions.Services
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.BodySolutions.CodeBooks
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.BodySolutions.Pages
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

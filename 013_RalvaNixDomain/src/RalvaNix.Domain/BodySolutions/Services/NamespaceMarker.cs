@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.BodySolutions.Services
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Catalogs
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

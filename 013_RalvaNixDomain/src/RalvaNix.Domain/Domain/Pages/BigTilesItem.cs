@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.BakerySolutions.Pages
+{
+    public class BigTilesItem : Base
+    {
+    }
+}

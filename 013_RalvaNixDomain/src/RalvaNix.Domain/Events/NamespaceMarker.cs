@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Events
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

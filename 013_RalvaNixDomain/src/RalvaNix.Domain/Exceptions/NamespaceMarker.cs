@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Exceptions
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

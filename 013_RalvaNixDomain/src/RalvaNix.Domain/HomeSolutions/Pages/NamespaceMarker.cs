@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.HomeSolutions.Pages
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

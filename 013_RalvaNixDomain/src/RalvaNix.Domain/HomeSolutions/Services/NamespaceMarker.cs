@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.HomeSolutions.Services
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

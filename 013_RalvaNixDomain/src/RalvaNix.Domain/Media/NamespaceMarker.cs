@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Media
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.RalvaNix.Data.NestedSet
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace RalvaNix.Domain.Search
+{
+    public enum SearchResultItemType
+    {
+        Page,
+        CustomClass
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Shared
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

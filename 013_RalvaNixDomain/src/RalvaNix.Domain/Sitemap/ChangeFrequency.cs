@@ -1,0 +1,11 @@
+namespace RalvaNix.Domain.Sitemap
+{
+    public enum ChangeFrequency
+    {
+        Always,
+        Daily,
+        Weekly,
+        Monthly,
+        Never
+    }
+}

@@ -1,0 +1,13 @@
+namespace RalvaNix.Domain.Sitemap
+{
+    public enum SitemapItemType
+    {
+        Home,
+        Hub,
+        Page,
+        Pretty,
+        Product,
+        ProductCategory,
+        Url
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Translations
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

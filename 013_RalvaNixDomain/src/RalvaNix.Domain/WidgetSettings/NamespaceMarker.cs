@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.WidgetSettings
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
