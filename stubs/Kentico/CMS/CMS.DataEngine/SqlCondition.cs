@@ -74,6 +74,14 @@ namespace CMS.DataEngine
             return list;
         }
 
+        public static List<IDictionary<string, object>> Select(string sql, IDictionary<string, object> parameters)
+        {
+            var p = new Parser(sql);
+            var select = p.ParseSelect();
+            p.ExpectEnd();
+            return select(new SqlScope(null) { Parameters = parameters }).Select(s => s.Sources[0].Item3).ToList();
+        }
+
         public static int CompareValues(object a, object b)
         {
             a = Normalize(a); b = Normalize(b);
@@ -301,7 +309,7 @@ namespace CMS.DataEngine
                 return s => s.Resolve(null, t);
             }
 
-            private Func<SqlScope, IEnumerable<SqlScope>> ParseSelect()
+            public Func<SqlScope, IEnumerable<SqlScope>> ParseSelect()
             {
                 Expect("SELECT");
                 Accept("DISTINCT");

@@ -1,0 +1,157 @@
+// Stand-in for Kentico 12 (CMS.Search): a plain search over the text fields of what an index covers (rows of
+// objects/CMS.SearchIndex.json: IndexName, IndexSiteName, IndexClassNames "A;B" for pages, or IndexObjectType for objects),
+// ranked by the number of matches of the searched words.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using CMS.DataEngine;
+using CMS.DocumentEngine;
+using CMS.Helpers;
+using CMS.Membership;
+
+namespace CMS.Search
+{
+    public enum SearchModeEnum { AllWords, AnyWord, ExactPhrase }
+
+    public enum SearchOptionsEnum { BasicSearch, NoneSearch, FullSearch }
+
+    public class SearchParameters
+    {
+        public string SearchFor { get; set; }
+        public string SearchSort { get; set; }
+        public string Path { get; set; }
+        public string ClassNames { get; set; }
+        public string CurrentCulture { get; set; }
+        public string DefaultCulture { get; set; }
+        public bool CombineWithDefaultCulture { get; set; }
+        public bool CheckPermissions { get; set; }
+        public bool SearchInAttachments { get; set; }
+        public UserInfo User { get; set; }
+        public string SearchIndexes { get; set; }
+        public int StartingPosition { get; set; }
+        public int DisplayResults { get; set; } = 10;
+        public int NumberOfProcessedResults { get; set; } = 100;
+        public int NumberOfResults { get; set; }
+        public string AttachmentWhere { get; set; }
+        public string AttachmentOrderBy { get; set; }
+    }
+
+    public class DocumentSearchCondition
+    {
+        public DocumentSearchCondition(string classNames, string culture, string defaultCulture, bool combineWithDefaultCulture)
+        {
+            ClassNames = classNames;
+            Culture = culture;
+        }
+
+        public string ClassNames { get; }
+        public string Culture { get; }
+    }
+
+    public class SearchCondition
+    {
+        public SearchCondition(string extraConditions, SearchModeEnum searchMode, SearchOptionsEnum searchOptions, DocumentSearchCondition documentCondition, bool fuzzySearch)
+        {
+            SearchMode = searchMode;
+            DocumentCondition = documentCondition;
+        }
+
+        public SearchModeEnum SearchMode { get; }
+        public DocumentSearchCondition DocumentCondition { get; }
+    }
+
+    public static class SearchSyntaxHelper
+    {
+        public static string CombineSearchCondition(string searchText, SearchCondition condition)
+        {
+            var mode = condition?.SearchMode == SearchModeEnum.AllWords ? "allwords" : "anyword";
+            return searchText + " _mode:" + mode + (string.IsNullOrEmpty(condition?.DocumentCondition?.ClassNames) ? "" : " _classes:" + condition.DocumentCondition.ClassNames);
+        }
+    }
+
+    public class SearchResultItem
+    {
+        public string Id { get; set; }
+        public string Type { get; set; }
+        public float Score { get; set; }
+        public int Position { get; set; }
+        public string Title { get; set; }
+        public string Content { get; set; }
+        public DateTime Created { get; set; }
+        public DataRow ResultData { get; set; }
+    }
+
+    public class SearchResult
+    {
+        public List<SearchResultItem> Items { get; } = new List<SearchResultItem>();
+        public int TotalNumberOfResults { get; set; }
+    }
+
+    public static class SearchHelper
+    {
+        public static SearchResult Search(SearchParameters parameters)
+        {
+            var text = parameters.SearchFor ?? "";
+            var allWords = text.Contains("_mode:allwords");
+            var classes = Regex.Match(text, @"_classes:(\S+)").Groups[1].Value;
+            text = Regex.Replace(text, @"_\w+:\S+", " ");
+            var words = Regex.Matches(text, @"[\p{L}\p{N}]+").Cast<Match>().Select(m => m.Value.ToLowerInvariant()).Distinct().ToList();
+            var classNames = (string.IsNullOrEmpty(classes) ? parameters.ClassNames : classes)?.Split(';').Where(c => c != "").ToList();
+            var found = new List<Tuple<IDictionary<string, object>, string, int>>();
+            if (words.Count > 0)
+            {
+                List<Dictionary<string, object>> indexes;
+                lock (StandInData.Sync) indexes = StandInData.Table("CMS.SearchIndex").Where(i => (parameters.SearchIndexes ?? "").Split(';').Contains(i["IndexName"] as string, StringComparer.OrdinalIgnoreCase)).ToList();
+                foreach (var index in indexes)
+                    foreach (var row in Rows(index, parameters, classNames))
+                    {
+                        var content = string.Join(" ", row.Item1.Values.OfType<string>().Select(v => Regex.Replace(v, "<[^>]+>", " "))).ToLowerInvariant();
+                        var counts = words.Select(w => Regex.Matches(content, @"\b" + Regex.Escape(w)).Count).ToList();
+                        if (allWords ? counts.All(c => c > 0) : counts.Any(c => c > 0)) found.Add(Tuple.Create(row.Item1, row.Item2, counts.Sum()));
+                    }
+            }
+            var ordered = found.OrderByDescending(f => f.Item3).Take(parameters.NumberOfResults > 0 ? parameters.NumberOfResults : int.MaxValue).ToList();
+            var result = new SearchResult { TotalNumberOfResults = ordered.Count };
+            var max = ordered.Count == 0 ? 1 : ordered[0].Item3;
+            var position = parameters.StartingPosition;
+            foreach (var f in ordered.Skip(parameters.StartingPosition).Take(parameters.DisplayResults > 0 ? parameters.DisplayResults : int.MaxValue))
+            {
+                var row = StandInData.ToDataSet(new[] { f.Item1 }).Tables[0].Rows[0];
+                var isPage = f.Item2 == TreeNode.OBJECT_TYPE;
+                result.Items.Add(new SearchResultItem
+                {
+                    Id = isPage ? row["DocumentID"] + ";" + row["DocumentCulture"] : Convert.ToString(row[0]),
+                    Type = f.Item2,
+                    Score = (float)f.Item3 / max,
+                    Position = ++position,
+                    Title = ValidationHelper.GetString(isPage ? f.Item1["DocumentName"] : f.Item1.TryGetValue("Title", out var t) ? t : null, ""),
+                    Content = TextHelper.LimitLength(Regex.Replace(string.Join(" ", f.Item1.Values.OfType<string>()), "<[^>]+>", " "), 300),
+                    Created = ValidationHelper.GetDateTime(f.Item1.TryGetValue(isPage ? "DocumentCreatedWhen" : "ItemCreatedWhen", out var c) ? c : null, DateTimeHelper.ZERO_TIME),
+                    ResultData = row
+                });
+            }
+            return result;
+        }
+
+        private static IEnumerable<Tuple<IDictionary<string, object>, string>> Rows(IDictionary<string, object> index, SearchParameters parameters, List<string> classNames)
+        {
+            var objectType = index.TryGetValue("IndexObjectType", out var ot) ? ot as string : null;
+            if (!string.IsNullOrEmpty(objectType))
+            {
+                List<Dictionary<string, object>> rows;
+                lock (StandInData.Sync) rows = StandInData.Table(objectType).ToList();
+                return rows.Where(r => string.IsNullOrEmpty(parameters.CurrentCulture) || !r.ContainsKey("Culture") || string.Equals(r["Culture"] as string, parameters.CurrentCulture, StringComparison.OrdinalIgnoreCase))
+                    .Select(r => Tuple.Create((IDictionary<string, object>)r, objectType.ToLowerInvariant()));
+            }
+            var query = new TreeProvider().SelectNodes().OnSite(index.TryGetValue("IndexSiteName", out var s) ? s as string : SiteProvider.SiteContext.CurrentSiteName).Published();
+            if (!string.IsNullOrEmpty(parameters.Path)) query = query.Path(parameters.Path, PathTypeEnum.Section);
+            if (!string.IsNullOrEmpty(parameters.CurrentCulture)) query = query.Culture(parameters.CurrentCulture).CombineWithDefaultCulture(parameters.CombineWithDefaultCulture);
+            var indexClasses = StandInData.List(index.TryGetValue("IndexClassNames", out var ic) ? ic : null);
+            if (indexClasses.Length > 0) query = query.Types(indexClasses);
+            return query.ToList().Where(n => classNames == null || classNames.Contains(n.ClassName, StringComparer.OrdinalIgnoreCase))
+                .Select(n => Tuple.Create((IDictionary<string, object>)n.Data, TreeNode.OBJECT_TYPE));
+        }
+    }
+}
