@@ -34,6 +34,7 @@ using RalvaNix.Infrastructure.StoresV2;
 using RalvaNix.WebAPI;
 using Calrator.WebAPI;
 using AutoMapper;
+using AutoMapper.Extensions.ExpressionMapping;
 using Jalvetix.Common.Utils;
 
 namespace RalvaNix.Ioc
@@ -133,6 +134,7 @@ namespace RalvaNix.Ioc
         private static void RegisterMapper(IContainerBuilder builder, IApplicationModule webModule)
         {
             var mapperConfiguration = new MapperConfiguration(cfg => {
+                cfg.AddExpressionMapping();
                 var profilesDictionary = new Dictionary<string, Type>();
 
                 modules?.ForEach(m =>
