@@ -1,19 +1,19 @@
 namespace RalvaNix.Domain.Services.Components
 {
-    using RalvaNix.Domain.Abstractions.Repositories.Banners;
-    using RalvaNix.Domain.Abstractions.Repositories.Cards;
-    using RalvaNix.Domain.Abstractions.Repositories.Images;
-    using RalvaNix.Domain.Abstractions.Repositories.Texts;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Banners;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Cards;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Images;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Texts;
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using RalvaNix.Domain.Banners;
-    using RalvaNix.Domain.Cards;
-    using RalvaNix.Domain.Images;
-    using RalvaNix.Domain.Services.Articles;
-    using RalvaNix.Domain.Services.Products;
-    using RalvaNix.Domain.Texts;
-    using RalvaNix.Domain.Shared;
+    using global::RalvaNix.Domain.Banners;
+    using global::RalvaNix.Domain.Cards;
+    using global::RalvaNix.Domain.Images;
+    using global::RalvaNix.Domain.Services.Articles;
+    using global::RalvaNix.Domain.Services.Products;
+    using global::RalvaNix.Domain.Texts;
+    using global::RalvaNix.Domain.Shared;
 
     public class ComponentService
     {

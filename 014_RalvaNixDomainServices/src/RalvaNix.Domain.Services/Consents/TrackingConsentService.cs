@@ -2,9 +2,9 @@ namespace RalvaNix.Domain.Services.Consents
 {
     using System;
     using System.Linq;
-    using RalvaNix.Domain.Abstractions.Providers;
-    using RalvaNix.Domain.Abstractions.Repositories.Consents;
-    using RalvaNix.Domain.Consents;
+    using global::RalvaNix.Domain.Abstractions.Providers;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Consents;
+    using global::RalvaNix.Domain.Consents;
 
     public class TrackingConsentService
     {

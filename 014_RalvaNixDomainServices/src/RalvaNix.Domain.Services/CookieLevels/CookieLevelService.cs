@@ -1,6 +1,6 @@
 namespace RalvaNix.Domain.Services.CookieLevels
 {
-    using RalvaNix.Domain.Abstractions.Providers;
+    using global::RalvaNix.Domain.Abstractions.Providers;
     using System;
 
     public class CookieLevelService

@@ -1,7 +1,7 @@
 namespace RalvaNix.Domain.Services.EasyJoinings
 {
-    using RalvaNix.Domain.Abstractions.Repositories.EasyJoinings;
-    using RalvaNix.Domain.EasyJoinings;
+    using global::RalvaNix.Domain.Abstractions.Repositories.EasyJoinings;
+    using global::RalvaNix.Domain.EasyJoinings;
 
     public class EasyJoiningService
     {

@@ -3,8 +3,8 @@ namespace RalvaNix.Domain.Services.FeaturedProducts
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using RalvaNix.Domain.Abstractions.Repositories.FeaturedProducts;
-    using RalvaNix.Domain.FeaturedProducts;
+    using global::RalvaNix.Domain.Abstractions.Repositories.FeaturedProducts;
+    using global::RalvaNix.Domain.FeaturedProducts;
 
     public class FeaturedProductService
     {

@@ -2,8 +2,8 @@ namespace RalvaNix.Domain.Services.Images
 {
     using System;
     using System.Collections.Generic;
-    using RalvaNix.Domain.Abstractions.Repositories.Images;
-    using RalvaNix.Domain.Images;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Images;
+    using global::RalvaNix.Domain.Images;
 
     public class ImageGalleryService
     {

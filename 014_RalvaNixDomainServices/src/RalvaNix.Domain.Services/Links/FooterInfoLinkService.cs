@@ -2,8 +2,8 @@ namespace RalvaNix.Domain.Services.Links
 {
     using System.Collections.Generic;
     using System.Linq;
-    using RalvaNix.Domain.Abstractions.Repositories.Links;
-    using RalvaNix.Domain.Links;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Links;
+    using global::RalvaNix.Domain.Links;
 
     public class FooterInfoLinkService
     {

@@ -5,7 +5,6 @@ using RalvaNix.Domain.Abstractions.RalvaNix.Pages;
 using RalvaNix.Domain.BakerySolutions.Pages;
 using RalvaNix.Domain.BusinessType;
 using RalvaNix.Domain.Services.BusinessType;
-using RalvaNix.Domain.RalvaNix.Pages;
 
 namespace RalvaNix.Domain.Services.BakerySolutions.Services
 {
@@ -13,13 +12,13 @@ namespace RalvaNix.Domain.Services.BakerySolutions.Services
     public class HeaderService
     {
         private IHeaderRepository headerRepository;
-        private IHeaderLinkRepository headerLinkRepository;
+        private Abstractions.BakerySolutions.Repositories.Pages.IHeaderLinkRepository headerLinkRepository;
         private ILanguageSwitcherItemRepository languageSwitcherItemRepository;
         private BusinessTypeService businessTypeService;
 
         public HeaderService(
             IHeaderRepository headerRepository,
-            IHeaderLinkRepository headerLinkRepository,
+            Abstractions.BakerySolutions.Repositories.Pages.IHeaderLinkRepository headerLinkRepository,
             ILanguageSwitcherItemRepository languageSwitcherItemRepository,
             BusinessTypeService businessTypeService)
         {
@@ -70,7 +69,7 @@ namespace RalvaNix.Domain.Services.BakerySolutions.Services
                 }
             }
 
-            var languageSwitcherItems = languageSwitcherItemRepository.GetAll(siteId, defaultCulture, orderBy: x => x.OrderBy(y => y.Order)).ToList();
+            var languageSwitcherItems = languageSwitcherItemRepository.GetAll(siteId, defaultCulture, null, orderBy: x => x.OrderBy(y => y.Order)).ToList();
             var languageSwitcher = new List<LanguageSwitcherItemWithUrl>();
             foreach(var siteLanguage in languageSwitcherItems)
             {

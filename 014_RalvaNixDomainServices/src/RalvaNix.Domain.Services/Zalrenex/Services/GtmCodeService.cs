@@ -1,8 +1,8 @@
 namespace RalvaNix.Domain.Services.Zalrenex.Services
 {
-    using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Headers;
-    using RalvaNix.Domain.Zalrenex.Headers;
-    using RalvaNix.Domain.Services.Exceptions;
+    using global::RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Headers;
+    using global::RalvaNix.Domain.Zalrenex.Headers;
+    using global::RalvaNix.Domain.Services.Exceptions;
     using System.Linq;
 
     public class GtmCodeService

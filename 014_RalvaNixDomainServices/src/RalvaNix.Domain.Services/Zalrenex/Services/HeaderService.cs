@@ -1,7 +1,7 @@
 namespace RalvaNix.Domain.Services.Zalrenex.Services
 {
-    using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Headers;
-    using RalvaNix.Domain.Zalrenex.Headers;
+    using global::RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Headers;
+    using global::RalvaNix.Domain.Zalrenex.Headers;
     using System.Linq;
 
     public class HeaderService

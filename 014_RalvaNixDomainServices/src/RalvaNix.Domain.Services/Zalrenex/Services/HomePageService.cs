@@ -1,8 +1,8 @@
 namespace RalvaNix.Domain.Services.Zalrenex.Services
 {
-    using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Pages;
-    using RalvaNix.Domain.Zalrenex.Pages;
-    using RalvaNix.Domain.Services.Exceptions;
+    using global::RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Pages;
+    using global::RalvaNix.Domain.Zalrenex.Pages;
+    using global::RalvaNix.Domain.Services.Exceptions;
 
     public class HomePageService
     {

@@ -3,7 +3,7 @@ namespace RalvaNix.Domain.Services.Zalrenex.Services
     using System.Collections.Generic;
     using System.Linq;
     using Jalvetix.Common.Entity;
-    using RalvaNix.Domain.Zalrenex.Pages.Article;
+    using global::RalvaNix.Domain.Zalrenex.Pages.Article;
     using static Jalvetix.Common.Utils.Guard;
 
     public class OverviewService

@@ -1,11 +1,11 @@
 namespace RalvaNix.Domain.Services.Zalrenex.Services
 {
-    using RalvaNix.Domain.Abstractions;
-    using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.FootNotes;
-    using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Pages;
-    using RalvaNix.Domain.Zalrenex.FootNotes;
-    using RalvaNix.Domain.Zalrenex.Pages;
-    using RalvaNix.Domain.Services.Exceptions;
+    using global::RalvaNix.Domain.Abstractions;
+    using global::RalvaNix.Domain.Abstractions.Zalrenex.Repositories.FootNotes;
+    using global::RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Pages;
+    using global::RalvaNix.Domain.Zalrenex.FootNotes;
+    using global::RalvaNix.Domain.Zalrenex.Pages;
+    using global::RalvaNix.Domain.Services.Exceptions;
     using System.Linq;
 
     public class ProductCatalogueService

@@ -2,9 +2,9 @@ namespace RalvaNix.Domain.Services.Zalrenex.Services
 {
     using System;
     using System.Linq.Expressions;
-    using RalvaNix.Domain.Abstractions;
-    using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.General;
-    using RalvaNix.Domain.Zalrenex.General;
+    using global::RalvaNix.Domain.Abstractions;
+    using global::RalvaNix.Domain.Abstractions.Zalrenex.Repositories.General;
+    using global::RalvaNix.Domain.Zalrenex.General;
 
     public class RobotsTxtService
     {

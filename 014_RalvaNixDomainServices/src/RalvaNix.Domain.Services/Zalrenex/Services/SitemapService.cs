@@ -1,9 +1,9 @@
 namespace RalvaNix.Domain.Services.Zalrenex.Services
 {
-    using RalvaNix.Domain.Abstractions;
-    using RalvaNix.Domain.Abstractions.Providers;
-    using RalvaNix.Domain.Abstractions.Repositories.Sitemap;
-    using RalvaNix.Domain.Sitemap;
+    using global::RalvaNix.Domain.Abstractions;
+    using global::RalvaNix.Domain.Abstractions.Providers;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Sitemap;
+    using global::RalvaNix.Domain.Sitemap;
     using System;
     using System.Collections.Generic;
     using System.Linq;

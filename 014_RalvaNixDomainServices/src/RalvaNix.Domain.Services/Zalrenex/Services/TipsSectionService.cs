@@ -3,8 +3,8 @@ namespace RalvaNix.Domain.Services.Zalrenex.Services
     using System;
     using System.Linq;
     using Jalvetix.Common.Entity;
-    using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Tips;
-    using RalvaNix.Domain.Zalrenex.Tips;
+    using global::RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Tips;
+    using global::RalvaNix.Domain.Zalrenex.Tips;
 
     public class TipsSectionService
     {

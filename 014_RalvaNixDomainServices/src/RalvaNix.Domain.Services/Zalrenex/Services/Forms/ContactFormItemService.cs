@@ -5,7 +5,6 @@ using System.Linq;
 using Jalvetix.EventBus;
 using Jalvetix.EventBus.Abstactions;
 using RalvaNix.Domain.Abstractions.Providers;
-using RalvaNix.Domain.Forms;
 using RalvaNix.Domain.Zalrenex.Forms;
 using RalvaNix.Domain.Services.Consents;
 using RalvaNix.Domain.Services.Forms;
@@ -126,7 +125,7 @@ namespace RalvaNix.Domain.Services.Zalrenex.Services.Forms
                 form.RecipientEmails.Options.First(x => x.Text.ToLower() == formItem.Country.ToLower())
                     .Value;
             this.formItemService.CreateOrUpdate(formItem);
-            this.eventBus.Publish(new FormItemCreatedEvent<ContactFormItem>("ZalrenexContactForm", formItem, this.siteProvider.GetCurrentSiteId()));
+            this.eventBus.Publish(new Domain.Forms.FormItemCreatedEvent<ContactFormItem>("ZalrenexContactForm", formItem, this.siteProvider.GetCurrentSiteId()));
         }
     }
 }

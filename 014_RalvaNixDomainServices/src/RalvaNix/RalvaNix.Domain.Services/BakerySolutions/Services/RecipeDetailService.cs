@@ -2,6 +2,7 @@ using RalvaNix.Domain.Abstractions.BakerySolutions.Repositories.Pages;
 using RalvaNix.Domain.BakerySolutions.Pages;
 using RalvaNix.Domain.Common;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RalvaNix.Domain.Services.BakerySolutions.Services
 {
@@ -31,7 +32,7 @@ namespace RalvaNix.Domain.Services.BakerySolutions.Services
 
         public ListedData<RecipeDetail> GetRecipeDetailsByNodeParentId(int siteId, string culture, int nodeParentId, int offset, int limit)
         {
-            return recipeDetailRepository.GetListedData(siteId, culture, offset, limit, x => x.NodeParentId == nodeParentId, y => y.NodeOrder);
+            return recipeDetailRepository.GetListedData(siteId, culture, offset, limit, x => x.NodeParentId == nodeParentId, y => y.OrderBy(z => z.NodeOrder));
         }
     }
 }

@@ -4,7 +4,6 @@ using Jalvetix.Common.Utils;
 using Jalvetix.EventBus.Abstactions;
 using RalvaNix.Domain.Abstractions.Providers;
 using RalvaNix.Domain.BakerySolutions.Forms;
-using RalvaNix.Domain.Forms;
 using RalvaNix.Domain.Services.Consents;
 using RalvaNix.Domain.Services.Forms;
 
@@ -49,7 +48,7 @@ namespace RalvaNix.Domain.Services.BakerySolutions.Services.Forms
 
             formItemService.CreateOrUpdate(formItem);
 
-            eventBus.Publish(new FormItemCreatedEvent<ContactFormItem>("BakerySolutionsContactForm", formItem, siteProvider.GetCurrentSiteId()));
+            eventBus.Publish(new Domain.Forms.FormItemCreatedEvent<ContactFormItem>("BakerySolutionsContactForm", formItem, siteProvider.GetCurrentSiteId()));
         }
     }
 }

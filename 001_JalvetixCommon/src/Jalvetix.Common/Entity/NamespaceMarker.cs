@@ -1,0 +1,6 @@
+namespace Jalvetix.Common.Entity
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Jalvetix.Common.Exceptions
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

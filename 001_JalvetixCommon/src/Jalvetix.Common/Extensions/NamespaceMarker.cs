@@ -1,0 +1,6 @@
+namespace Jalvetix.Common.Extensions
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

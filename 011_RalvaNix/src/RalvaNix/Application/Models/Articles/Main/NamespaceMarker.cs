@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Articles.Main
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Dam.Images
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

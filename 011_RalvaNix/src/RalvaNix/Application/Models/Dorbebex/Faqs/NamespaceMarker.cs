@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Dorbebex.Faqs
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Dorbebex.Quizzes
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

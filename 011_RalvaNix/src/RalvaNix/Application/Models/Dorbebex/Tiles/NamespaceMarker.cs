@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Dorbebex.Tiles
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

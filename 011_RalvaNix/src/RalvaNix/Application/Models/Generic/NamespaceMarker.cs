@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Generic
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Navigation
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

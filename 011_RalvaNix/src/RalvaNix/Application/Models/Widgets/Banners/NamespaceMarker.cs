@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Widgets.Banners
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

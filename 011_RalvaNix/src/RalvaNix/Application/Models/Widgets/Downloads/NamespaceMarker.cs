@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Widgets.Downloads
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Widgets.MeetDonuts
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Widgets.MeetTheDonuts
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

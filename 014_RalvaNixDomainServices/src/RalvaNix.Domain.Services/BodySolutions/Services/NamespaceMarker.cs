@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Services.BodySolutions.Services
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

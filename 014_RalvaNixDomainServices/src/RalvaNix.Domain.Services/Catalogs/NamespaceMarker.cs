@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Services.Catalogs
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Services.Containers
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

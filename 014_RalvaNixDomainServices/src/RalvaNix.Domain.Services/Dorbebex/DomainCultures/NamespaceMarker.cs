@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Services.Dorbebex.DomainCultures
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

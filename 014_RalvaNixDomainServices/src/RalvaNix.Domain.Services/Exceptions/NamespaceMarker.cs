@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Services.Exceptions
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

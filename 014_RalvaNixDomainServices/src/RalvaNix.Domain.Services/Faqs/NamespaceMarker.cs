@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Services.Faqs
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Services.HomeSolutions.Services
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

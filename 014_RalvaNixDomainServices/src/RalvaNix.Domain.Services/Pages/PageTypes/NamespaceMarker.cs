@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Services.Pages.PageTypes
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

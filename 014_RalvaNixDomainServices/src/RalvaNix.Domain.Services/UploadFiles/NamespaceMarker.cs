@@ -1,0 +1,6 @@
+namespace RalvaNix.Domain.Services.UploadFiles
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
