@@ -9,6 +9,7 @@ using RalvaNix.Application.Web.Facades;
 using RalvaNix.Domain.BakerySolutions.Forms;
 using RalvaNix.Domain.Consents;
 using RalvaNix.Domain.Forms;
+using ContactForm = RalvaNix.Domain.BakerySolutions.Forms.ContactForm;
 
 namespace RalvaNix.Application.Web.BakerySolutions.Facades {
 	public class ContactFormMappingProfile : Profile {

@@ -12,7 +12,7 @@ using RalvaNix.Domain.Components;
 namespace RalvaNix.Application.Web.Donuts.MappingProfiles
 {
     [UsedImplicitly]
-    public class PopupMappingProfile : Profile
+    public partial class PopupMappingProfile : Profile
     {
         public PopupMappingProfile()
         {
@@ -42,6 +42,8 @@ namespace RalvaNix.Application.Web.Donuts.MappingProfiles
             CreateMap<ResizableImage, ResponsiveImageModel>()
                 .AfterMap(AfterMapResizableImage)
                 .ForAllOtherMembers(opt => opt.Ignore());
+
+            CreatePopupMap();
         }
 
         private void AfterMapHtmlAttribute([NotNull] HtmlAttribute src, [NotNull] PopupUrlAttributeModel dst,

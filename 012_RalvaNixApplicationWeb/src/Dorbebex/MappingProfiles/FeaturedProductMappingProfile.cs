@@ -3,9 +3,9 @@ namespace RalvaNix.Application.Web.Dorbebex.MappingProfiles
     using System.Drawing;
     using AutoMapper;
     using Domain.FeaturedProducts;
-    using Facades;
-    using RalvaNix.Application.Models.FeaturedProducts;
-    using RalvaNix.Application.Models.Images;
+    using Web.Facades;
+    using global::RalvaNix.Application.Models.FeaturedProducts;
+    using global::RalvaNix.Application.Models.Images;
 
     public class FeaturedProductMappingProfile : Profile
     {

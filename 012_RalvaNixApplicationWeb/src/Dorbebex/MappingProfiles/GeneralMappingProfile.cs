@@ -3,10 +3,10 @@ namespace RalvaNix.Application.Web.Dorbebex.MappingProfiles
     using System.Drawing;
     using AutoMapper;
     using Domain.Pages;
-    using Facades;
-    using RalvaNix.Application.Models.General;
-    using RalvaNix.Application.Models.Images;
-    using RalvaNix.Application.Models.Links;
+    using Web.Facades;
+    using global::RalvaNix.Application.Models.General;
+    using global::RalvaNix.Application.Models.Images;
+    using global::RalvaNix.Application.Models.Links;
 
     public class GeneralMappingProfile : Profile
     {

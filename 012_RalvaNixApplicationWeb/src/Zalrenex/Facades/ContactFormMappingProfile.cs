@@ -6,6 +6,7 @@ using RalvaNix.Application.Web.Zalrenex.Models.Widgets.Forms;
 using RalvaNix.Domain.Consents;
 using RalvaNix.Domain.Zalrenex.Forms;
 using RalvaNix.Domain.Forms;
+using ContactForm = RalvaNix.Domain.Zalrenex.Forms.ContactForm;
 using System.Collections.Generic;
 using System.Linq;
 

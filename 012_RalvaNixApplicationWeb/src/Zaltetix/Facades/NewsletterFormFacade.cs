@@ -68,13 +68,13 @@ namespace RalvaNix.Application.Web.Zaltetix.Facades
             {
                 Mobile = new ImageModel
                 {
-                    Src = urlFacade.GetMetaImageUrl(form.Image, width: 164, height: 94),
-                    SrcHiRes = urlFacade.GetMetaImageUrl(form.Image, width: 328, height: 188)
+                    Src = urlFacade.GetMetaImageUrl(form.Image, string.Empty, width: 164, height: 94),
+                    SrcHiRes = urlFacade.GetMetaImageUrl(form.Image, string.Empty, width: 328, height: 188)
                 },
                 Desktop = new ImageModel
                 {
-                    Src = urlFacade.GetMetaImageUrl(form.Image, width: 251, height: 144),
-                    SrcHiRes = urlFacade.GetMetaImageUrl(form.Image, width: 502, height: 288)
+                    Src = urlFacade.GetMetaImageUrl(form.Image, string.Empty, width: 251, height: 144),
+                    SrcHiRes = urlFacade.GetMetaImageUrl(form.Image, string.Empty, width: 502, height: 288)
                 }
             };
         }

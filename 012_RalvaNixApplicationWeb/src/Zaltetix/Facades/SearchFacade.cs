@@ -172,20 +172,20 @@ namespace RalvaNix.Application.Web.Zaltetix.Facades
             {
                 Mobile = new ImageModel
                 {
-                    Src = urlFacade.GetMediaImageUrl(image, width: ImageSizeMobile.Width / 2, height: ImageSizeMobile.Height / 2),
-                    SrcHiRes = urlFacade.GetMediaImageUrl(image, width: ImageSizeMobile.Width, height: ImageSizeMobile.Height)
+                    Src = urlFacade.GetMediaImageUrl(image, string.Empty, width: ImageSizeMobile.Width / 2, height: ImageSizeMobile.Height / 2),
+                    SrcHiRes = urlFacade.GetMediaImageUrl(image, string.Empty, width: ImageSizeMobile.Width, height: ImageSizeMobile.Height)
                 },
 
                 Tablet = new ImageModel
                 {
-                    Src = urlFacade.GetMediaImageUrl(image, width: ImageSizeTablet.Width / 2, height: ImageSizeTablet.Height / 2),
-                    SrcHiRes = urlFacade.GetMediaImageUrl(image, width: ImageSizeTablet.Width, height: ImageSizeTablet.Height)
+                    Src = urlFacade.GetMediaImageUrl(image, string.Empty, width: ImageSizeTablet.Width / 2, height: ImageSizeTablet.Height / 2),
+                    SrcHiRes = urlFacade.GetMediaImageUrl(image, string.Empty, width: ImageSizeTablet.Width, height: ImageSizeTablet.Height)
                 },
 
                 Desktop = new ImageModel
                 {
-                    Src = urlFacade.GetMediaImageUrl(image, width: ImageSizeDesktop.Width / 2, height: ImageSizeDesktop.Height / 2),
-                    SrcHiRes = urlFacade.GetMediaImageUrl(image, width: ImageSizeDesktop.Width, height: ImageSizeDesktop.Height)
+                    Src = urlFacade.GetMediaImageUrl(image, string.Empty, width: ImageSizeDesktop.Width / 2, height: ImageSizeDesktop.Height / 2),
+                    SrcHiRes = urlFacade.GetMediaImageUrl(image, string.Empty, width: ImageSizeDesktop.Width, height: ImageSizeDesktop.Height)
                 }
             };
         }

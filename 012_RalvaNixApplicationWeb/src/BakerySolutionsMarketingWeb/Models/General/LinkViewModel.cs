@@ -1,3 +1,5 @@
+using AutoMapper;
+
 namespace RalvaNix.Application.Web.BakerySolutions.Models.General
 {
     public class LinkViewModel
@@ -13,7 +15,7 @@ namespace RalvaNix.Application.Web.BakerySolutions.Models.General
 	{
 		public LinkViewModelMappingProfile()
 		{
-			CreateMap<RalvaNix.Domain.BakerySolutions.Pages.InspirationListing, LinkViewModel>()
+			CreateMap<global::RalvaNix.Domain.BakerySolutions.Pages.InspirationListing, LinkViewModel>()
 				.ForMember(dst => dst.Id, opt => opt.ResolveUsing(src => src.ListingForClass))
 				.ForMember(dst => dst.Title, opt => opt.ResolveUsing(src => src.Title))
 				.ForMember(dst => dst.IsActive, opt => opt.ResolveUsing((src, dst, mem, ctx) => {

@@ -29,9 +29,9 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades
             this.urlHelper = urlHelper;
         }
 
-        public Models.General.HeaderModel GetHeader()
+        public Application.Models.General.HeaderModel GetHeader()
         {
-            return new Models.General.HeaderModel
+            return new Application.Models.General.HeaderModel
             {
                 Localization = this.PrepareLocalization(),
                 LanguageSwitcher = this.PrepareLanguageSwitcher(),

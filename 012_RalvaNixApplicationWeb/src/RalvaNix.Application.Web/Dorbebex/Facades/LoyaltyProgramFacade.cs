@@ -28,7 +28,7 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades {
         private readonly AttentionCardService attentionCardService;
         private readonly EasyJoiningService easyJoiningService;
         private readonly HtmlTextService htmlTextService;
-        private readonly PageService<RalvaNix.Domain.Pages.LoyaltyProgramPage> pageService;
+        private readonly PageService<global::RalvaNix.Domain.Pages.LoyaltyProgramPage> pageService;
         private readonly SiteFacade siteFacade;
         private readonly UrlFacade urlFacade;
         private readonly IMapper mapper;
@@ -57,7 +57,7 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades {
             AttentionCardService attentionCardService,
             EasyJoiningService easyJoiningService,
             HtmlTextService htmlTextService,
-            PageService<RalvaNix.Domain.Pages.LoyaltyProgramPage> pageService,
+            PageService<global::RalvaNix.Domain.Pages.LoyaltyProgramPage> pageService,
             SiteFacade siteFacade,
             UrlFacade urlFacade,
             IMapper mapper) {

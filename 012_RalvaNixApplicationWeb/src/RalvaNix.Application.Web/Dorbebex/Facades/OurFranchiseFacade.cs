@@ -53,18 +53,18 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades
             {
                 Mobile = new ImageModel
                 {
-                    Src = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, imageWidth: 508),
-                    SrcHiRes = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, imageWidth: ImageMobileWidth),
+                    Src = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, width: 508),
+                    SrcHiRes = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, width: ImageMobileWidth),
                 },
                 Tablet = new ImageModel
                 {
-                    Src = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, imageWidth: 498),
-                    SrcHiRes = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, imageWidth: ImageTabletWidth),
+                    Src = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, width: 498),
+                    SrcHiRes = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, width: ImageTabletWidth),
                 },
                 Desktop = new ImageModel
                 {
-                    Src = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, imageWidth: 709),
-                    SrcHiRes = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, imageWidth: ImageDesktopWidth),
+                    Src = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, width: 709),
+                    SrcHiRes = this.urlFacade.GetImageUrl(page.DetailImage, page.Alias, width: ImageDesktopWidth),
                 }
             };
         }

@@ -66,14 +66,14 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades {
         public string[] ClassNames {
             get {
                 return new string[] {
-                    RalvaNix.Domain.ClassNames.DorbebexAboutUsPage,
-                    RalvaNix.Domain.ClassNames.DorbebexContactPage,
-                    RalvaNix.Domain.ClassNames.DorbebexLandingPage,
-                    RalvaNix.Domain.ClassNames.DorbebexLoyaltyProgramPage,
-                    RalvaNix.Domain.ClassNames.DorbebexOurFranchisePage,
-                    RalvaNix.Domain.ClassNames.DorbebexOurHistoryPage,
-                    RalvaNix.Domain.ClassNames.DorbebexOurSectorsPage,
-                    RalvaNix.Domain.ClassNames.DorbebexOurValuesPage
+                    global::RalvaNix.Domain.ClassNames.DorbebexAboutUsPage,
+                    global::RalvaNix.Domain.ClassNames.DorbebexContactPage,
+                    global::RalvaNix.Domain.ClassNames.DorbebexLandingPage,
+                    global::RalvaNix.Domain.ClassNames.DorbebexLoyaltyProgramPage,
+                    global::RalvaNix.Domain.ClassNames.DorbebexOurFranchisePage,
+                    global::RalvaNix.Domain.ClassNames.DorbebexOurHistoryPage,
+                    global::RalvaNix.Domain.ClassNames.DorbebexOurSectorsPage,
+                    global::RalvaNix.Domain.ClassNames.DorbebexOurValuesPage
                 };
             }
         }

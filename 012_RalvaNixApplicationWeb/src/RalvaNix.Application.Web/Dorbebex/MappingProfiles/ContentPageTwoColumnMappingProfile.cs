@@ -1,3 +1,4 @@
+using AutoMapper;
 using RalvaNix.Application.Models.Images;
 using RalvaNix.Application.Models.Pages;
 using RalvaNix.Application.Web.Facades;

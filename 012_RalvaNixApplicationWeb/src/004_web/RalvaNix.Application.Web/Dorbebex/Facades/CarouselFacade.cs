@@ -4,9 +4,9 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades
     using AutoMapper;
     using Jalvetix.Common.Exceptions;
     using Jalvetix.Common.Utils;
-    using RalvaNix.Domain.Services.Carousels;
-    using RalvaNix.Application.Models.Carousels;
-    using RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Services.Carousels;
+    using global::RalvaNix.Application.Models.Carousels;
+    using global::RalvaNix.Application.Web.Facades;
 
     public class CarouselFacade
     {

@@ -2,9 +2,9 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades
 {
     using System.Collections.Generic;
     using AutoMapper;
-    using RalvaNix.Domain.Services.Components;
-    using RalvaNix.Application.Models.Components;
-    using RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Services.Components;
+    using global::RalvaNix.Application.Models.Components;
+    using global::RalvaNix.Application.Web.Facades;
 
     public class ComponentFacade
     {

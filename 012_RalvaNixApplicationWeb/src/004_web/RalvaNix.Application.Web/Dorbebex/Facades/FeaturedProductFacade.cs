@@ -2,9 +2,9 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades
 {
     using System.Collections.Generic;
     using AutoMapper;
-    using RalvaNix.Domain.Services.FeaturedProducts;
-    using RalvaNix.Application.Models.FeaturedProducts;
-    using RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Services.FeaturedProducts;
+    using global::RalvaNix.Application.Models.FeaturedProducts;
+    using global::RalvaNix.Application.Web.Facades;
 
     public class FeaturedProductFacade
     {

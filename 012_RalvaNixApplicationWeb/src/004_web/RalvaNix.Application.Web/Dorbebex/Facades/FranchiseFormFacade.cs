@@ -3,15 +3,15 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades
     using System.Collections.Generic;
     using System.Linq;
     using Jalvetix.Common.Utils;
-    using RalvaNix.Domain.Services.Containers;
-    using RalvaNix.Domain.Services.Forms;
-    using RalvaNix.Domain.Services.Consents;
-    using RalvaNix.Domain.Services.UploadFiles;
-    using RalvaNix.Application.Models.Forms;
-    using RalvaNix.Application.Models.Images;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Forms;
-    using RalvaNix.Domain.Consents;
+    using global::RalvaNix.Domain.Services.Containers;
+    using global::RalvaNix.Domain.Services.Forms;
+    using global::RalvaNix.Domain.Services.Consents;
+    using global::RalvaNix.Domain.Services.UploadFiles;
+    using global::RalvaNix.Application.Models.Forms;
+    using global::RalvaNix.Application.Models.Images;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Forms;
+    using global::RalvaNix.Domain.Consents;
 
     public class FranchiseFormFacade
     {

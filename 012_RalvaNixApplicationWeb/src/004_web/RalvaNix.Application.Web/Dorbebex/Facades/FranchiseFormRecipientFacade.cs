@@ -1,8 +1,8 @@
 namespace RalvaNix.Application.Web.Dorbebex.Facades
 {
-    using RalvaNix.Domain.Services.Forms;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Forms;
+    using global::RalvaNix.Domain.Services.Forms;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Forms;
 
     public class FranchiseFormRecipientFacade
     {

@@ -1,8 +1,8 @@
 namespace RalvaNix.Application.Web.BakerySolutions.Facades {
-    using RalvaNix.Domain.BakerySolutions.Pages;
-    using RalvaNix.Domain.Services.BakerySolutions.Services;
-    using RalvaNix.Domain.Services.BusinessType;
-    using RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.BakerySolutions.Pages;
+    using global::RalvaNix.Domain.Services.BakerySolutions.Services;
+    using global::RalvaNix.Domain.Services.BusinessType;
+    using global::RalvaNix.Application.Web.Facades;
     public class BusinessTypeHomePageFacade {
         public const string ItemKey = "BusinessTypeHomePageFacade";
 

@@ -1,7 +1,7 @@
 namespace RalvaNix.Application.Web.BakerySolutions.Facades {
-    using RalvaNix.Domain.BakerySolutions.Pages;
-    using RalvaNix.Domain.Services.BakerySolutions.Services;
-    using RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.BakerySolutions.Pages;
+    using global::RalvaNix.Domain.Services.BakerySolutions.Services;
+    using global::RalvaNix.Application.Web.Facades;
     using System.Collections.Generic;
 
     public class ContentCarouselItemFacade {

@@ -1,7 +1,7 @@
 namespace RalvaNix.Application.Web.BakerySolutions.Facades {
-    using RalvaNix.Domain.Services.BakerySolutions.Services;
-    using RalvaNix.Domain.BakerySolutions.Pages;
-    using RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Services.BakerySolutions.Services;
+    using global::RalvaNix.Domain.BakerySolutions.Pages;
+    using global::RalvaNix.Application.Web.Facades;
 
     public class EntryPageFacade {
         private readonly EntryPageService entryPageService;

@@ -1,8 +1,8 @@
 namespace RalvaNix.Application.Web.BakerySolutions.Facades {
-    using RalvaNix.Domain.BakerySolutions.Pages;
-    using RalvaNix.Domain.Services.BakerySolutions.Services;
+    using global::RalvaNix.Domain.BakerySolutions.Pages;
+    using global::RalvaNix.Domain.Services.BakerySolutions.Services;
     using System.Linq;
-    using RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Application.Web.Facades;
 
     public class ProductDetailsFacade {
         private readonly ProductDetailsService productDetailsService;

@@ -2,7 +2,7 @@ namespace RalvaNix.Application.Web.BakerySolutions.Facades {
     using global::RalvaNix.Domain.Common;
     using global::RalvaNix.Domain.Products;
     using global::RalvaNix.Domain.Services.Products;
-    using RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Application.Web.Facades;
     using System;
     using System.Collections.Generic;
     using System.Linq;

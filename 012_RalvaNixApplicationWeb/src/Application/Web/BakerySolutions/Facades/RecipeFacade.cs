@@ -4,7 +4,7 @@ namespace RalvaNix.Application.Web.BakerySolutions.Facades {
     using global::RalvaNix.Domain.BakerySolutions.Pages;
     using global::RalvaNix.Domain.Common;
     using global::RalvaNix.Domain.Services.BakerySolutions.Services;
-    using RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Application.Web.Facades;
     using System;
     using System.Collections.Generic;
 

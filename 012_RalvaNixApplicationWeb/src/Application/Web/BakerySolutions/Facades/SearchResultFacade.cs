@@ -5,7 +5,7 @@ namespace RalvaNix.Application.Web.BakerySolutions.Facades {
     using global::RalvaNix.Domain.Search;
     using global::RalvaNix.Domain.Services.Products;
     using global::RalvaNix.Domain.Services.Search;
-    using RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Application.Web.Facades;
 
     public class SearchResultFacade
     {

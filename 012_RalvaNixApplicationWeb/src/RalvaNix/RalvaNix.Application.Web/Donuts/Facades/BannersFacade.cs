@@ -19,7 +19,7 @@ namespace RalvaNix.Application.Web.Donuts.Facades
             this.bannersService = bannersService;
         }
 
-        public List<RalvaNix.Domain.Donuts.Pages.Banners.HeroBannerImage> GetHeroBannerImages(int nodeParentId)
+        public List<global::RalvaNix.Domain.Donuts.Pages.Banners.HeroBannerImage> GetHeroBannerImages(int nodeParentId)
         {
             var site = this.siteFacade.GetCurrentSiteId();
             var culture = this.siteFacade.GetCurrentCulture();

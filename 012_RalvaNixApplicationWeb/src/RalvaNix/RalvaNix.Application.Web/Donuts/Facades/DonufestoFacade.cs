@@ -19,7 +19,7 @@ namespace RalvaNix.Application.Web.Donuts.Facades
             this.donufestoService = donufestoService;
         }
 
-        public List<RalvaNix.Domain.Donuts.Pages.Donufesto.DonufestoImageAndTextItem> GetDonufestoImageAndTextItems(int nodeParentId)
+        public List<global::RalvaNix.Domain.Donuts.Pages.Donufesto.DonufestoImageAndTextItem> GetDonufestoImageAndTextItems(int nodeParentId)
         {
             var site = this.siteFacade.GetCurrentSiteId();
             var culture = this.siteFacade.GetCurrentCulture();

@@ -18,7 +18,7 @@ namespace RalvaNix.Application.Web.Donuts.Facades
             this.homePageService = homePageService;
         }
 
-        public RalvaNix.Domain.Donuts.Pages.HomePage GetHomePage()
+        public global::RalvaNix.Domain.Donuts.Pages.HomePage GetHomePage()
         {
             var site = this.siteFacade.GetCurrentSiteId();
             var culture = this.siteFacade.GetCurrentCulture();

@@ -10,7 +10,7 @@ using RalvaNix.Domain.Popups;
 
 namespace RalvaNix.Application.Web.Donuts.MappingProfiles
 {
-    public class PopupMappingProfile : Profile
+    public partial class PopupMappingProfile : Profile
     {
         private readonly int TopLeftImageHiResWidth = 370;
         private readonly int TopLeftImageHiResHeight = 306;
@@ -18,7 +18,7 @@ namespace RalvaNix.Application.Web.Donuts.MappingProfiles
         private readonly int BottomRightImageHiResWidth = 276;
         private readonly int BottomRightImageHiResHeight = 218;
 
-        public PopupMappingProfile()
+        private void CreatePopupMap()
         {
             CreateMap<Popup, PopupModel>()
             .ForMember(dst => dst.Headline, opt => opt.MapFrom(src => src.HeadLine))

@@ -10,6 +10,8 @@ using RalvaNix.Domain.Forms;
 using RalvaNix.Domain.Services.Consents;
 using RalvaNix.Domain.Services.Zaltetix.Services;
 using RalvaNix.Domain.Services.Forms;
+using ContactForm = RalvaNix.Domain.Zaltetix.Forms.ContactForm;
+using ContactFormSubjectService = RalvaNix.Domain.Services.Zaltetix.Services.ContactFormSubjectService;
 using System.Collections.Generic;
 using System.Linq;
 

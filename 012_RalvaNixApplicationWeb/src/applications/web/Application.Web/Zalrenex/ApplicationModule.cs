@@ -3,10 +3,10 @@ namespace RalvaNix.Application.Web.Zalrenex
     using System;
     using System.Collections.Generic;
     using Jalvetix.Common;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Application.Web.Zalrenex.Facades;
-    using RalvaNix.Application.Web.Zalrenex.Facades.Widgets;
-    using RalvaNix.Application.Web.Zalrenex.Models.Overview;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Application.Web.Zalrenex.Facades;
+    using global::RalvaNix.Application.Web.Zalrenex.Facades.Widgets;
+    using global::RalvaNix.Application.Web.Zalrenex.Models.Overview;
 
     public class ApplicationWebModule : IApplicationModule
     {

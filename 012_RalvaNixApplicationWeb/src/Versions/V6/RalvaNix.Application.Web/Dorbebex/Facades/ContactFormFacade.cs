@@ -165,16 +165,16 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades
             return validationRules;
         }
 
-        private Models.Images.ResponsiveImageModel PrepareImage(ContactForm contactForm)
+        private Application.Models.Images.ResponsiveImageModel PrepareImage(ContactForm contactForm)
         {
-            return new Models.Images.ResponsiveImageModel
+            return new Application.Models.Images.ResponsiveImageModel
             {
-                Mobile = new Models.Images.ImageModel
+                Mobile = new Application.Models.Images.ImageModel
                 {
                     Src = urlFacade.GetMetaImageUrl(contactForm.Image, string.Empty, 164, 94),
                     SrcHiRes = urlFacade.GetMetaImageUrl(contactForm.Image, string.Empty, 328, 188),
                 },
-                Desktop = new Models.Images.ImageModel
+                Desktop = new Application.Models.Images.ImageModel
                 {
                     Src = urlFacade.GetMetaImageUrl(contactForm.Image, string.Empty, 251, 144),
                     SrcHiRes = urlFacade.GetMetaImageUrl(contactForm.Image, string.Empty, 502, 288),

@@ -24,9 +24,9 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades
             this.siteFacade = siteFacade;
         }
 
-        public Models.General.FooterModel GetFooter()
+        public Application.Models.General.FooterModel GetFooter()
         {
-            return new Models.General.FooterModel
+            return new Application.Models.General.FooterModel
             {
                 Localization = this.PrepareLocalization(),
                 Contact = contactPageFacade.GetPage()?.Phone,

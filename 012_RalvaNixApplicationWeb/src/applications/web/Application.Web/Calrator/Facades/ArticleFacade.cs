@@ -3,10 +3,10 @@ namespace RalvaNix.Application.Web.Calrator.Facades
     using System.Collections.Generic;
     using System.Linq;
     using System.Web.Hosting;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Common;
-    using RalvaNix.Domain.Calrator.Pages;
-    using RalvaNix.Domain.Services.Calrator.Services;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Common;
+    using global::RalvaNix.Domain.Calrator.Pages;
+    using global::RalvaNix.Domain.Services.Calrator.Services;
 
     /// <summary>
     /// The News item facade.

@@ -1,8 +1,8 @@
 namespace RalvaNix.Application.Web.Calrator.Facades
 {
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Calrator.Headers;
-    using RalvaNix.Domain.Services.Calrator.Services;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Calrator.Headers;
+    using global::RalvaNix.Domain.Services.Calrator.Services;
 
     /// <summary>
     /// The header facade.

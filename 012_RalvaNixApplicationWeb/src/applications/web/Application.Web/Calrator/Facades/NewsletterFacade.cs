@@ -1,9 +1,9 @@
 namespace RalvaNix.Application.Web.Calrator.Facades
 {
     using System;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Newsletters;
-    using RalvaNix.Domain.Services.Newsletters;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Newsletters;
+    using global::RalvaNix.Domain.Services.Newsletters;
 
     /// <summary>
     /// The Newsletter facade.

@@ -1,9 +1,9 @@
 namespace RalvaNix.Application.Web.Calrator.Facades
 {
     using System.Collections.Generic;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Calrator;
-    using RalvaNix.Domain.Services.Calrator.Services;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Calrator;
+    using global::RalvaNix.Domain.Services.Calrator.Services;
 
     /// <summary>
     /// The Not found page facade.

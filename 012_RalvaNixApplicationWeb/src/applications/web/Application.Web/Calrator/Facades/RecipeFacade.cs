@@ -1,10 +1,10 @@
 namespace RalvaNix.Application.Web.Calrator.Facades
 {
     using System.Collections.Generic;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Common;
-    using RalvaNix.Domain.Calrator.Recipe;
-    using RalvaNix.Domain.Services.Calrator.Services;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Common;
+    using global::RalvaNix.Domain.Calrator.Recipe;
+    using global::RalvaNix.Domain.Services.Calrator.Services;
 
     /// <summary>
     /// The recipe page facade.
@@ -43,7 +43,7 @@ namespace RalvaNix.Application.Web.Calrator.Facades
         /// Gets the recipes.
         /// </summary>
         /// <returns>The collection of recipes.</returns>
-        public IEnumerable<RalvaNix.Domain.Calrator.Recipe.Recipe> GetRecipes()
+        public IEnumerable<global::RalvaNix.Domain.Calrator.Recipe.Recipe> GetRecipes()
         {
             var siteId = this.siteFacade.GetCurrentSiteId();
             var culture = this.siteFacade.GetCurrentCulture();
@@ -56,7 +56,7 @@ namespace RalvaNix.Application.Web.Calrator.Facades
         /// <param name="page">The page.</param>
         /// <param name="pageSize">Size of the page.</param>
         /// <returns>Paged data.</returns>
-        public PagedData<RalvaNix.Domain.Calrator.Recipe.Recipe> GetPagedData(int page, int pageSize)
+        public PagedData<global::RalvaNix.Domain.Calrator.Recipe.Recipe> GetPagedData(int page, int pageSize)
         {
             var siteId = this.siteFacade.GetCurrentSiteId();
             var culture = this.siteFacade.GetCurrentCulture();
@@ -70,7 +70,7 @@ namespace RalvaNix.Application.Web.Calrator.Facades
         /// <param name="pageSize">Page size.</param>
         /// <param name="nodeId">The page identifier.</param>
         /// <returns>Paged content pages.</returns>
-        public PagedData<RalvaNix.Domain.Calrator.Recipe.Recipe> GetPagedDataByNodeId(int page, int pageSize, int nodeId)
+        public PagedData<global::RalvaNix.Domain.Calrator.Recipe.Recipe> GetPagedDataByNodeId(int page, int pageSize, int nodeId)
         {
             var siteId = this.siteFacade.GetCurrentSiteId();
             var culture = this.siteFacade.GetCurrentCulture();

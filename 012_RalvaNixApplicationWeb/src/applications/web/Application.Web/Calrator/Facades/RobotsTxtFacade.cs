@@ -1,8 +1,8 @@
 namespace RalvaNix.Application.Web.Calrator.Facades
 {
     using System;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Services.RalvaNix.Services;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Services.RalvaNix.Services;
 
     /// <summary>
     /// The robots txt facade.

@@ -3,9 +3,9 @@ namespace RalvaNix.Application.Web.Calrator.Facades
     using System.Collections.Generic;
     using System.Xml.Linq;
     using AutoMapper;
-    using RalvaNix.Application.Models.Sitemap;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Services.Calrator.Services;
+    using global::RalvaNix.Application.Models.Sitemap;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Services.Calrator.Services;
 
     /// <summary>
     /// The sitemap facade.

@@ -1,9 +1,9 @@
 namespace RalvaNix.Application.Web.Calrator.Facades
 {
     using System.Collections.Generic;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Calrator.Pages;
-    using RalvaNix.Domain.Services.Calrator.Services;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Calrator.Pages;
+    using global::RalvaNix.Domain.Services.Calrator.Services;
 
     /// <summary>
     /// The Values items facade.

@@ -11,7 +11,7 @@ namespace RalvaNix.Application.Web.Donuts.Models.Widgets.Banners
         public string Title { get; set; }
         public int AutoplaySpeed { get; set; }
         public string Text { get; set; }
-        public List<RalvaNix.Application.Web.Donuts.Models.General.LinkViewModel> Buttons { get; set; }
+        public List<global::RalvaNix.Application.Web.Donuts.Models.General.LinkViewModel> Buttons { get; set; }
         public List<HeroBannerImageViewModel> Items { get; set; }
     }
 }

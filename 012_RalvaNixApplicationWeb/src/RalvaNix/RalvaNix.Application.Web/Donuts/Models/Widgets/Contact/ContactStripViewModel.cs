@@ -9,6 +9,6 @@ namespace RalvaNix.Application.Web.Donuts.Models.Widgets.Contact
     {
         public string Title { get; set; }
         public string Text { get; set; }
-        public RalvaNix.Application.Web.Donuts.Models.General.ButtonViewModel Button { get; set; }
+        public global::RalvaNix.Application.Web.Donuts.Models.General.ButtonViewModel Button { get; set; }
     }
 }

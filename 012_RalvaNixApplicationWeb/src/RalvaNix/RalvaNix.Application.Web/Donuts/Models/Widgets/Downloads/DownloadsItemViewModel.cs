@@ -11,7 +11,7 @@ namespace RalvaNix.Application.Web.Donuts.Models.Widgets.Downloads
         public int Id { get; set; }
         public string Title { get; set; }
         public string Text { get; set; }
-        public RalvaNix.Application.Web.Donuts.Models.General.ImageViewModel Image { get; set; }
-        public RalvaNix.Application.Web.Donuts.Models.General.ButtonViewModel Button { get; set; }
+        public global::RalvaNix.Application.Web.Donuts.Models.General.ImageViewModel Image { get; set; }
+        public global::RalvaNix.Application.Web.Donuts.Models.General.ButtonViewModel Button { get; set; }
     }
 }

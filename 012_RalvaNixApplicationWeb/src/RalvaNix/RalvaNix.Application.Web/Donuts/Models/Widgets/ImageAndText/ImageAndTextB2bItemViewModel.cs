@@ -12,6 +12,6 @@ namespace RalvaNix.Application.Web.Donuts.Models.Widgets.ImageAndText
         public string Text { get; set; }
         public string TextPosition { get; set; }
         public string Image { get; set; }
-        public RalvaNix.Application.Web.Donuts.Models.General.ButtonViewModel Button { get; set; }
+        public global::RalvaNix.Application.Web.Donuts.Models.General.ButtonViewModel Button { get; set; }
     }
 }

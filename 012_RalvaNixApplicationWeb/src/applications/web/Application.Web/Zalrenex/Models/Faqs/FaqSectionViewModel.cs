@@ -1,8 +1,8 @@
 namespace RalvaNix.Application.Web.Zalrenex.Models.Faqs
 {
     using System.Collections.Generic;
-    using RalvaNix.Application.Models.Images;
-    using RalvaNix.Application.Web.Zalrenex.Models.Widgets;
+    using global::RalvaNix.Application.Models.Images;
+    using global::RalvaNix.Application.Web.Zalrenex.Models.Widgets;
 
     public class FaqSectionViewModel : BaseWidgetViewModel
     {

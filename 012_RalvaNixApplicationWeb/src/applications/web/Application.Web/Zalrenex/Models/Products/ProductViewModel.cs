@@ -1,7 +1,7 @@
 namespace RalvaNix.Application.Web.Zalrenex.Models.Products
 {
     using System.Collections.Generic;
-    using RalvaNix.Application.Models.Products;
+    using global::RalvaNix.Application.Models.Products;
 
     public class ProductViewModel
     {

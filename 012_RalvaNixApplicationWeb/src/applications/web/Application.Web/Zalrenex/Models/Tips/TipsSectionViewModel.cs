@@ -1,7 +1,7 @@
 namespace RalvaNix.Application.Web.Zalrenex.Models.Tips
 {
     using System.Collections.Generic;
-    using RalvaNix.Application.Web.Zalrenex.Models.Widgets;
+    using global::RalvaNix.Application.Web.Zalrenex.Models.Widgets;
 
     public class TipsSectionViewModel : BaseWidgetViewModel
     {

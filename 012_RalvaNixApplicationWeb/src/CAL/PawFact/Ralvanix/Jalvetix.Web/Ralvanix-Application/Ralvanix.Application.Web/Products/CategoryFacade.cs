@@ -5,12 +5,12 @@ namespace RalvaNix.Application.Web.Products
 
     using AutoMapper;
 
-    using RalvaNix.Application.Models.Breadcrumbs;
-    using RalvaNix.Application.Models.Products;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Application.Web.Dorbebex.Facades;
-    using RalvaNix.Domain.Products;
-    using RalvaNix.Domain.Services.Products;
+    using global::RalvaNix.Application.Models.Breadcrumbs;
+    using global::RalvaNix.Application.Models.Products;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Application.Web.Dorbebex.Facades;
+    using global::RalvaNix.Domain.Products;
+    using global::RalvaNix.Domain.Services.Products;
 
     public class CategoryFacade
     {

@@ -7,10 +7,10 @@ namespace RalvaNix.Application.Web.Products
 
     using AutoMapper;
 
-    using RalvaNix.Application.Models.Products;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Products;
-    using RalvaNix.Domain.Services.Products;
+    using global::RalvaNix.Application.Models.Products;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Products;
+    using global::RalvaNix.Domain.Services.Products;
 
     public class CategoryProductFacade
     {

@@ -4,9 +4,9 @@ namespace RalvaNix.Application.Web.Products
 
     using AutoMapper;
 
-    using RalvaNix.Application.Models.Products;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Services.Products;
+    using global::RalvaNix.Application.Models.Products;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Services.Products;
 
     public class FavouriteProductFacade
     {

@@ -5,11 +5,11 @@ namespace RalvaNix.Application.Web.Products
 
     using AutoMapper;
 
-    using RalvaNix.Application.Models.Products;
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Application.Web.Dorbebex.Facades;
-    using RalvaNix.Domain.Pages;
-    using RalvaNix.Domain.Services.Products;
+    using global::RalvaNix.Application.Models.Products;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Application.Web.Dorbebex.Facades;
+    using global::RalvaNix.Domain.Pages;
+    using global::RalvaNix.Domain.Services.Products;
 
     public class FavouriteProductsFacade
     {

@@ -4,9 +4,9 @@ namespace RalvaNix.Application.Web.Products
 
     using AutoMapper;
 
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Domain.Products;
-    using RalvaNix.Domain.Services.Products;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Domain.Products;
+    using global::RalvaNix.Domain.Services.Products;
 
     /// <summary>
     /// Facade used to get packaging variants for a given parent code.

@@ -8,10 +8,10 @@ namespace RalvaNix.Application.Web.Routing
 
     using Jalvetix.Common.Utils;
 
-    using RalvaNix.Application.Web.Facades;
-    using RalvaNix.Application.Web.Pages;
-    using RalvaNix.Domain.Pages;
-    using RalvaNix.Domain.Dorbebex.DomainCultures;
+    using global::RalvaNix.Application.Web.Facades;
+    using global::RalvaNix.Application.Web.Pages;
+    using global::RalvaNix.Domain.Pages;
+    using global::RalvaNix.Domain.Dorbebex.DomainCultures;
 
     public class PageTreeRoute : Route
     {

@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Web.Extensions
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Web.Zalrenex.Models.Newsletter
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
