@@ -11,6 +11,14 @@ namespace CMS.Core
         static Service()
         {
             Use<CMS.Helpers.ICurrentCookieLevelProvider, CMS.Helpers.CurrentCookieLevelProvider>();
+            Use<CMS.OnlineForms.IBizFormMailSenderFactory, CMS.OnlineForms.BizFormMailSenderFactory>();
+            Use<CMS.Activities.IActivityLogService, CMS.Activities.ActivityLogService>();
+            Use<CMS.DataProtection.IConsentAgreementService, CMS.DataProtection.ConsentAgreementService>();
+            Use<CMS.Newsletters.IContactProvider, CMS.Newsletters.ContactProvider>();
+            Use<CMS.Newsletters.ISubscriptionService, CMS.Newsletters.NewsletterService>();
+            Use<CMS.Newsletters.IUnsubscriptionProvider, CMS.Newsletters.NewsletterService>();
+            Use<CMS.Newsletters.ISubscriptionApprovalService, CMS.Newsletters.NewsletterService>();
+            Use<CMS.Newsletters.IEmailHashValidator, CMS.Newsletters.NewsletterService>();
         }
 
         public static void Use<TService>(Func<TService> factory) where TService : class
