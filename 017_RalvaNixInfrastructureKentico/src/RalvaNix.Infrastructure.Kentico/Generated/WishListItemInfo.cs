@@ -6,6 +6,7 @@ using CMS;
 using CMS.Base;
 using CMS.DataEngine;
 using CMS.Helpers;
+using RalvaNix;
 
 [assembly: RegisterObjectType(typeof(WishListItemInfo), WishListItemInfo.OBJECT_TYPE)]
 

@@ -2,10 +2,10 @@ namespace RalvaNix.Infrastructure.Kentico.MappingProfiles
 {
     using System;
     using AutoMapper;
-    using RalvaNix.Domain;
-    using RalvaNix.Domain.Articles;
-    using RalvaNix.Domain.Search;
-    using RalvaNix.Infrastructure.Kentico.Helpers;
+    using global::RalvaNix.Domain;
+    using global::RalvaNix.Domain.Articles;
+    using global::RalvaNix.Domain.Search;
+    using global::RalvaNix.Infrastructure.Kentico.Helpers;
 
     using CMS.Helpers;
     using CMS.Search;
@@ -20,7 +20,7 @@ namespace RalvaNix.Infrastructure.Kentico.MappingProfiles
         /// </summary>
         public SearchMappingProfile()
         {
-            this.CreateMap<SearchResultItem, SearchResultPageItem>()
+            this.CreateMap<CMS.Search.SearchResultItem, SearchResultPageItem>()
                 .ForMember(
                     dst => dst.Score,
                     opt => opt.MapFrom(src => src.Score))
@@ -50,7 +50,7 @@ namespace RalvaNix.Infrastructure.Kentico.MappingProfiles
                     opt => opt.ResolveUsing(src => (int)src.ResultData["NodeSiteId"]))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            this.CreateMap<SearchResultItem, SearchResultProductItem>()
+            this.CreateMap<CMS.Search.SearchResultItem, SearchResultProductItem>()
                 .ForMember(
                     dst => dst.Score,
                     opt => opt.MapFrom(src => src.Score))
@@ -68,7 +68,7 @@ namespace RalvaNix.Infrastructure.Kentico.MappingProfiles
                     opt => opt.ResolveUsing(src => src.ResultData["ProductID"]))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            this.CreateMap<SearchResultItem, SearchResultArticleItem>()
+            this.CreateMap<CMS.Search.SearchResultItem, SearchResultArticleItem>()
                 .ForMember(
                     dst => dst.Score,
                     opt => opt.MapFrom(src => src.Score))
@@ -85,7 +85,7 @@ namespace RalvaNix.Infrastructure.Kentico.MappingProfiles
                 .ForAllOtherMembers(opt => opt.Ignore());
         }
 
-        private void AfterMapArticleItem(SearchResultItem src, SearchResultArticleItem dst, ResolutionContext context)
+        private void AfterMapArticleItem(CMS.Search.SearchResultItem src, SearchResultArticleItem dst, ResolutionContext context)
         {
             string culture = ValidationHelper.GetString(src.ResultData["DocumentCulture"], string.Empty);
             string urlPath = ValidationHelper.GetString(src.ResultData["DocumentUrlPath"], string.Empty);

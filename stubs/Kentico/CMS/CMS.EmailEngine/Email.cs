@@ -3,6 +3,7 @@
 // Messages are written as .eml files to the pickup folder named by the appSetting CMSStandInMailPickupFolder
 // (relative paths against the app's base directory); without that setting nothing is sent and the event log says so.
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -26,6 +27,7 @@ namespace CMS.EmailEngine
         public string Subject { get; set; }
         public string Body { get; set; }
         public EmailFormatEnum EmailFormat { get; set; }
+        public List<Attachment> Attachments { get; } = new List<Attachment>();
     }
 
     public class EmailTemplateInfo : AbstractInfo<EmailTemplateInfo>
@@ -66,6 +68,7 @@ namespace CMS.EmailEngine
             using (var mail = new MailMessage { From = new MailAddress(message.From), Subject = message.Subject ?? "", Body = message.Body ?? "", IsBodyHtml = message.EmailFormat == EmailFormatEnum.Html, BodyEncoding = Encoding.UTF8, SubjectEncoding = Encoding.UTF8 })
             {
                 foreach (var a in Split(message.Recipients)) mail.To.Add(a);
+                foreach (var a in message.Attachments) mail.Attachments.Add(a);
                 if (mail.To.Count == 0) return;
                 WithoutRequest(() =>
                 {

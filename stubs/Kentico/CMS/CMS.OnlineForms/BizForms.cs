@@ -105,6 +105,11 @@ namespace CMS.OnlineForms
             return new ObjectQuery<TItem>(new TItem().BizFormClassName, () => new TItem());
         }
 
+        public static ObjectQuery<BizFormItem> GetItems(string className)
+        {
+            return new ObjectQuery<BizFormItem>(className, () => BizFormItem.New(className));
+        }
+
         public static TItem GetItem<TItem>(int itemId) where TItem : BizFormItem, new()
         {
             var item = new TItem();

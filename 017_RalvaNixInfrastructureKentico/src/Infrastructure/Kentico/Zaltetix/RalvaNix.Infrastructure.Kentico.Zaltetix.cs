@@ -21,6 +21,9 @@ using System.Collections.Generic;
 using System.Linq;
 using ZaltetixContactPage = CMS.DocumentEngine.Types.Zaltetix.ContactPage;
 using ZaltetixHeroIntro = CMS.DocumentEngine.Types.Zaltetix.HeroIntro;
+using ZaltetixForms = RalvaNix.Domain.Abstractions.Zaltetix.Repositories.Forms;
+using ContactFormItem = RalvaNix.Domain.Forms.ContactFormItem;
+using FranchiseFormItem = RalvaNix.Domain.Forms.FranchiseFormItem;
 
 namespace RalvaNix.Infrastructure.Kentico.Zaltetix
 {
@@ -40,15 +43,15 @@ namespace RalvaNix.Infrastructure.Kentico.Zaltetix
         {
             builder.AddScoped<IHeroIntroRepository, HeroIntroRepository>();
             builder.AddScoped<IContactPageRepository, ContactPageRepository>();
-            builder.AddScoped<IContactFormSubjectRepository, Repositories.Forms.ContactFormSubjectRepository>();
-            builder.AddScoped<IFranchiseFormSubjectRepository, Repositories.Forms.FranchiseFormSubjectRepository>();
+            builder.AddScoped<ZaltetixForms.IContactFormSubjectRepository, Repositories.Forms.ContactFormSubjectRepository>();
+            builder.AddScoped<ZaltetixForms.IFranchiseFormSubjectRepository, Repositories.Forms.FranchiseFormSubjectRepository>();
 
             builder.AddScoped(typeof(IFormItemRepository<NewsletterFormItem>),
-                              typeof(RalvaNix.Infrastructure.Kentico.Repositories.Forms.FormItemRepository<ZaltetixNewsletterFormItem, NewsletterFormItem>));
+                              typeof(global::RalvaNix.Infrastructure.Kentico.Repositories.Forms.FormItemRepository<ZaltetixNewsletterFormItem, NewsletterFormItem>));
             builder.AddScoped(typeof(IFormItemRepository<ContactFormItem>),
-                              typeof(RalvaNix.Infrastructure.Kentico.Repositories.Forms.FormItemRepository<ZaltetixContactFormItem, ContactFormItem>));
+                              typeof(global::RalvaNix.Infrastructure.Kentico.Repositories.Forms.FormItemRepository<ZaltetixContactFormItem, ContactFormItem>));
             builder.AddScoped(typeof(IFormItemRepository<FranchiseFormItem>),
-                              typeof(RalvaNix.Infrastructure.Kentico.Repositories.Forms.FormItemRepository<ZaltetixFranchiseFormItem, FranchiseFormItem>));
+                              typeof(global::RalvaNix.Infrastructure.Kentico.Repositories.Forms.FormItemRepository<ZaltetixFranchiseFormItem, FranchiseFormItem>));
 
             builder.AddScoped<IFormEmailSender<NewsletterFormItem>, FormEmailSender<ZaltetixNewsletterFormItem, NewsletterFormItem>>();
             builder.AddScoped<IFormEmailSender<ContactFormItem>, FormEmailSender<ZaltetixContactFormItem, ContactFormItem>>();
@@ -60,6 +63,8 @@ namespace RalvaNix.Infrastructure.Kentico.Zaltetix
 
 namespace RalvaNix.Infrastructure.Kentico.Zaltetix.Repositories.Pages
 {
+    using MappingProfiles;
+
     public class ContactPageMappingProfile : Profile
     {
         public ContactPageMappingProfile()
@@ -130,7 +135,7 @@ namespace RalvaNix.Infrastructure.Kentico.Zaltetix.Repositories.Pages
 }
 namespace RalvaNix.Infrastructure.Kentico.Zaltetix.Repositories.Forms
 {
-    public class ContactFormSubjectRepository : TableItemRepository<ContactFormSubjectItem, ContactFormSubject>, IContactFormSubjectRepository
+    public class ContactFormSubjectRepository : TableItemRepository<ContactFormSubjectItem, ContactFormSubject>, ZaltetixForms.IContactFormSubjectRepository
     {
         public ContactFormSubjectRepository(IMapper mapper) : base(mapper)
         {
@@ -162,7 +167,7 @@ namespace RalvaNix.Infrastructure.Kentico.Zaltetix.Repositories.Forms
                 .ForAllOtherMembers(opt => opt.Ignore());
         }
     }
-    public class FranchiseFormSubjectRepository : TableItemRepository<FranchiseFormSubjectItem, FranchiseFormSubject>, IFranchiseFormSubjectRepository
+    public class FranchiseFormSubjectRepository : TableItemRepository<FranchiseFormSubjectItem, FranchiseFormSubject>, ZaltetixForms.IFranchiseFormSubjectRepository
     {
         public FranchiseFormSubjectRepository(IMapper mapper) : base(mapper)
         {

@@ -4,7 +4,7 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Encryption
     using System.Security.Cryptography;
     using System.Text;
 
-    using RalvaNix.Domain.Abstractions.Providers.Encryption;
+    using global::RalvaNix.Domain.Abstractions.Providers.Encryption;
 
     public class EncryptionProvider : IEncryptionProvider
     {

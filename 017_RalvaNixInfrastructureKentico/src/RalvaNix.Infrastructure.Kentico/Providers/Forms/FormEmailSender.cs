@@ -10,8 +10,8 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Forms
     using CMS.Core;
     using CMS.OnlineForms;
 
-    using RalvaNix.Domain.Abstractions.Providers.Forms;
-    using RalvaNix.Domain.Forms;
+    using global::RalvaNix.Domain.Abstractions.Providers.Forms;
+    using global::RalvaNix.Domain.Forms;
 
     using Microsoft.Extensions.Logging;
 

@@ -6,8 +6,8 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Newsletters
     using CMS.Newsletters;
     using CMS.SiteProvider;
 
-    using RalvaNix.Domain.Abstractions.Providers;
-    using RalvaNix.Domain.Newsletters;
+    using global::RalvaNix.Domain.Abstractions.Providers;
+    using global::RalvaNix.Domain.Newsletters;
 
     public class NewsletterProvider : INewsletterProvider
     {
@@ -19,7 +19,7 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Newsletters
                 return;
             }
 
-            var contactProvider = Service.Resolve<IContactProvider>();
+            var contactProvider = Service.Resolve<CMS.Newsletters.IContactProvider>();
             var subscriptionService = Service.Resolve<ISubscriptionService>();
             var contact = contactProvider.GetContactForSubscribing(email);
 

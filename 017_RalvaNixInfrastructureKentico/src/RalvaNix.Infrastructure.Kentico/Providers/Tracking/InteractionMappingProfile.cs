@@ -2,7 +2,7 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Tracking
 {
     using AutoMapper;
 
-    using RalvaNix.Domain.Tracking;
+    using global::RalvaNix.Domain.Tracking;
 
     using Newtonsoft.Json;
 

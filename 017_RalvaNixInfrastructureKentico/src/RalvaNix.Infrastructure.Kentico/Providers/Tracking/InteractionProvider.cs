@@ -9,8 +9,8 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Tracking
 
     using CMS.DataEngine;
 
-    using RalvaNix.Domain.Abstractions.Providers.Tracking;
-    using RalvaNix.Domain.Tracking;
+    using global::RalvaNix.Domain.Abstractions.Providers.Tracking;
+    using global::RalvaNix.Domain.Tracking;
 
     public class InteractionProvider : IInteractionProvider
     {

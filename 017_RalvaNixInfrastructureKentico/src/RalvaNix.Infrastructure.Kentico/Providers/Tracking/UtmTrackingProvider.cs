@@ -10,8 +10,8 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Tracking
     using CMS.Localization;
     using CMS.SiteProvider;
 
-    using RalvaNix.Domain.Abstractions.Providers.Tracking;
-    using RalvaNix.Infrastructure.Kentico.Providers.CustomTables.Generated;
+    using global::RalvaNix.Domain.Abstractions.Providers.Tracking;
+    using global::RalvaNix.Infrastructure.Kentico.Providers.CustomTables.Generated;
 
     public class UtmTrackingProvider : IUtmTrackingProvider
     {

@@ -8,7 +8,7 @@ using RalvaNix.Domain.Articles;
 
 namespace RalvaNix.Infrastructure.Kentico.Repositories.Articles
 {
-    public class ArticleRepository : CachedPageRepository<Article, Domain.Articles.Article>, IArticleRepository
+    public class ArticleRepository : CachedPageRepository<CMS.DocumentEngine.Types.Dorbebex.Article, Domain.Articles.Article>, IArticleRepository
     {
         public ArticleRepository(IMapper mapper) : base(mapper, false) 
         {

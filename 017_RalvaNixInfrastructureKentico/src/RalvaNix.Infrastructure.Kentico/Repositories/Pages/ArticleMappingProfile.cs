@@ -1,7 +1,7 @@
 using AutoMapper;
 using CMS.DocumentEngine.Types.RalvaNix;
 using CMS.MediaLibrary;
-using static RalvaNix.Infrastructure.Kentico.Repositories.MappingExtensions;
+using RalvaNix.Infrastructure.Kentico.Repositories;
 
 namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 {
@@ -16,7 +16,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
         public ArticleMappingProfile()
         {
             // Page -> Domain model
-            MapBasePageFields(CreateMap<Article, Domain.RalvaNix.Pages.Article>())
+            MappingExtensions.MapBasePageFields(CreateMap<Article, Domain.RalvaNix.Pages.Article>())
                 .ForMember(dst => dst.TeaserText, opt =>
                 {
                     opt.MapFrom(src => src.TeaserText);
@@ -28,7 +28,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
                 .ForAllOtherMembers(opt => { opt.Ignore(); } );
 
             // Domain model -> Page
-            MapTreeNodeBasePageFields(CreateMap<Domain.RalvaNix.Pages.Article, Article>())
+            MappingExtensions.MapTreeNodeBasePageFields(CreateMap<Domain.RalvaNix.Pages.Article, Article>())
                 .ForMember(dst => dst.TeaserText, opt =>
                 {
                     opt.MapFrom(src => src.TeaserText);

@@ -4,7 +4,7 @@ using CMS.DocumentEngine.Types.RalvaNix;
 using CMS.MediaLibrary;
 using RalvaNix.Domain.Attachments;
 using System.Web;
-using static RalvaNix.Infrastructure.Kentico.Repositories.MappingExtensions;
+using RalvaNix.Infrastructure.Kentico.Repositories;
 
 namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 {
@@ -19,7 +19,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
         public AttachmentListItemFileMappingProfile()
         {
             // Page -> Domain model
-            MapBaseFields(CreateMap<AttachmentListItemFile, Domain.RalvaNix.Pages.AttachmentListItemFile>())
+            MappingExtensions.MapBaseFields(CreateMap<AttachmentListItemFile, Domain.RalvaNix.Pages.AttachmentListItemFile>())
                 .ForMember(dst => dst.ItemType, opt =>
                 {
                     opt.MapFrom(src => src.ItemType);
@@ -47,7 +47,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
                 .ForAllOtherMembers(opt => { opt.Ignore(); } );
 
             // Domain model -> Page
-            MapTreeNodeBaseFields(CreateMap<Domain.RalvaNix.Pages.AttachmentListItemFile, AttachmentListItemFile>())
+            MappingExtensions.MapTreeNodeBaseFields(CreateMap<Domain.RalvaNix.Pages.AttachmentListItemFile, AttachmentListItemFile>())
                 .ForMember(dst => dst.ItemType, opt =>
                 {
                     opt.MapFrom(src => src.ItemType);

@@ -2,7 +2,7 @@ using AutoMapper;
 using CMS.DocumentEngine.Types.RalvaNix;
 using CMS.MediaLibrary;
 using RalvaNix.Domain.Attachments;
-using static RalvaNix.Infrastructure.Kentico.Repositories.MappingExtensions;
+using RalvaNix.Infrastructure.Kentico.Repositories;
 
 namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 {
@@ -17,11 +17,11 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
         public AttachmentListItemMappingProfile()
         {
             // Page -> Domain model
-            MapBaseFields(CreateMap<AttachmentListItem, Domain.RalvaNix.Pages.AttachmentListItem>())
+            MappingExtensions.MapBaseFields(CreateMap<AttachmentListItem, Domain.RalvaNix.Pages.AttachmentListItem>())
                 .ForAllOtherMembers(opt => { opt.Ignore(); } );
 
             // Domain model -> Page
-            MapTreeNodeBaseFields(CreateMap<Domain.RalvaNix.Pages.AttachmentListItem, AttachmentListItem>())
+            MappingExtensions.MapTreeNodeBaseFields(CreateMap<Domain.RalvaNix.Pages.AttachmentListItem, AttachmentListItem>())
                 .ForAllOtherMembers(opt => { opt.Ignore(); } );
         }
     }

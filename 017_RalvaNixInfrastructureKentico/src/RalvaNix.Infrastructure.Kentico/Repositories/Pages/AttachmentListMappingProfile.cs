@@ -1,6 +1,6 @@
 using AutoMapper;
 using CMS.DocumentEngine.Types.RalvaNix;
-using static RalvaNix.Infrastructure.Kentico.Repositories.MappingExtensions;
+using RalvaNix.Infrastructure.Kentico.Repositories;
 
 namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 {
@@ -15,11 +15,11 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
         public AttachmentListMappingProfile()
         {
             // Page -> Domain model
-            MapBaseFields(CreateMap<AttachmentList, Domain.RalvaNix.Pages.AttachmentList>())
+            MappingExtensions.MapBaseFields(CreateMap<AttachmentList, Domain.RalvaNix.Pages.AttachmentList>())
                 .ForAllOtherMembers(opt => { opt.Ignore(); } );
 
             // Domain model -> Page
-            MapTreeNodeBaseFields(CreateMap<Domain.RalvaNix.Pages.AttachmentList, AttachmentList>())
+            MappingExtensions.MapTreeNodeBaseFields(CreateMap<Domain.RalvaNix.Pages.AttachmentList, AttachmentList>())
                 .ForAllOtherMembers(opt => { opt.Ignore(); } );
         }
     }

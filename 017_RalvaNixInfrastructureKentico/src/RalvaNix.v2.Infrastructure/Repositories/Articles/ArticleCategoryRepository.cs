@@ -4,7 +4,7 @@ using CMS.CustomTables.Types.Dorbebex;
 using CMS.DataEngine;
 using CMS.Helpers;
 using CMS.SiteProvider;
-using DeepCloner.Core;
+using Force.DeepCloner;
 using RalvaNix.Domain.Abstractions.Repositories.Articles;
 using _ArticleCategory = RalvaNix.Domain.Articles.ArticleCategory;
 

@@ -3,7 +3,7 @@ using CMS.DocumentEngine;
 using CMS.DocumentEngine.Types.Dorbebex;
 using CMS.Helpers;
 using CMS.SiteProvider;
-using DeepCloner.Core;
+using Force.DeepCloner;
 using RalvaNix.Domain.Abstractions.Repositories.Banners;
 using RalvaNix.Domain.Banners;
 using _HeroBanner = RalvaNix.Domain.Banners.HeroBanner;
@@ -11,7 +11,7 @@ using _HeroBanner = RalvaNix.Domain.Banners.HeroBanner;
 
 namespace RalvaNix.Infrastructure.Kentico.Repositories.Banners
 {
-    public class HeroBannerRepository : CachedPageRepository<HeroBanner, _HeroBanner>, IHeroBannerRepository
+    public class HeroBannerRepository : CachedPageRepository<CMS.DocumentEngine.Types.Dorbebex.HeroBanner, _HeroBanner>, IHeroBannerRepository
     {
 
         public HeroBannerRepository(IMapper mapper)

@@ -3,7 +3,7 @@ using CMS.DocumentEngine;
 using CMS.DocumentEngine.Types.Dorbebex;
 using CMS.Helpers;
 using CMS.SiteProvider;
-using DeepCloner.Core;
+using Force.DeepCloner;
 using RalvaNix.Domain.Abstractions.Repositories.Banners;
 using RalvaNix.Domain.Banners;
 using _StoreLocatorBanner = RalvaNix.Domain.Banners.StoreLocatorBanner;
@@ -11,7 +11,7 @@ using _StoreLocatorBanner = RalvaNix.Domain.Banners.StoreLocatorBanner;
 
 namespace RalvaNix.Infrastructure.Kentico.Repositories.Banners
 {
-    public class StoreLocatorBannerRepository : CachedPageRepository<StoreLocatorBanner, _StoreLocatorBanner>, IStoreLocatorBannerRepository
+    public class StoreLocatorBannerRepository : CachedPageRepository<CMS.DocumentEngine.Types.Dorbebex.StoreLocatorBanner, _StoreLocatorBanner>, IStoreLocatorBannerRepository
     {
 
         public StoreLocatorBannerRepository(IMapper mapper)

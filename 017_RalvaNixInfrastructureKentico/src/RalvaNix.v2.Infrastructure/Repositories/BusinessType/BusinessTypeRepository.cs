@@ -3,7 +3,7 @@ using CMS.CustomTables;
 using CMS.DataEngine;
 using CMS.Helpers;
 using CMS.SiteProvider;
-using DeepCloner.Core;
+using Force.DeepCloner;
 using RalvaNix.Domain.Abstractions.Repositories.BusinessType;
 using System;
 using _BusinessType = RalvaNix.Domain.BusinessType.BusinessType;

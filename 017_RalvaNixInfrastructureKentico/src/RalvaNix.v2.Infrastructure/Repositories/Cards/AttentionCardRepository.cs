@@ -2,7 +2,7 @@ using AutoMapper;
 using CMS.DocumentEngine;
 using CMS.DocumentEngine.Types.Dorbebex;
 using CMS.SiteProvider;
-using DeepCloner.Core;
+using Force.DeepCloner;
 using RalvaNix.Domain.Abstractions.Repositories.Cards;
 using _AttentionCard = RalvaNix.Domain.Cards.AttentionCard;
 

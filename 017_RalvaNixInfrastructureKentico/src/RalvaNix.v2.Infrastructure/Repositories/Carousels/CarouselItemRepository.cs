@@ -3,7 +3,7 @@ using CMS.DocumentEngine;
 using CMS.DocumentEngine.Types.Dorbebex;
 using CMS.Helpers;
 using CMS.SiteProvider;
-using DeepCloner.Core;
+using Force.DeepCloner;
 using RalvaNix.Domain.Abstractions.Repositories.Carousels;
 using _CarouselItem = RalvaNix.Domain.Carousels.CarouselItem;
 

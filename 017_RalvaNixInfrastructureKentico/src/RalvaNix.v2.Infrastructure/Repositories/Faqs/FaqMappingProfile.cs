@@ -15,7 +15,7 @@ namespace RalvaNix.Infrastructure.Kentico.Repositories.Faqs
     {
         public FaqMappingProfile()
         {
-            CreateMap<Faq, _Faq>()
+            CreateMap<CMS.DocumentEngine.Types.Dorbebex.Faq, _Faq>()
                 .MapBasePageFields()
                 .ForMember(dst => dst.Descritpion, opt => opt.MapFrom(src => src.Descritpion))
                 .ForMember(dst => dst.Text, opt => opt.MapFrom(src => HtmlHelper.ResolveRichTextHtml(src.Text)))

@@ -4,7 +4,7 @@ using CMS.DocumentEngine;
 using CMS.DocumentEngine.Types.Dorbebex;
 using CMS.Helpers;
 using CMS.SiteProvider;
-using DeepCloner.Core;
+using Force.DeepCloner;
 using RalvaNix.Domain.Abstractions.Repositories.FeaturedProducts;
 using _FeaturedProduct = RalvaNix.Domain.FeaturedProducts.FeaturedProduct;
 

@@ -10,7 +10,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
                                     IFooterRepository
     {
         public FooterRepository(IMapper mapper)
-            : base(mapper, useCacheForAllItems: false)
+            : base(mapper, false)
         {
         }
     }

@@ -10,7 +10,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
                                     IHomePageRepository
     {
         public HomePageRepository(IMapper mapper)
-            : base(mapper, useCacheForAllItems: false)
+            : base(mapper, false)
         {
         }
     }

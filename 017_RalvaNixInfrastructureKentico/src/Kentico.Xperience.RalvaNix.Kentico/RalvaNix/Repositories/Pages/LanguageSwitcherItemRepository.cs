@@ -10,7 +10,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
                                     ILanguageSwitcherItemRepository
     {
         public LanguageSwitcherItemRepository(IMapper mapper)
-            : base(mapper, useCacheForAllItems: false)
+            : base(mapper, false)
         {
         }
     }

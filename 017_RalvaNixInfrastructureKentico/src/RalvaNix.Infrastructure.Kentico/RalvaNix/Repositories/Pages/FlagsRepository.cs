@@ -6,7 +6,7 @@ using CMS.DocumentEngine.Types.RalvaNix;
 
 namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 {
-	public class FlagsRepository : CachedPageRepository<Flags, Domain.RalvaNix.Pages.Flags>, IFlagsRepository
+	public class FlagsRepository : CachedPageRepository<CMS.DocumentEngine.Types.RalvaNix.Flags, Domain.RalvaNix.Pages.Flags>, IFlagsRepository
     {
         public FlagsRepository(IMapper mapper) : base(mapper)
         {

@@ -7,7 +7,7 @@ using RalvaNix.Infrastructure.Kentico.Repositories;
 
 namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 {
-	public class FooterInfoLinkRepository : CachedPageRepository<FooterInfoLink, Domain.RalvaNix.Pages.FooterInfoLink>, IFooterInfoLinkRepository
+	public class FooterInfoLinkRepository : CachedPageRepository<CMS.DocumentEngine.Types.RalvaNix.FooterInfoLink, Domain.RalvaNix.Pages.FooterInfoLink>, IFooterInfoLinkRepository
     {
         public FooterInfoLinkRepository(IMapper mapper) : base(mapper)
         {

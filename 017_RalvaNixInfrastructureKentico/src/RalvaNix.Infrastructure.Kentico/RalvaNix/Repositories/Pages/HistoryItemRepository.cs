@@ -12,7 +12,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 {
     public class HistoryItemRepository : CachedPageRepository<HistoryItem, global::RalvaNix.Domain.RalvaNix.Pages.HistoryItem>, IHistoryItemRepository
     {
-        public HistoryItemRepository(IMapper mapper) : base(mapper, disableCache: false) { }
+        public HistoryItemRepository(IMapper mapper) : base(mapper, false) { }
 
         public IEnumerable<global::RalvaNix.Domain.RalvaNix.Pages.HistoryItem> GetHistoryItemsByNodeAliasPath(int siteId, string culture, string nodeAliasPath)
         {

@@ -12,7 +12,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 {
     public class ManagementTeamItemRepository : CachedPageRepository<ManagementTeamItem, global::RalvaNix.Domain.RalvaNix.Pages.ManagementTeamItem>, IManagementTeamItemRepository
     {
-        public ManagementTeamItemRepository(IMapper mapper) : base(mapper, disableCache: false) { }
+        public ManagementTeamItemRepository(IMapper mapper) : base(mapper, false) { }
 
         public IEnumerable<global::RalvaNix.Domain.RalvaNix.Pages.ManagementTeamItem> GetManagementTeamItemsByNodeAliasPath(int siteId, string culture, string nodeAliasPath)
         {

@@ -10,7 +10,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
                                     INotFoundPageRepository
     {
         public NotFoundPageRepository(IMapper mapper)
-            : base(mapper, useCacheForAllItems: false)
+            : base(mapper, false)
         {
         }
     }

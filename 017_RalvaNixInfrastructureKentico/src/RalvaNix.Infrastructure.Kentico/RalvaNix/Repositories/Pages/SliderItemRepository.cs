@@ -29,7 +29,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
             var cacheSettings = new CacheSettings(live ? CacheHelper.CacheMinutes(siteName) : 0, "repCache_" + nameof(GetSliderItemsByNodeAliasPath), siteId, CacheHelper.GetCultureCacheKey(culture), nodeAliasPath);
             return CacheHelper.Cache(cs =>
             {
-                var pages = provider.GetPages<CmsData>()
+                var pages = provider.GetPages()
                     .OnSite(siteId)
                     .Culture(culture)
                     .Published(live)

@@ -12,7 +12,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 {
     public class ValuesItemRepository : CachedPageRepository<ValuesItem, global::RalvaNix.Domain.RalvaNix.Pages.ValuesItem>, IValuesItemRepository
     {
-        public ValuesItemRepository(IMapper mapper) : base(mapper, disableCache: false) { }
+        public ValuesItemRepository(IMapper mapper) : base(mapper, false) { }
 
         public IEnumerable<global::RalvaNix.Domain.RalvaNix.Pages.ValuesItem> GetValuesItemsByNodeAliasPath(int siteId, string culture, string nodeAliasPath)
         {

@@ -12,7 +12,7 @@ namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.Benefits
         public BenefitMappingProfile()
         {
             // Convert from CMS Object to .NET object
-            CreateMap<Zalrenex.Benefit, Benefit>()
+            CreateMap<Zalrenex::Benefit, Benefit>()
                 .MapBaseFields()
                 .ForMember(dst => dst.Icon, opt => opt.MapFrom(src => src.Icon1))
                 .ForMember(dst => dst.Description, opt => opt.MapFrom(src => src.Description))
@@ -20,7 +20,7 @@ namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.Benefits
             ;
 
             // Convert from .NET object to CMS Object
-            CreateMap<Benefit, Zalrenex.Benefit>()
+            CreateMap<Benefit, Zalrenex::Benefit>()
                 .MapTreeNodeBaseFields()
                 .ForMember(dst => dst.Icon1, opt => opt.MapFrom(src => src.Icon))
                 .ForMember(dst => dst.Description, opt => opt.MapFrom(src => src.Description))

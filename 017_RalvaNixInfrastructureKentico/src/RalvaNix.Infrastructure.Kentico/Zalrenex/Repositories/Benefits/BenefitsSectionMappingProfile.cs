@@ -12,13 +12,13 @@ namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.Benefits
         public BenefitsSectionMappingProfile()
         {
             // Convert from CMS Object to .NET object
-            CreateMap<Zalrenex.BenefitsSection, BenefitsSection>()
+            CreateMap<Zalrenex::BenefitsSection, BenefitsSection>()
                 .MapBaseFields()
                 .ForAllOtherMembers(opt => opt.Ignore())
             ;
 
             // Convert from .NET object to CMS Object
-            CreateMap<BenefitsSection, Zalrenex.BenefitsSection>()
+            CreateMap<BenefitsSection, Zalrenex::BenefitsSection>()
                 .MapTreeNodeBaseFields()
                 .ForAllOtherMembers(opt => opt.Ignore())
             ;

@@ -12,14 +12,14 @@ namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.Faqs
         public FaqMappingProfile()
         {
             // Convert from CMS Object to .NET object
-            CreateMap<Zalrenex.Faq, Faq>()
+            CreateMap<Zalrenex::Faq, Faq>()
                 .MapBaseFields()
                 .ForMember(dst => dst.Description, opt => opt.MapFrom(src => src.Description))
                 .ForAllOtherMembers(opt => opt.Ignore())
             ;
 
             // Convert from .NET object to CMS Object
-            CreateMap<Faq, Zalrenex.Faq>()
+            CreateMap<Faq, Zalrenex::Faq>()
                 .MapTreeNodeBaseFields()
                 .ForMember(dst => dst.Description, opt => opt.MapFrom(src => src.Description))
                 .ForAllOtherMembers(opt => opt.Ignore())

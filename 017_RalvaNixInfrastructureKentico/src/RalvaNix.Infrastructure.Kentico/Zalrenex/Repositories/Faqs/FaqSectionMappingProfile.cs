@@ -14,7 +14,7 @@ namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.Faqs
         public FaqSectionMappingProfile()
         {
             // Convert from CMS Object to .NET object
-            CreateMap<Zalrenex.FaqSection, FaqSection>()
+            CreateMap<Zalrenex::FaqSection, FaqSection>()
                 .MapBaseFields()
                 .ForMember(dst => dst.ImageLarge, opt => opt.MapFrom(src => src.Fields.ImageLarge))
                 .ForMember(dst => dst.ImageSmall, opt => opt.MapFrom(src => src.Fields.ImageSmall))
@@ -22,7 +22,7 @@ namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.Faqs
             ;
 
             // Convert from .NET object to CMS Object
-            CreateMap<FaqSection, Zalrenex.FaqSection>()
+            CreateMap<FaqSection, Zalrenex::FaqSection>()
                 .MapTreeNodeBaseFields()
                 .ForMember(dst => dst.ImageLarge, opt => opt.MapFrom(src => src.ImageLarge.Guid))
                 .ForMember(dst => dst.ImageSmall, opt => opt.MapFrom(src => src.ImageSmall.Guid))

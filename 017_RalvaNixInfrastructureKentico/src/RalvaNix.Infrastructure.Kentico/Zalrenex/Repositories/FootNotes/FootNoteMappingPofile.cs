@@ -12,14 +12,14 @@ namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.FootNotes
         public FootNoteMappingPofile()
         {
             // Convert from CMS Object to .NET object
-            CreateMap<Zalrenex.FootNote, FootNote>()
+            CreateMap<Zalrenex::FootNote, FootNote>()
                 .MapBaseFields()
                 .ForMember(dst => dst.Description, opt => opt.MapFrom(src => src.Description))
                 .ForAllOtherMembers(opt => opt.Ignore())
             ;
 
             // Convert from .NET object to CMS Object
-            CreateMap<FootNote, Zalrenex.FootNote>()
+            CreateMap<FootNote, Zalrenex::FootNote>()
                 .MapTreeNodeBaseFields()
                 .ForMember(dst => dst.Description, opt => opt.MapFrom(src => src.Description))
                 .ForAllOtherMembers(opt => opt.Ignore())

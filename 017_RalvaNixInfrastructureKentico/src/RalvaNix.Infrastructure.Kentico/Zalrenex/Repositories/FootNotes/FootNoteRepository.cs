@@ -2,7 +2,6 @@ using AutoMapper;
 using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.FootNotes;
 using RalvaNix.Domain.Zalrenex.FootNotes;
 using RalvaNix.Infrastructure.Kentico.Repositories;
-using RalvaNix.Infrastructure.Kentico.Utils;
 
 namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.FootNotes
 {

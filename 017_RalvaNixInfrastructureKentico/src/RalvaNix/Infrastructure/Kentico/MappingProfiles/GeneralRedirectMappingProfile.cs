@@ -1,6 +1,6 @@
 using AutoMapper;
 using RalvaNix.Domain.URLRedirection;
-using RalvaNix.Infrastructure.Kentico.UrlRedirection;
+using UrlRedirection;
 using System;
 
 namespace RalvaNix.Infrastructure.Kentico.MappingProfiles

@@ -21,7 +21,7 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Search
 			this.mapper = mapper ?? throw new ArgumentNullException(nameof(mapper));
 		}
 
-		public RalvaNix.Domain.Search.SearchResultItem Create(CMS.Search.SearchResultItem item)
+		public global::RalvaNix.Domain.Search.SearchResultItem Create(CMS.Search.SearchResultItem item)
 		{
 			if (item.Type.ToLower() == "cms.document" && item.ResultData["ClassName"].ToString().ToLower() == "dorbebex.article")
 			{

@@ -14,7 +14,7 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Search
 			this.searchItemFactory = searchItemFactory;
 		}
 
-		public ListedData<RalvaNix.Domain.Search.SearchResultItem> Search(string culture, string indexName, string[] classNames, string searchTerm, int offset, int fetchCount)
+		public ListedData<global::RalvaNix.Domain.Search.SearchResultItem> Search(string culture, string indexName, string[] classNames, string searchTerm, int offset, int fetchCount)
 		{
 			var searchParameters = new SearchParameters
 			{
@@ -48,12 +48,12 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Search
 
 			if (result == null || result.TotalNumberOfResults == 0)
 			{
-				return ListedData<RalvaNix.Domain.Search.SearchResultItem>.Empty();
+				return ListedData<global::RalvaNix.Domain.Search.SearchResultItem>.Empty();
 			}
 
-			var response = new ListedData<RalvaNix.Domain.Search.SearchResultItem>
+			var response = new ListedData<global::RalvaNix.Domain.Search.SearchResultItem>
 			{
-				Data = new List<RalvaNix.Domain.Search.SearchResultItem>(),
+				Data = new List<global::RalvaNix.Domain.Search.SearchResultItem>(),
 				Limit = fetchCount,
 				Offset = offset,
 				TotalRecords = result.TotalNumberOfResults

@@ -8,7 +8,7 @@ namespace RalvaNix.Infrastructure.Kentico.Repositories.Images
     public class ImageGalleryRepository : BasePageRepository<ImageGallery, Domain.Images.ImageGallery>, IImageGalleryRepository
     {
         public ImageGalleryRepository(IMapper mapper)
-            : base(mapper, insertDocumentGuidsInCacheKeys: true, enableDistributedCache: true)
+            : base(mapper, true, true)
         {
         }
     }

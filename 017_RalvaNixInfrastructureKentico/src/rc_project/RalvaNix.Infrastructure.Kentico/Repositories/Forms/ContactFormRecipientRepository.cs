@@ -1,8 +1,8 @@
 namespace RalvaNix.Infrastructure.Kentico.Repositories.Forms
 {
-    using RalvaNix.Domain.Abstractions.Forms;
+    using global::RalvaNix.Domain.Abstractions.Forms;
     using CMS.CustomTables.Types.Dorbebex;
-    using RalvaNix.Domain.Forms;
+    using global::RalvaNix.Domain.Forms;
     using AutoMapper;
 
     public class ContactFormRecipientRepository : TableItemRepository<ContactFormRecipientItem, ContactFormRecipient>, IContactFormRecipientRepository

@@ -1,9 +1,9 @@
 namespace RalvaNix.Infrastructure.Kentico.Repositories.Forms
 {
-    using RalvaNix.Domain.Abstractions.Repositories.Forms;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Forms;
     using CMS.CustomTables.Types.Dorbebex;
     using AutoMapper;
-    using RalvaNix.Domain.Forms;
+    using global::RalvaNix.Domain.Forms;
 
     public class FranchiseFormSubjectRepository : TableItemRepository<FranchiseFormSubjectItem, FranchiseFormSubject>, IFranchiseFormSubjectRepository
     {

@@ -1,10 +1,10 @@
 namespace RalvaNix.Infrastructure.Kentico.Repositories.Popups
 {
     using CMS.DocumentEngine.Types.Donuts;
-    using RalvaNix.Domain.Abstractions.Donuts.Repositories.Pages.Popups;
+    using global::RalvaNix.Domain.Abstractions.Donuts.Repositories.Pages.Popups;
     using AutoMapper;
 
-    public class PopupRepository : CachedPageRepository<Popup, RalvaNix.Domain.Popups.Popup>, IPopupRepository
+    public class PopupRepository : CachedPageRepository<Popup, global::RalvaNix.Domain.Popups.Popup>, IPopupRepository
     {
         public PopupRepository(IMapper mapper)
             : base(mapper, false)

@@ -1,7 +1,7 @@
 namespace RalvaNix.Infrastructure.Kentico.Repositories.Products
 {
-    using RalvaNix.Domain.Abstractions.Repositories.Products;
-    using RalvaNix.Domain.Products;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Products;
+    using global::RalvaNix.Domain.Products;
     using AutoMapper;
     using global::Dorbebex;
 

@@ -2,8 +2,8 @@ namespace RalvaNix.Infrastructure.Kentico.Repositories.Products
 {
     using AutoMapper;
     using global::Dorbebex;
-    using RalvaNix.Domain.Abstractions.Repositories.Products;
-    using RalvaNix.Domain.Products;
+    using global::RalvaNix.Domain.Abstractions.Repositories.Products;
+    using global::RalvaNix.Domain.Products;
 
     public class RelatedProductRepository : Repository<RelatedProductInfo, RelatedProduct>, IRelatedProductRepository
     {

@@ -3,6 +3,7 @@ using System.Linq;
 using AutoMapper;
 using CMS.Core;
 using CMS.Helpers;
+using CMS.DocumentEngine;
 using CMS.DocumentEngine.Types.Calrator;
 using CMS.PortalEngine;
 using CMS.SiteProvider;

@@ -14,7 +14,7 @@ namespace RalvaNix.Infrastructure.Kentico.Donuts.Repositories.Pages.Donufesto
     {
         public DonufestoMappingProfile()
         {
-            CreateMap<DonufestoImageAndTextItem, RalvaNix.Domain.Donuts.Pages.Donufesto.DonufestoImageAndTextItem>()
+            CreateMap<DonufestoImageAndTextItem, global::RalvaNix.Domain.Donuts.Pages.Donufesto.DonufestoImageAndTextItem>()
                 .MapBaseFields()
                 .ForMember(dst => dst.MottoImage, opt =>
                 {
@@ -34,7 +34,7 @@ namespace RalvaNix.Infrastructure.Kentico.Donuts.Repositories.Pages.Donufesto
                 })
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            CreateMap<RalvaNix.Domain.Donuts.Pages.Donufesto.DonufestoImageAndTextItem, DonufestoImageAndTextItem>()
+            CreateMap<global::RalvaNix.Domain.Donuts.Pages.Donufesto.DonufestoImageAndTextItem, DonufestoImageAndTextItem>()
                 .MapTreeNodeBaseFields()
                 .ForMember(dst => dst.MottoImage, opt =>
                 {

@@ -12,9 +12,9 @@ namespace RalvaNix.Infrastructure.Kentico.Donuts.Repositories.Pages.Homepages
     ///     DonutRainSection repository.
     ///     https://devnet.kentico.com/articles/custom-page-types-and-properties
     /// </summary>
-    public class DonutRainSectionRepository : CachedPageRepository<DonutRainSection, RalvaNix.Domain.Donuts.Pages.Homepags.DonutRainSection>, IDonutRainSectionRepository
+    public class DonutRainSectionRepository : CachedPageRepository<DonutRainSection, global::RalvaNix.Domain.Donuts.Pages.Homepags.DonutRainSection>, IDonutRainSectionRepository
     {
-        public DonutRainSectionRepository(IMapper mapper) : base(mapper, deepClone: false)
+        public DonutRainSectionRepository(IMapper mapper) : base(mapper, false)
         {
 
         }

@@ -12,9 +12,9 @@ namespace RalvaNix.Infrastructure.Kentico.Donuts.Repositories.Pages.Homepages
     ///     FallingNameSection repository.
     ///     https://devnet.kentico.com/articles/custom-page-types-and-properties
     /// </summary>
-    public class FallingNameSectionRepository : CachedPageRepository<FallingNameSection, RalvaNix.Domain.Donuts.Pages.Homepags.FallingNameSection>, IFallingNameSectionRepository
+    public class FallingNameSectionRepository : CachedPageRepository<FallingNameSection, global::RalvaNix.Domain.Donuts.Pages.Homepags.FallingNameSection>, IFallingNameSectionRepository
     {
-        public FallingNameSectionRepository(IMapper mapper) : base(mapper, deepClone: false)
+        public FallingNameSectionRepository(IMapper mapper) : base(mapper, false)
         {
 
         }

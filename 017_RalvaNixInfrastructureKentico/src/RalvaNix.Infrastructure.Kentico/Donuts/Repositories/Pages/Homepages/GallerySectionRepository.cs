@@ -12,9 +12,9 @@ namespace RalvaNix.Infrastructure.Kentico.Donuts.Repositories.Pages.Homepages
     ///     GallerySection repository.
     ///     https://devnet.kentico.com/articles/custom-page-types-and-properties
     /// </summary>
-    public class GallerySectionRepository : CachedPageRepository<GallerySection, RalvaNix.Domain.Donuts.Pages.Homepags.GallerySection>, IGallerySectionRepository
+    public class GallerySectionRepository : CachedPageRepository<GallerySection, global::RalvaNix.Domain.Donuts.Pages.Homepags.GallerySection>, IGallerySectionRepository
     {
-        public GallerySectionRepository(IMapper mapper) : base(mapper, deepClone: false)
+        public GallerySectionRepository(IMapper mapper) : base(mapper, false)
         {
 
         }

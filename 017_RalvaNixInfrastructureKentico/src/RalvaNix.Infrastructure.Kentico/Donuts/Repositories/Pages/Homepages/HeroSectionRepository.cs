@@ -12,9 +12,9 @@ namespace RalvaNix.Infrastructure.Kentico.Donuts.Repositories.Pages.Homepages
     ///     HeroSection repository.
     ///     https://devnet.kentico.com/articles/custom-page-types-and-properties
     /// </summary>
-    public class HeroSectionRepository : CachedPageRepository<HeroSection, RalvaNix.Domain.Donuts.Pages.Homepags.HeroSection>, IHeroSectionRepository
+    public class HeroSectionRepository : CachedPageRepository<HeroSection, global::RalvaNix.Domain.Donuts.Pages.Homepags.HeroSection>, IHeroSectionRepository
     {
-        public HeroSectionRepository(IMapper mapper) : base(mapper, deepClone: false)
+        public HeroSectionRepository(IMapper mapper) : base(mapper, false)
         {
 
         }

@@ -12,9 +12,9 @@ namespace RalvaNix.Infrastructure.Kentico.Donuts.Repositories.Pages.Homepages
     ///     IngredientsSection repository.
     ///     https://devnet.kentico.com/articles/custom-page-types-and-properties
     /// </summary>
-    public class IngredientsSectionRepository : CachedPageRepository<IngredientsSection, RalvaNix.Domain.Donuts.Pages.Homepags.IngredientsSection>, IIngredientsSectionRepository
+    public class IngredientsSectionRepository : CachedPageRepository<IngredientsSection, global::RalvaNix.Domain.Donuts.Pages.Homepags.IngredientsSection>, IIngredientsSectionRepository
     {
-        public IngredientsSectionRepository(IMapper mapper) : base(mapper, deepClone: false)
+        public IngredientsSectionRepository(IMapper mapper) : base(mapper, false)
         {
 
         }

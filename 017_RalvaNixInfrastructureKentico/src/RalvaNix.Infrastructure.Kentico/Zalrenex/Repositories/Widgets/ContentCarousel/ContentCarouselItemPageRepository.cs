@@ -2,7 +2,6 @@ using AutoMapper;
 using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Widgets;
 using RalvaNix.Domain.Zalrenex.Widgets.ContentCarousel;
 using RalvaNix.Infrastructure.Kentico.Repositories;
-using RalvaNix.Infrastructure.Kentico.Utils;
 using CMS.SiteProvider;
 using CMS.DocumentEngine;
 using CMS.Helpers;
@@ -16,7 +15,7 @@ using Zalrenex = CMS.DocumentEngine.Types.Zalrenex;
 
 namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.Widgets
 {
-    public class ContentCarouselItemPageRepository : CachedPageRepository<Zalrenex.ContentCarouselItem, ContentCarouselItemPage>, IContentCarouselItemPageRepository
+    public class ContentCarouselItemPageRepository : CachedPageRepository<Zalrenex::ContentCarouselItem, ContentCarouselItemPage>, IContentCarouselItemPageRepository
     {
         public ContentCarouselItemPageRepository(IMapper mapper) : base(mapper, false)
         {

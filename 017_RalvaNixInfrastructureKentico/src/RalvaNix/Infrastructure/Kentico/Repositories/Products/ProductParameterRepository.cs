@@ -19,7 +19,7 @@ namespace RalvaNix.Infrastructure.Kentico.Repositories.Products
         {
             var keys = new string[]
             {
-                    "RepCache_" + nameof(this.GetAllCultures),
+                    "RepCache_" + "GetAllCultures",
                     this.className,
                     $"productParameterGroupId:{productParameterGroupId}",
             };

@@ -9,7 +9,7 @@ namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
     {
         public HeroCarouselItemMappingProfile()
         {
-            CreateMap<HeroCarouselItem, RalvaNix.Domain.BakerySolutions.Pages.HeroCarouselItem>()
+            CreateMap<HeroCarouselItem, global::RalvaNix.Domain.BakerySolutions.Pages.HeroCarouselItem>()
                 .MapBaseFields()
                 .ForMember(dst => dst.ShowTitle, opt =>
                 {
@@ -72,7 +72,7 @@ namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
                 })
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            CreateMap<RalvaNix.Domain.BakerySolutions.Pages.HeroCarouselItem, HeroCarouselItem>()
+            CreateMap<global::RalvaNix.Domain.BakerySolutions.Pages.HeroCarouselItem, HeroCarouselItem>()
                 .MapTreeNodeBaseFields()
                 .ForMember(dst => dst.ShowTitle, opt =>
                 {

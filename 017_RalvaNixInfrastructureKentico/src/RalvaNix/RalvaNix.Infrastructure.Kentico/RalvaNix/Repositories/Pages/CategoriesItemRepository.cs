@@ -13,8 +13,8 @@ using DO = RalvaNix.Domain.RalvaNix.Pages;
 
 namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 {
-    using RalvaNix.Domain.Abstractions.RalvaNix.Pages;
-    using RalvaNix.Infrastructure.Kentico.Repositories;
+    using global::RalvaNix.Domain.Abstractions.RalvaNix.Pages;
+    using global::RalvaNix.Infrastructure.Kentico.Repositories;
 
     public class CategoriesItemRepository : CachedPageRepository<CM.CategoriesItem, DO.CategoriesItem>, ICategoriesItemRepository
     {

@@ -12,7 +12,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
             CreateMap<FactsAndFigures, Domain.RalvaNix.Pages.FactsAndFigures>()
                 .MapBaseFields()
                 .ForMember(dst => dst.Description,
-                    opt => opt.ResolveUsing(src => HTMLHelper.ResolveUrls(src.Description)))
+                    opt => opt.ResolveUsing(src => HTMLHelper.ResolveUrls(src.Description, null)))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
             CreateMap<Domain.RalvaNix.Pages.FactsAndFigures, FactsAndFigures>()

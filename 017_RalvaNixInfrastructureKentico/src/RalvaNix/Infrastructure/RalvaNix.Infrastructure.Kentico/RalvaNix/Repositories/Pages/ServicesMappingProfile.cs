@@ -12,7 +12,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
             CreateMap<Services, Domain.RalvaNix.Pages.Services>()
                 .MapBaseFields()
                 .ForMember(dst => dst.ShowTitle, opt => opt.MapFrom(src => src.ShowTitle))
-                .ForMember(dst => dst.Description, opt => opt.ResolveUsing(src => HTMLHelper.ResolveUrls(src.Description)))
+                .ForMember(dst => dst.Description, opt => opt.ResolveUsing(src => HTMLHelper.ResolveUrls(src.Description, null)))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
             CreateMap<Domain.RalvaNix.Pages.Services, Services>()

@@ -12,20 +12,20 @@ namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
     {
         public GalleryMappingProfile()
         {
-            _ = CreateMap<Gallery, Domain.BakerySolutions.Pages.Gallery>().MapBaseFields()
+            CreateMap<CMS.DocumentEngine.Types.BakerySolutions.Gallery, Domain.BakerySolutions.Pages.Gallery>().MapBaseFields()
                 .ForMember(dst => dst.GalleryTitle, opt => opt.MapFrom(src => src.GalleryTitle))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            _ = CreateMap<Domain.BakerySolutions.Pages.Gallery, Gallery>().MapTreeNodeBaseFields()
+            CreateMap<Domain.BakerySolutions.Pages.Gallery, CMS.DocumentEngine.Types.BakerySolutions.Gallery>().MapTreeNodeBaseFields()
                 .ForMember(dst => dst.GalleryTitle, opt => opt.MapFrom(src => src.GalleryTitle))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            _ = CreateMap<GalleryItem, Domain.BakerySolutions.Pages.GalleryItem>().MapBaseFields()
+            CreateMap<CMS.DocumentEngine.Types.BakerySolutions.GalleryItem, Domain.BakerySolutions.Pages.GalleryItem>().MapBaseFields()
                 .ForMember(dst => dst.Image, opt => opt.MapFrom<DocumentAttachment>(src => src.Fields.Image))
                 .ForMember(dst => dst.Video, opt => opt.MapFrom<string>(src => src.VideoId ))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            _ = CreateMap<Domain.BakerySolutions.Pages.GalleryItem, GalleryItem>().MapTreeNodeBaseFields()
+            CreateMap<Domain.BakerySolutions.Pages.GalleryItem, CMS.DocumentEngine.Types.BakerySolutions.GalleryItem>().MapTreeNodeBaseFields()
                 .ForMember(dst => dst.VideoId, opt => opt.MapFrom<string>(src => src.Video))
                 .ForAllOtherMembers(opt => opt.Ignore());
         }

@@ -19,7 +19,7 @@ using static CMS.PortalEngine.ViewModeExtensions;
 
 namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
 {
-    public class GalleryRepository : CachedPageRepository<Gallery, Domain.BakerySolutions.Pages.Gallery>, IGalleryRepository
+    public class GalleryRepository : CachedPageRepository<CMS.DocumentEngine.Types.BakerySolutions.Gallery, Domain.BakerySolutions.Pages.Gallery>, IGalleryRepository
     {
         public GalleryRepository(IMapper mapper) : base(mapper, false)
         {

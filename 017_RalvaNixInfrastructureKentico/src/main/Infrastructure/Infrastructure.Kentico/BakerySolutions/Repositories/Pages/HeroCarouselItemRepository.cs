@@ -20,7 +20,7 @@ using static CMS.PortalEngine.ViewModeExtensions;
 
 namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
 {
-    public class HeroCarouselItemRepository : CachedPageRepository<HeroCarouselItem, Domain.BakerySolutions.Pages.HeroCarouselItem>, IHeroCarouselItemRepository
+    public class HeroCarouselItemRepository : CachedPageRepository<CMS.DocumentEngine.Types.BakerySolutions.HeroCarouselItem, Domain.BakerySolutions.Pages.HeroCarouselItem>, IHeroCarouselItemRepository
     {
         public HeroCarouselItemRepository(IMapper mapper) : base(mapper, false)
         {
@@ -33,14 +33,14 @@ namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
         /// </summary>
         public IEnumerable<Domain.BakerySolutions.Pages.HeroCarouselItem> GetHeroCarouselItemsByNodeAliasPath(int siteId, string culture, string nodeAliasPath)
         {
-            CacheSettings cacheSettings = new CacheSettings(IsLiveSite(PortalContext.ViewMode) ? CacheMinutes(SiteContext.CurrentSiteName) : 0, "repCache_BakerySolutions_GetHeroCarouselItemsByNodeAliasPath", siteId, GetCultureCacheKey(culture), nodeAliasPath);
+            CacheSettings cacheSettings = new CacheSettings(ViewModeExtensions.IsLiveSite(PortalContext.ViewMode) ? CacheMinutes(SiteContext.CurrentSiteName) : 0, "repCache_BakerySolutions_GetHeroCarouselItemsByNodeAliasPath", siteId, GetCultureCacheKey(culture), nodeAliasPath);
 
             return Cache(cs =>
             {
-                DocumentQuery<HeroCarouselItem> query = provider.GetPages()
+                DocumentQuery<CMS.DocumentEngine.Types.BakerySolutions.HeroCarouselItem> query = provider.GetPages()
                     .OnSite(siteId)
                     .Culture(culture)
-                    .Published(IsLiveSite(PortalContext.ViewMode))
+                    .Published(ViewModeExtensions.IsLiveSite(PortalContext.ViewMode))
                     .Path(nodeAliasPath, PathTypeEnum.Section)
                     .OrderBy("NodeOrder");
 

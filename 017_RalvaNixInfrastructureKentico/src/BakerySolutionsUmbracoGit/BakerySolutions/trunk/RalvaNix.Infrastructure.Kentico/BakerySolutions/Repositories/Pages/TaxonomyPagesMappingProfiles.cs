@@ -13,12 +13,12 @@ namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
 	{
         public ConceptMappingProfile()
         {
-            MappingExtensions.MapBasePageFields<CMS.DocumentEngine.Types.BakerySolutions.Concept, RalvaNix.Domain.BakerySolutions.Pages.ConceptPage>(CreateMap<CMS.DocumentEngine.Types.BakerySolutions.Concept, RalvaNix.Domain.BakerySolutions.Pages.ConceptPage>())
+            MappingExtensions.MapBasePageFields<CMS.DocumentEngine.Types.BakerySolutions.Concept, global::RalvaNix.Domain.BakerySolutions.Pages.ConceptPage>(CreateMap<CMS.DocumentEngine.Types.BakerySolutions.Concept, global::RalvaNix.Domain.BakerySolutions.Pages.ConceptPage>())
 			.ForMember(dst => dst.Concept, opt => opt.MapFrom(src => src.Concept1))
 			.ForMember(dst => dst.BusinessTypes, opt => opt.MapFrom(src => src.BusinessTypes))
 			.ForAllOtherMembers(opt => opt.Ignore());
             
-            MappingExtensions.MapTreeNodeBasePageFields<RalvaNix.Domain.BakerySolutions.Pages.ConceptPage, CMS.DocumentEngine.Types.BakerySolutions.Concept>(CreateMap<RalvaNix.Domain.BakerySolutions.Pages.ConceptPage, CMS.DocumentEngine.Types.BakerySolutions.Concept>())
+            MappingExtensions.MapTreeNodeBasePageFields<global::RalvaNix.Domain.BakerySolutions.Pages.ConceptPage, CMS.DocumentEngine.Types.BakerySolutions.Concept>(CreateMap<global::RalvaNix.Domain.BakerySolutions.Pages.ConceptPage, CMS.DocumentEngine.Types.BakerySolutions.Concept>())
 			.ForMember(dst => dst.Concept1, opt => opt.MapFrom(src => src.Concept))
 			.ForMember(dst => dst.BusinessTypes, opt => opt.MapFrom(src => src.BusinessTypes))
 			.ForAllOtherMembers(opt => opt.Ignore());
@@ -29,7 +29,7 @@ namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
 	{
         public BusinessInsightMappingProfile()
         {
-            MappingExtensions.MapBasePageFields<CMS.DocumentEngine.Types.BakerySolutions.BusinessInsight, RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight>(CreateMap<CMS.DocumentEngine.Types.BakerySolutions.BusinessInsight, RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight>())
+            MappingExtensions.MapBasePageFields<CMS.DocumentEngine.Types.BakerySolutions.BusinessInsight, global::RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight>(CreateMap<CMS.DocumentEngine.Types.BakerySolutions.BusinessInsight, global::RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight>())
 			.ForMember(dst => dst.Perex, opt => opt.MapFrom(src => src.Perex))
 			.ForMember(dst => dst.Image, opt => opt.MapFrom(src => src.Image))
 			.ForMember(dst => dst.BusinessType, opt => opt.MapFrom(src => src.BusinessType))
@@ -41,25 +41,25 @@ namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
 			}))
 			.ForAllOtherMembers(opt => opt.Ignore());
             
-            MappingExtensions.MapTreeNodeBasePageFields<RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight, CMS.DocumentEngine.Types.BakerySolutions.BusinessInsight>(CreateMap<RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight, CMS.DocumentEngine.Types.BakerySolutions.BusinessInsight>())
+            MappingExtensions.MapTreeNodeBasePageFields<global::RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight, CMS.DocumentEngine.Types.BakerySolutions.BusinessInsight>(CreateMap<global::RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight, CMS.DocumentEngine.Types.BakerySolutions.BusinessInsight>())
 			.ForMember(dst => dst.Perex, opt => opt.MapFrom(src => src.Perex))
 			.ForMember(dst => dst.Image, opt => opt.MapFrom(src => src.Image))
 			.ForMember(dst => dst.BusinessType, opt => opt.MapFrom(src => src.BusinessType))
-			.ForMember(dst => dst.BusinessTypes, opt => opt.ResolveUsing((RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight src) => { 
+			.ForMember(dst => dst.BusinessTypes, opt => opt.ResolveUsing((global::RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight src) => { 
 				return string.Join("|", src.BusinessTypes);
 			}))
 			.ForAllOtherMembers(opt => opt.Ignore());
         }
 	}
 	
-    public class ConceptRepository : CachedPageRepository<CMS.DocumentEngine.Types.BakerySolutions.Concept, RalvaNix.Domain.BakerySolutions.Pages.ConceptPage>, IConceptRepository
+    public class ConceptRepository : CachedPageRepository<CMS.DocumentEngine.Types.BakerySolutions.Concept, global::RalvaNix.Domain.BakerySolutions.Pages.ConceptPage>, IConceptRepository
     {
         public ConceptRepository(AutoMapper.IMapper mapper) : base(mapper, false)
         {
         }
     }
     
-    public class BusinessInsightRepository : CachedPageRepository<CMS.DocumentEngine.Types.BakerySolutions.BusinessInsight, RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight>, IBusinessInsightRepository
+    public class BusinessInsightRepository : CachedPageRepository<CMS.DocumentEngine.Types.BakerySolutions.BusinessInsight, global::RalvaNix.Domain.BakerySolutions.Pages.BusinessInsight>, IBusinessInsightRepository
     {
         public BusinessInsightRepository(AutoMapper.IMapper mapper) : base(mapper, false)
         {

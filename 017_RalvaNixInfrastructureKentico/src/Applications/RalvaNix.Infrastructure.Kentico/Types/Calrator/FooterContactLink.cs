@@ -1,0 +1,51 @@
+using System;
+
+using CMS.Base;
+using CMS.DataEngine;
+using CMS.Helpers;
+
+namespace CMS.DocumentEngine.Types.Calrator
+{
+	/// <summary>
+	/// Represents a content item of type FooterContactLink.
+	/// </summary>
+	public class FooterContactLink : TreeNode
+	{
+		/// <summary>
+		/// The name of the data class.
+		/// </summary>
+		public const string CLASS_NAME = "Calrator.FooterContactLink";
+
+		[DatabaseIDField]
+		public int FooterContactLinkID
+		{
+			get { return ValidationHelper.GetInteger(GetValue("FooterContactLinkID"), 0); }
+			set { SetValue("FooterContactLinkID", value); }
+		}
+
+		[DatabaseField]
+		public string Title
+		{
+			get { return ValidationHelper.GetString(GetValue("Title"), @""); }
+			set { SetValue("Title", value); }
+		}
+
+		[DatabaseField]
+		public string Url
+		{
+			get { return ValidationHelper.GetString(GetValue("Url"), @""); }
+			set { SetValue("Url", value); }
+		}
+
+		[DatabaseField]
+		public string Target
+		{
+			get { return ValidationHelper.GetString(GetValue("Target"), @"_self"); }
+			set { SetValue("Target", value); }
+		}
+
+		public FooterContactLink() : base(CLASS_NAME)
+		{
+		}
+	}
+}

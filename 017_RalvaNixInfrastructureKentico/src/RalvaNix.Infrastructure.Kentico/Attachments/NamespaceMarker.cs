@@ -1,0 +1,6 @@
+namespace RalvaNix.Infrastructure.Kentico.Attachments
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+
+using CMS.ContactManagement;
+using CMS.DataEngine;
+using CMS.DataProtection;
+
+namespace RalvaNix.Infrastructure.Kentico.Providers.DataProtection
+{
+    /// <summary>
+    /// Finds the contacts of a data subject by the e-mail address.
+    /// </summary>
+    public class ContactIdentityCollector : IIdentityCollector
+    {
+        public void Collect(IDictionary<string, object> dataSubjectIdentifiersFilter, List<BaseInfo> identities)
+        {
+            if (!dataSubjectIdentifiersFilter.TryGetValue("email", out var email) || string.IsNullOrWhiteSpace(email as string))
+            {
+                return;
+            }
+
+            var contact = ContactInfoProvider.GetContactInfo((string)email);
+            if (contact != null)
+            {
+                identities.Add(contact);
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Infrastructure.Kentico.Translations
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
