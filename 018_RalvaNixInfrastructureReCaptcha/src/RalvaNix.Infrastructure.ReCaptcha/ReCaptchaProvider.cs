@@ -64,6 +64,7 @@ namespace RalvaNix.Infrastructure.ReCaptcha
                 var response = myReq.GetResponse();
                 var readSw = new StreamReader(response.GetResponseStream());
                 var responsestring = readSw.ReadToEnd();
+                response.Close();
 
                 var validated = JsonConvert.DeserializeObject<ReCaptchaResponse>(responsestring);
 
