@@ -156,7 +156,7 @@ namespace Zalrenex.Web
             routeData.Values["cultureInfoName"] = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
             routeData.Values["cultureInfo"] = System.Threading.Thread.CurrentThread.CurrentCulture;
             var controller = DependencyResolver.Current.GetService<NotFoundPageController>();
-            controller.Execute(new RequestContext(new HttpContextWrapper(httpContext), routeData));
+            ((IController)controller).Execute(new RequestContext(new HttpContextWrapper(httpContext), routeData));
         }
 
         private void HandleError(HttpContext httpContext)

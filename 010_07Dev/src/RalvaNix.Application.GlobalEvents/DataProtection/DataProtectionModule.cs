@@ -1,6 +1,7 @@
 using CMS;
 using CMS.Base;
 using CMS.ContactManagement;
+using CMS.DataEngine;
 using CMS.DataProtection;
 using CMS.Globalization;
 using CMS.OnlineForms;
@@ -8,6 +9,7 @@ using CMS.UIControls;
 
 using RalvaNix.Infrastructure.Kentico.Providers.DataProtection;
 
+[assembly: RegisterModule(typeof(DataProtection.DataProtectionModule))]
 namespace DataProtection
 {
     public class DataProtectionModule : Module

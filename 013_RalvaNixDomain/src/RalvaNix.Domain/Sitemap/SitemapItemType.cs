@@ -2,12 +2,12 @@ namespace RalvaNix.Domain.Sitemap
 {
     public enum SitemapItemType
     {
+        Url,
+        Page = Url,
+        Pretty = Url,
         Home,
         Hub,
-        Page,
-        Pretty,
         Product,
-        ProductCategory,
-        Url
+        ProductCategory
     }
 }

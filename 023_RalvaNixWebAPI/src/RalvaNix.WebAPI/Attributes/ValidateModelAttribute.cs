@@ -1,6 +1,6 @@
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.WebAPI.Models;
-using RalvaNix.WebAPI.Models.Errors;
+using Calrator.WebAPI.Models.Errors;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;

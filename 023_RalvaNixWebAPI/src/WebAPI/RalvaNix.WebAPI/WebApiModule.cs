@@ -32,7 +32,9 @@ namespace RalvaNix.WebAPI
                 typeof(RelatedProductMappingProfile),
 
                 typeof(ZalrenexContactFormItemMappingProfile),
-                typeof(BakerySolutionsContactFormItemMappingProfile)
+                typeof(BakerySolutionsContactFormItemMappingProfile),
+                typeof(Models.Articles.ArticleMappingProfile),
+                typeof(Models.Search.SerpItemMappingProfile)
             };
         }
 

@@ -8,6 +8,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 
+[assembly: RegisterFormComponent(Zalrenex.Web.FormComponents.CountrySelectorComponent.IDENTIFIER, typeof(Zalrenex.Web.FormComponents.CountrySelectorComponent), "Country selector")]
+
 namespace Zalrenex.Web.FormComponents
 {
     public class CountrySelectorComponent : SelectorFormComponent<CountrySelectorComponentProperties>

@@ -7,6 +7,8 @@ using System.Linq;
 using System.Web.Mvc;
 using RalvaNix.Application.Web.Facades;
 
+[assembly: RegisterFormComponent(Zalrenex.Web.FormComponents.FormSelectorComponent.IDENTIFIER, typeof(Zalrenex.Web.FormComponents.FormSelectorComponent), "Form selector")]
+
 namespace Zalrenex.Web.FormComponents
 {
     public class FormSelectorComponent : SelectorFormComponent<SelectorProperties>

@@ -1,6 +1,8 @@
 using System.Web.Mvc;
 using Kentico.Forms.Web.Mvc;
 
+[assembly: RegisterFormComponent(Zalrenex.Web.FormComponents.ItalicFontRichTextComponent.IDENTIFIER, typeof(Zalrenex.Web.FormComponents.ItalicFontRichTextComponent), "Italic font rich text")]
+
 namespace Zalrenex.Web.FormComponents
 {
     public class ItalicFontRichTextComponent : FormComponent<ItalicFontRichTextProperties, string>

@@ -3,6 +3,8 @@ using System.Linq;
 using CMS.Helpers;
 using Kentico.Forms.Web.Mvc;
 
+[assembly: RegisterFormComponent(Zalrenex.Web.FormComponents.PageAttachmentComponent.IDENTIFIER, typeof(Zalrenex.Web.FormComponents.PageAttachmentComponent), "Page attachment")]
+
 namespace Zalrenex.Web.FormComponents
 {
     public class PageAttachmentComponent : FormComponent<PageAttachmentProperties, System.Guid>

@@ -1,6 +1,8 @@
 using System;
 using Kentico.Forms.Web.Mvc;
 
+[assembly: RegisterFormComponent(Zalrenex.Web.FormComponents.RelatedProductComponent.IDENTIFIER, typeof(Zalrenex.Web.FormComponents.RelatedProductComponent), "Related product")]
+
 namespace Zalrenex.Web.FormComponents
 {
     public class RelatedProductComponent : FormComponent<RelatedProductProperties, Guid>

@@ -1,6 +1,8 @@
 using Kentico.Forms.Web.Mvc;
 using System.Web.Mvc;
 
+[assembly: RegisterFormComponent(Zalrenex.Web.FormComponents.RichTextComponent.IDENTIFIER, typeof(Zalrenex.Web.FormComponents.RichTextComponent), "Rich text")]
+
 namespace Zalrenex.Web.FormComponents
 {
     public class RichTextComponent : FormComponent<RichTextProperties, string>

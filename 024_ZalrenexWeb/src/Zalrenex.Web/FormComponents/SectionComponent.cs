@@ -1,3 +1,5 @@
+[assembly: Kentico.Forms.Web.Mvc.RegisterFormComponent(Zalrenex.Web.FormComponents.SectionComponent.IDENTIFIER, typeof(Zalrenex.Web.FormComponents.SectionComponent), "Section")]
+
 namespace Zalrenex.Web.FormComponents
 {
     /// <summary>

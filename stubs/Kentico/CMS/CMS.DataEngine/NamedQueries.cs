@@ -3,6 +3,7 @@
 // asked culture (Title, LegalName, ..., Culture, IsNewLocalized), plus SiteID and one column per parameter value named after
 // the parameter's title without spaces; packaging values are the values of the parameters of the group named "Packaging".
 using System;
+using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -81,7 +82,7 @@ namespace CMS.DataEngine
                 var alias = Localization.CultureInfoProvider.GetCultureInfo(culture)?.CultureAlias;
                 var pages = DocumentEngine.DocumentHelper.GetDocuments().OnSite(ValidationHelper.GetInteger(p["SiteID"], 0)).Culture(culture).Published().OrderBy("NodeLevel", "NodeOrder").ToList()
                     .Where(n => n.ClassName != "CMS.Root" && (classes == null || classes.Contains(n.ClassName, StringComparer.OrdinalIgnoreCase)));
-                return Result(pages.Select(n => Row("Location", string.IsNullOrEmpty(n.DocumentUrlPath) ? n.NodeAliasPath : n.DocumentUrlPath, "Culture", n.DocumentCulture,
+                return Result(pages.Select(n => Row("Location", string.IsNullOrEmpty(n.DocumentUrlPath) ? n.NodeAliasPath : Regex.Replace(n.DocumentUrlPath, "^/" + n.DocumentCulture + "(?=/|$)", "", RegexOptions.IgnoreCase), "Culture", n.DocumentCulture,
                     "CultureAlias", string.IsNullOrEmpty(alias) ? culture : alias, "LastModification", n.DocumentModifiedWhen, "NodeID", n.NodeID, "ClassName", n.ClassName)), null);
             });
         }

@@ -137,7 +137,7 @@ namespace RalvaNix.Application.GlobalEvents.InitializationModule
             {
                 var bizFormItem = e.Item;
 
-                if (bizFormItem.BizFormClassName.ToLower() == "bizform.panoscontactform")
+                if (bizFormItem.BizFormClassName.ToLower() == "bizform.dorbebexcontactform")
                 {
                     var eventData = new ContactFormEvent
                     {
@@ -161,7 +161,7 @@ namespace RalvaNix.Application.GlobalEvents.InitializationModule
                         eventData.Birthday);
                     CreateInteraction(InteractionTypes.DorbebexContactForm, bizFormItem.FormInserted.ToUniversalTime(), eventData);
                 }
-                if (bizFormItem.BizFormClassName.ToLower() == "bizform.panosfranchiseform")
+                if (bizFormItem.BizFormClassName.ToLower() == "bizform.dorbebexfranchiseform")
                 {
                     var eventData = new FranchiseFormEvent
                     {
@@ -185,7 +185,7 @@ namespace RalvaNix.Application.GlobalEvents.InitializationModule
                         eventData.Birthday);
                     CreateInteraction(InteractionTypes.DorbebexFranchiseForm, bizFormItem.FormInserted.ToUniversalTime(), eventData);
                 }
-                if (bizFormItem.BizFormClassName.ToLower() == "bizform.panosnewsletterform")
+                if (bizFormItem.BizFormClassName.ToLower() == "bizform.dorbebexnewsletterform")
                 {
                     var eventData = new NewsletterFormEvent
                     {

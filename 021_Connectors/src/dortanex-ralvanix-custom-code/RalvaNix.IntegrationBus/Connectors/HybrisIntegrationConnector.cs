@@ -40,7 +40,7 @@ namespace RalvaNix.IntegrationBus.Connectors
                 else
                     interactionProvider.DeleteInteraction(interaction.Id);
 
-                return IntegrationProcessResultEnum.OK;
+                return result ? IntegrationProcessResultEnum.OK : IntegrationProcessResultEnum.Error;
             }
 
             catch (Exception ex)

@@ -46,7 +46,7 @@ namespace RalvaNix.WebAPI.Controllers.DownloadsList
         path = HttpUtility.UrlDecode(path);
 
       var downloadsPagedData = string.IsNullOrEmpty(path)
-        ? new RalvaNix.Domain.Common.PagedData<DownloadsItem>()
+        ? new global::RalvaNix.Domain.Common.PagedData<DownloadsItem>()
         : downloadsFacade.GetPagedDownloadsItemsByNodeAliasPath(path, currentPage, pageSize);
 
       var downloadsList = downloadsPagedData.Data != null

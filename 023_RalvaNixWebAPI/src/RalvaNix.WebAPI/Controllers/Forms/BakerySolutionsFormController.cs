@@ -14,7 +14,7 @@ using RalvaNix.Domain.Abstractions.Providers.Encryption;
 using RalvaNix.Domain.Forms;
 using RalvaNix.Domain.Services.Forms;
 using RalvaNix.WebAPI.Models;
-using RalvaNix.WebAPI.Models.Errors;
+using Calrator.WebAPI.Models.Errors;
 using RalvaNix.WebAPI.Models.Forms;
 using Newtonsoft.Json;
 using Swashbuckle.Swagger.Annotations;

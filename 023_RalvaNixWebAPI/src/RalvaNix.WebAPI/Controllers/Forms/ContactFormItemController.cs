@@ -10,6 +10,7 @@ using RalvaNix.Domain.Services.Forms;
 using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.Forms;
+using Calrator.WebAPI.Models.Forms;
 using Swashbuckle.Swagger.Annotations;
 
 namespace RalvaNix.WebAPI.Controllers.Forms

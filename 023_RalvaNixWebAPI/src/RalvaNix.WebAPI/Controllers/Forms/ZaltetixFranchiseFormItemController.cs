@@ -10,6 +10,8 @@ using RalvaNix.Domain.Services.Forms;
 using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.Forms;
+using Calrator.WebAPI.Models.Forms;
+using FranchiseFormItem = RalvaNix.Domain.Forms.FranchiseFormItem;
 using Swashbuckle.Swagger.Annotations;
 
 namespace RalvaNix.WebAPI.Controllers.Forms

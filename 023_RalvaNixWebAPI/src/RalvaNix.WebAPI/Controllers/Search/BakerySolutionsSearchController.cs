@@ -6,6 +6,7 @@ using RalvaNix.Application.Web.Facades;
 using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.BakerySolutions;
+using RalvaNix.WebAPI.Models.Search;
 using Swashbuckle.Swagger.Annotations;
 using System;
 using System.Collections.Generic;

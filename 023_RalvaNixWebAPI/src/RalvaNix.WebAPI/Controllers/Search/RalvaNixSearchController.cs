@@ -4,6 +4,8 @@ using RalvaNix.Application.Web.RalvaNix.Facades;
 using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.RalvaNix;
+using RalvaNix.WebAPI.Models.Search;
+using SerpItemViewModel = RalvaNix.Application.Web.BakerySolutions.Models.SerpItemViewModel;
 using Swashbuckle.Swagger.Annotations;
 using System;
 using System.Collections.Generic;

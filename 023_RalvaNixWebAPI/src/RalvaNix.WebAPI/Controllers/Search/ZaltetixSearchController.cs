@@ -11,7 +11,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web.Http;
 using SearchRequest = RalvaNix.WebAPI.Models.Search.SearchRequest;
-using SearchResultSectionModel = RalvaNix.Application.Models.Search.SearchResultSectionModel;
+//using SearchResultSectionModel = RalvaNix.Application.Models.Search.SearchResultSectionModel;
 
 namespace RalvaNix.WebAPI.Controllers.Search
 {

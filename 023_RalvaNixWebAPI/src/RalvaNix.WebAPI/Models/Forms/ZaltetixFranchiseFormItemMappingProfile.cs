@@ -1,6 +1,6 @@
 using AutoMapper;
 using RalvaNix.Application.Web.Facades;
-using RalvaNix.Domain.Zaltetix.Forms;
+using RalvaNix.Domain.Forms;
 
 namespace RalvaNix.WebAPI.Models.Forms
 {

@@ -194,7 +194,7 @@ namespace RalvaNix.WebAPI.Controllers.ProductListing
             return Enumerable.Empty<int>();
         }
 
-        private IEnumerable<int> GetBrandIds(List<RalvaNix.Domain.BakerySolutions.CodeBooks.BrandCodebookItem> brands, Dictionary<string, string> slugs)
+        private IEnumerable<int> GetBrandIds(List<global::RalvaNix.Domain.BakerySolutions.CodeBooks.BrandCodebookItem> brands, Dictionary<string, string> slugs)
         {
             var slug = siteFacade.GetResourceString("BakerySolutions.ProductListing.Brands").Slugify();
             if (slugs.ContainsKey(slug) && !string.IsNullOrWhiteSpace(slugs[slug]))
@@ -207,7 +207,7 @@ namespace RalvaNix.WebAPI.Controllers.ProductListing
             return Enumerable.Empty<int>();
         }
 
-        private IEnumerable<int> GetBusinessTypeIds(List<RalvaNix.Domain.BusinessType.BusinessType> businessTypes, Dictionary<string, string> slugs)
+        private IEnumerable<int> GetBusinessTypeIds(List<global::RalvaNix.Domain.BusinessType.BusinessType> businessTypes, Dictionary<string, string> slugs)
         {
             var slug = siteFacade.GetResourceString("BakerySolutions.ProductListing.BusinessTypes").Slugify();
             if (slugs.ContainsKey(slug) && !string.IsNullOrWhiteSpace(slugs[slug]))

@@ -1,13 +1,13 @@
 using System.Collections.Generic;
-using RalvaNix.WebAPI.Models.Errors;
+using Calrator.WebAPI.Models.Errors;
 
 namespace RalvaNix.WebAPI.Models
 {
     public class Response
     {
-        public Response(bool success, string message = null)
+        public Response(bool status = false, string message = null)
         {
-            Success = success;
+            Success = status;
             Message = message;
         }
 
@@ -19,9 +19,9 @@ namespace RalvaNix.WebAPI.Models
     public class Response<TPayload> : Response 
         where TPayload : class
     {
-        public Response(bool success, string message = null, TPayload payload = null) : base(success, message)
+        public Response(bool status = false, string message = null, TPayload data = null) : base(status, message)
         {
-            Payload = payload;
+            Payload = data;
         }
 
         public TPayload Payload { get; set; }

@@ -4,6 +4,8 @@ using RalvaNix.Application.Web.Zalrenex.Models.Widgets;
 using Kentico.PageBuilder.Web.Mvc;
 using Zalrenex.Web.Models.Widgets.BackLink;
 
+[assembly: RegisterWidget("Zalrenex.Widget.BackLink", typeof(Zalrenex.Web.Controllers.Widgets.BackLinkController), "Back link")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class BackLinkController : WidgetController<BackLinkProperties>

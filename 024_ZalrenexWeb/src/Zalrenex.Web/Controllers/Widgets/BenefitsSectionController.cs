@@ -8,6 +8,8 @@ using Zalrenex.Web.Models.Widgets.BenefitsSection;
 using System.Collections.Generic;
 using System.Web.Mvc;
 
+[assembly: RegisterWidget("Zalrenex.Widget.BenefitsSection", typeof(Zalrenex.Web.Controllers.Widgets.BenefitsSectionController), "Benefits section")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class BenefitsSectionController : WidgetController<BenefitsSectionProperties>

@@ -6,6 +6,8 @@ using Jalvetix.Common.Utils;
 using Kentico.PageBuilder.Web.Mvc;
 using Zalrenex.Web.Models.Widgets.BrandManifesto;
 
+[assembly: RegisterWidget("Zalrenex.Widget.BrandManifesto", typeof(Zalrenex.Web.Controllers.Widgets.BrandManifestoController), "Brand manifesto")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class BrandManifestoController : WidgetController<BrandManifestoProperties>

@@ -3,6 +3,8 @@ using Kentico.PageBuilder.Web.Mvc;
 using Zalrenex.Web.Models.Widgets.Button;
 using RalvaNix.Application.Web.Zalrenex.Models.Widgets;
 
+[assembly: RegisterWidget("Zalrenex.Widget.Button", typeof(Zalrenex.Web.Controllers.Widgets.ButtonController), "Button")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class ButtonController : WidgetController<ButtonProperties>

@@ -6,6 +6,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 
+[assembly: RegisterWidget("Zalrenex.Widget.CategoryNavigation", typeof(Zalrenex.Web.Controllers.Widgets.CategoryNavigationController), "Category navigation")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class CategoryNavigationController : WidgetController<CategoryNavigationProperties>
@@ -57,7 +59,7 @@ namespace Zalrenex.Web.Controllers.Widgets
                             ButtonTarget = props.FirstOpenInNewWindow? "_blank": "_self",
                             Perex = props.FirstDescription,
                             Link = props.FirstUrl,
-                            ImgUrl = urlFacade.GetImageUrl(image: props.FirstImage, name: props.FirstTitle)
+                            ImgUrl = urlFacade.GetImageUrl(imageGuid: props.FirstImage, alias: props.FirstTitle)
                         },
                         new CategoryNavigationTileViewModel
                         {
@@ -68,7 +70,7 @@ namespace Zalrenex.Web.Controllers.Widgets
                             ButtonTarget = props.SecondOpenInNewWindow ? "_blank" : "_self",
                             Perex = props.SecondDescription,
                             Link = props.SecondUrl,
-                            ImgUrl = urlFacade.GetImageUrl(image: props.SecondImage, name: props.SecondTitle)
+                            ImgUrl = urlFacade.GetImageUrl(imageGuid: props.SecondImage, alias: props.SecondTitle)
                         },
                         new CategoryNavigationTileViewModel
                         {
@@ -79,7 +81,7 @@ namespace Zalrenex.Web.Controllers.Widgets
                             ButtonTarget = props.ThirdOpenInNewWindow ? "_blank" : "_self",
                             Perex = props.ThirdDescription,
                             Link = props.ThirdUrl,
-                            ImgUrl = urlFacade.GetImageUrl(image: props.ThirdImage, name: props.ThirdTitle)
+                            ImgUrl = urlFacade.GetImageUrl(imageGuid: props.ThirdImage, alias: props.ThirdTitle)
                         },
                         new CategoryNavigationTileViewModel
                         {
@@ -90,7 +92,7 @@ namespace Zalrenex.Web.Controllers.Widgets
                             ButtonTarget = props.FourthOpenInNewWindow ? "_blank" : "_self",
                             Perex = props.FourthDescription,
                             Link = props.FourthUrl,
-                            ImgUrl = urlFacade.GetImageUrl(image: props.FourthImage, name: props.FourthTitle)
+                            ImgUrl = urlFacade.GetImageUrl(imageGuid: props.FourthImage, alias: props.FourthTitle)
                         },
                         new CategoryNavigationTileViewModel
                         {
@@ -101,7 +103,7 @@ namespace Zalrenex.Web.Controllers.Widgets
                             ButtonTarget = props.FifthOpenInNewWindow ? "_blank" : "_self",
                             Perex = props.FifthDescription,
                             Link = props.FifthUrl,
-                            ImgUrl = urlFacade.GetImageUrl(image: props.FifthImage, name: props.FifthTitle)
+                            ImgUrl = urlFacade.GetImageUrl(imageGuid: props.FifthImage, alias: props.FifthTitle)
                         }
                     }.Where(cntvm => !string.IsNullOrWhiteSpace(cntvm.Label))
                 ).ToList()

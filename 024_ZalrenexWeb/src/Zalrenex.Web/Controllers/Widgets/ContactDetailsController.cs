@@ -7,6 +7,8 @@ using Kentico.PageBuilder.Web.Mvc;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Domain.Abstractions.Providers;
 
+[assembly: RegisterWidget("Zalrenex.Widget.ContactDetails", typeof(Zalrenex.Web.Controllers.Widgets.ContactDetailsController), "Contact details")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     /// <summary>

@@ -14,6 +14,8 @@ using Kentico.PageBuilder.Web.Mvc;
 using RalvaNix.Application.Web.Zalrenex.Models.Widgets;
 using RalvaNix.Domain;
 
+[assembly: RegisterWidget("Zalrenex.Widget.ContentCarousel", typeof(Zalrenex.Web.Controllers.Widgets.ContentCarouselController), "Content carousel")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class ContentCarouselController : WidgetController<ContentCarouselProperties>
@@ -88,14 +90,14 @@ namespace Zalrenex.Web.Controllers.Widgets
             {
                 Alt = alt,
                 Src = urlFacade.GetImageUrl(
-                    identifier: src.Image,
-                    alt: alt.Slugify(),
+                    imageGuid: src.Image,
+                    alias: alt.Slugify(),
                     width: 680, // Constant value
                     height: 383 // Constant value
                 ),
                 SrcHiRes = urlFacade.GetImageUrl(
-                    identifier: src.Image,
-                    alt: alt,
+                    imageGuid: src.Image,
+                    alias: alt,
                     width: 1360, // Constant value
                     height: 766 // Constant value
                 )

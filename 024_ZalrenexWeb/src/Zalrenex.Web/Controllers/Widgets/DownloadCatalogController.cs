@@ -5,6 +5,8 @@ using Kentico.Web.Mvc;
 using Kentico.PageBuilder.Web.Mvc;
 using Zalrenex.Web.Models.Widgets.DownloadCatalog;
 
+[assembly: RegisterWidget("Zalrenex.Widget.DownloadCatalog", typeof(Zalrenex.Web.Controllers.Widgets.DownloadCatalogController), "Download catalogue")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class DownloadCatalogController : WidgetController<DownloadCatalogProperties>
@@ -25,10 +27,10 @@ namespace Zalrenex.Web.Controllers.Widgets
 
             var model = downloadCatalogFacade.GetDownloadCatalogViewModel(
                 formTitle: properties?.FormTitle,
-                formText: properties?.FormText,
+                formSubTitle: properties?.FormText,
                 backgroundTheme: properties?.BackgroundTheme,
-                pdfCatalog: properties?.CataloguePdf?.FirstOrDefault()?.FileGuid ?? System.Guid.Empty,
-                identifier: properties?.WidgetIdentifier ?? System.Guid.Empty
+                catalogFileGuid: properties?.CataloguePdf?.FirstOrDefault()?.FileGuid ?? System.Guid.Empty,
+                componentIdentifier: properties?.WidgetIdentifier ?? System.Guid.Empty
             );
 
             return PartialView("Widgets/_DownloadCatalog", model);

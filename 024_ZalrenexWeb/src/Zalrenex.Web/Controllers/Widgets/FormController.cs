@@ -3,6 +3,8 @@ using RalvaNix.Application.Web.Zalrenex.Facades;
 using Zalrenex.Web.Models.Widgets.Form;
 using Kentico.PageBuilder.Web.Mvc;
 
+[assembly: RegisterWidget("Zalrenex.Widget.Form", typeof(Zalrenex.Web.Controllers.Widgets.FormController), "Form")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class FormController : WidgetController<FormProperties>

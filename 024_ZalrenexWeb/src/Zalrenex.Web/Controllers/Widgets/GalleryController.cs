@@ -4,6 +4,8 @@ using Zalrenex.Web.Models.Widgets.Gallery;
 using System.Linq;
 using System.Web.Mvc;
 
+[assembly: RegisterWidget("Zalrenex.Widget.Gallery", typeof(Zalrenex.Web.Controllers.Widgets.GalleryController), "Gallery")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class GalleryController : WidgetController<GalleryProperties>

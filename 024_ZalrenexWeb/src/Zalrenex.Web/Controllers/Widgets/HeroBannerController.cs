@@ -7,6 +7,8 @@ using Zalrenex.Web.Models.Widgets.HeroBanner;
 using System.Collections.Generic;
 using System.Web.Mvc;
 
+[assembly: RegisterWidget("Zalrenex.Widget.HeroBanner", typeof(Zalrenex.Web.Controllers.Widgets.HeroBannerController), "Hero banner")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class HeroBannerController : WidgetController<HeroBannerProperties>

@@ -8,6 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
 
+[assembly: RegisterWidget("Zalrenex.Widget.Image", typeof(Zalrenex.Web.Controllers.Widgets.ImageController), "Image")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class ImageController : WidgetController<ImageProperties>

@@ -11,6 +11,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 
+[assembly: RegisterWidget("Zalrenex.Widget.Overview", typeof(Zalrenex.Web.Controllers.Widgets.OverviewController), "Overview")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class OverviewController : WidgetController<OverviewProperties>

@@ -10,6 +10,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 
+[assembly: RegisterWidget("Zalrenex.Widget.ProductNavigation", typeof(Zalrenex.Web.Controllers.Widgets.ProductNavigationController), "Product navigation")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class ProductNavigationController : WidgetController<ProductNavigationProperties>
@@ -64,15 +66,15 @@ namespace Zalrenex.Web.Controllers.Widgets
                 {
                     { "productNavigation/downloadCatalogue", siteFacade.GetLocalizedString("{$zalrenex.widgets.productNavigation.downloadCatalogue$}") }
                 },
-                CatalogueUrl = urlFacade.GetAttachmentUrl(widget.Catalogue, relativeTo: widget.Alias),
+                CatalogueUrl = urlFacade.GetAttachmentUrl(widget.Catalogue, alias: widget.Alias),
                 Products = widget.Tiles.Select(x => new ProductNavigationTileViewModel
                 {
                     Id = x.Id,
                     Label = x.Title,
                     Perex = x.Perex,
                     Alt = x.Title,
-                    ImgUrl = urlFacade.GetImageUrl(image: x.Image,
-                                                   name: x.Alias),
+                    ImgUrl = urlFacade.GetImageUrl(imageGuid: x.Image,
+                                                   alias: x.Alias),
                     Link = x.Url, 
                 }).ToList()
             };

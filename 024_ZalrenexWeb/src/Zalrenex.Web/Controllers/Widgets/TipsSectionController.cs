@@ -9,6 +9,8 @@ using System.Collections.Generic;
 using Jalvetix.Common.Utils;
 using System.Web.Mvc;
 
+[assembly: RegisterWidget("Zalrenex.Widget.TipsSection", typeof(Zalrenex.Web.Controllers.Widgets.TipsSectionController), "Tips section")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class TipsSectionController : WidgetController<TipsSectionProperties>

@@ -8,6 +8,8 @@ using RalvaNix.Application.Web.Zalrenex.Models.Widgets;
 using RalvaNix.Domain.Enums;
 using Zalrenex.Web.Models.Widgets.ImageVideo;
 
+[assembly: RegisterWidget("Zalrenex.Widget.Video", typeof(Zalrenex.Web.Controllers.Widgets.VideoController), "Video")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     public class VideoController : WidgetController<VideoProperties>

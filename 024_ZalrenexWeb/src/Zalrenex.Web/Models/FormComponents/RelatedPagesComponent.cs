@@ -1,6 +1,8 @@
 using CMS.DocumentEngine;
 using Kentico.Forms.Web.Mvc;
 
+[assembly: RegisterFormComponent(Zalrenex.Web.Models.FormComponents.RelatedPagesComponent.IDENTIFIER, typeof(Zalrenex.Web.Models.FormComponents.RelatedPagesComponent), "Related pages")]
+
 namespace Zalrenex.Web.Models.FormComponents
 {
     public class RelatedPagesComponent : FormComponent<RelatedPagesProperties, string>

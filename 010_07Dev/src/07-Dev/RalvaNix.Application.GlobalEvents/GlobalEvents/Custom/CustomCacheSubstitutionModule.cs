@@ -5,6 +5,7 @@ using CMS.OutputFilter;
 using RalvaNix.Ioc;
 using RalvaNix.Domain.Abstractions.Providers.Tracking;
 
+[assembly: RegisterModule(typeof(RalvaNix.Application.GlobalEvents.InitializationModule.CustomCacheSubstitutionModule))]
 namespace RalvaNix.Application.GlobalEvents.InitializationModule
 {
     /// <summary>

@@ -17,6 +17,7 @@ using RalvaNix.Domain.Abstractions.Providers;
 using DocumentEngine = CMS.DocumentEngine;
 using RalvaNix.Domain.Services.Products;
 
+[assembly: RegisterModule(typeof(RalvaNix.Application.GlobalEvents.InitializationModule.PageInfoModule))]
 namespace RalvaNix.Application.GlobalEvents.InitializationModule
 {
     /// <summary>

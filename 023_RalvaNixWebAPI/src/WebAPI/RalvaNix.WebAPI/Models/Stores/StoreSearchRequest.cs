@@ -1,6 +1,6 @@
 namespace RalvaNix.WebAPI.Models.Stores
 {
-    using RalvaNix.Application.Models.Stores;
+    using global::RalvaNix.Application.Models.Stores;
     using System.Collections.Generic;
 
     public class SearchStoreResultModel

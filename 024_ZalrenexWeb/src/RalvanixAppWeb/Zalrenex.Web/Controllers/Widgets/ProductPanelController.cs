@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Web.Mvc;
-using RalvaNix.Application.Web.Controllers;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Domain.Services.Products;
 using Zalrenex.Web.Models.Widgets.ProductPanel;
@@ -12,6 +11,8 @@ using RalvaNix.Application.Web.Zalrenex.Models;
 using RalvaNix.Domain.Attachments;
 using RalvaNix.Application.Web.Zalrenex.Models.Widgets.Gallery;
 using System;
+
+[assembly: RegisterWidget("Zalrenex.Widget.ProductPanel", typeof(Zalrenex.Web.Controllers.Widgets.ProductPanelController), "Product panel")]
 
 namespace Zalrenex.Web.Controllers.Widgets
 {

@@ -1,12 +1,13 @@
 using System.Collections.Generic;
 using System.Web.Mvc;
 using Kentico.PageBuilder.Web.Mvc;
-using RalvaNix.Application.Web.Controllers;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Application.Web.Models;
 using RalvaNix.Application.Web.Zalrenex.Models;
 using RalvaNix.Application.Web.Zalrenex.Models.Widgets;
 using Zalrenex.Web.Models.Widgets.Share;
+
+[assembly: RegisterWidget("Zalrenex.Widget.Share", typeof(Zalrenex.Web.Controllers.Widgets.ShareController), "Share")]
 
 namespace Zalrenex.Web.Controllers.Widgets
 {

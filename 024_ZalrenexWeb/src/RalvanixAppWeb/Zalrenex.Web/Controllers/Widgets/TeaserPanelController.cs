@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web.Mvc;
 using Jalvetix.Common.Utils;
 using Kentico.PageBuilder.Web.Mvc;
-using RalvaNix.Application.Web.Controllers;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Application.Web.RalvaNix.Models;
 using RalvaNix.Application.Web.Pages;
@@ -14,6 +13,8 @@ using RalvaNix.Application.Web.Zalrenex.Models.Widgets;
 using RalvaNix.Application.Web.Zalrenex.Models.Widgets.Gallery;
 using RalvaNix.Domain.Zalrenex.Widgets.TeaserPanel;
 using Zalrenex.Web.Models.Widgets.TeaserPanel;
+
+[assembly: RegisterWidget("Zalrenex.Widget.TeaserPanel", typeof(Zalrenex.Web.Controllers.Widgets.TeaserPanelController), "Teaser panel")]
 
 namespace Zalrenex.Web.Controllers.Widgets
 {

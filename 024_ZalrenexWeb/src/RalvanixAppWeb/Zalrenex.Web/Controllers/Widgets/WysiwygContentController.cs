@@ -1,8 +1,9 @@
 using System.Web.Mvc;
 using Kentico.PageBuilder.Web.Mvc;
-using RalvaNix.Application.Web.Controllers;
 using Zalrenex.Web.Models.Widgets.WysiwygContent;
 using Jalvetix.Common.Utils;
+
+[assembly: RegisterWidget("Zalrenex.Widget.WysiwygContent", typeof(Zalrenex.Web.Controllers.Widgets.WysiwygContentController), "Rich text")]
 
 namespace Zalrenex.Web.Controllers.Widgets
 {

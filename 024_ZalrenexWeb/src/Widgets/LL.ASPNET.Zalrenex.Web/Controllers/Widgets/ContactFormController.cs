@@ -9,6 +9,8 @@ using RalvaNix.Domain.Abstractions.Providers;
 using Zalrenex.Web.Models.Widgets;
 using System.Linq;
 
+[assembly: RegisterWidget("Zalrenex.Widget.ContactForm", typeof(Zalrenex.Web.Controllers.Widgets.ContactFormController), "Contact form")]
+
 namespace Zalrenex.Web.Controllers.Widgets
 {
     /// <summary>
@@ -48,7 +50,7 @@ namespace Zalrenex.Web.Controllers.Widgets
         /// <returns>The contact form widget.</returns>
         public PartialViewResult Index(int siteId, string cultureInfoName)
         {
-            var model = this.facade.GetContactForm(siteId: siteId, cultureInfoName: cultureInfoName);
+            var model = this.facade.GetContactForm(siteId: siteId, culture: cultureInfoName);
             var properties = GetProperties();
             if (!string.IsNullOrEmpty(properties.AnchorId))
             {

@@ -1,11 +1,12 @@
 using System.Collections.Generic;
 using System.Web.Mvc;
-using RalvaNix.Application.Models.Icons;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Application.Web.Zalrenex.Facades;
 using Zalrenex.Web.Models.Widgets.BenefitsSection;
 using Kentico.PageBuilder.Web.Mvc;
 
+
+[assembly: RegisterWidget("Zalrenex.Widget.FaqSection", typeof(Zalrenex.Web.Controllers.Widgets.FaqSectionController), "FAQ section")]
 
 namespace Zalrenex.Web.Controllers.Widgets
 {

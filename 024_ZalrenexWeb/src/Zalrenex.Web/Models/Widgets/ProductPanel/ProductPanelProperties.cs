@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Kentico.Forms.Web.Mvc;
-using RalvaNix.Infrastructure.Kentico.FormComponents;
-using RalvaNix.Infrastructure.Kentico.Utils;
 
 namespace Zalrenex.Web.Models.Widgets.ProductPanel
 {

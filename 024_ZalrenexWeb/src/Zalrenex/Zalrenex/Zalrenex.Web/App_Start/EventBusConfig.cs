@@ -1,6 +1,7 @@
 using Jalvetix.EventBus.Abstactions;
 using RalvaNix.Domain.Forms;
 using RalvaNix.Domain.Zalrenex.Forms;
+using ContactFormItem = RalvaNix.Domain.Zalrenex.Forms.ContactFormItem;
 using RalvaNix.Domain.Services.Forms;
 using System;
 

@@ -1,5 +1,6 @@
 using Jalvetix.RouteCultures;
 using Jalvetix.RouteTranslations;
+using Jalvetix.RouteTranslations.Extensions;
 using Jalvetix.RouteTranslations.Kentico;
 using RalvaNix.Domain;
 using RalvaNix.Domain.Abstractions.Providers;
@@ -97,7 +98,7 @@ namespace Zalrenex.Web.App_Start
                 name: "ProductRoute",
                 url: "{culture}/{controller}/{id}",
                 defaults: new { controller = "Product", action = "Index" },
-                translators: new 
+                translationProviders: new 
                 { 
                     controller = productRouteTranslator, 
                     id = productOpenInRouteTranslator 
@@ -113,7 +114,7 @@ namespace Zalrenex.Web.App_Start
                 name: "CatalogueRoute",
                 url: "{culture}/{controller}/{id}",
                 defaults: new { controller = "ProductCategoryList", action = "Index"  },
-                translators: new
+                translationProviders: new
                 {
                     controller = catalogueRouteTranslator,
                 },
@@ -127,7 +128,7 @@ namespace Zalrenex.Web.App_Start
                 name: "DefaultWithCulture",
                 url: "{culture}/{controller}/{action}/{id}",
                 defaults: new { controller = "HomePage", action = "Index", id = string.Empty },
-                translators: new
+                translationProviders: new
                 {
                     controller = routeTranslator,
                     action = routeTranslator
@@ -140,7 +141,7 @@ namespace Zalrenex.Web.App_Start
                 name: "Default",
                 url: "{controller}/{action}/{id}",
                 defaults: new { controller = "Default", action = "Index", id = string.Empty },
-                translators: new
+                translationProviders: new
                 {
                     controller = routeTranslator,
                     action = routeTranslator

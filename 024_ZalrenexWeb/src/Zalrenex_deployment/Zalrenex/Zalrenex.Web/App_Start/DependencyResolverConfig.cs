@@ -31,6 +31,7 @@ namespace Zalrenex.Web.App_Start
                 RegisterHttpClient(builder);
             });
 
+            container.UseNLog(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "NLog.config"));
             ConfigureDependencyResolvers(httpConfiguration, container);
         }
 

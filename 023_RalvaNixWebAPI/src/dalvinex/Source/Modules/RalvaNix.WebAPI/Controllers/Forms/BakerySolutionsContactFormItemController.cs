@@ -8,6 +8,7 @@ using RalvaNix.Domain.Services.Forms;
 using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.Forms;
+using ContactFormItemService = RalvaNix.Domain.Services.BakerySolutions.Services.Forms.ContactFormItemService;
 using Swashbuckle.Swagger.Annotations;
 using System.Net;
 using System.Net.Http;

@@ -8,6 +8,8 @@ using RalvaNix.Domain.Services.Dorbebex.Services;
 using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.Forms;
+using Calrator.WebAPI.Models.Forms;
+using NewsletterFormItemRequest = Calrator.WebAPI.Models.NewsletterRegistrationRequest;
 using Swashbuckle.Swagger.Annotations;
 using System;
 using System.Net;

@@ -4,6 +4,8 @@ using RalvaNix.Domain.Services.Forms;
 using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.Forms;
+using Calrator.WebAPI.Models.Forms;
+using NewsletterFormItemRequest = Calrator.WebAPI.Models.NewsletterRegistrationRequest;
 using Swashbuckle.Swagger.Annotations;
 using System.Net;
 using System.Web.Http;

@@ -7,6 +7,7 @@ using RalvaNix.Domain.Services.Zalrenex.Services.Forms;
 using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.Forms;
+using ContactFormItemService = RalvaNix.Domain.Services.Zalrenex.Services.Forms.ContactFormItemService;
 using Swashbuckle.Swagger.Annotations;
 using System.Net;
 using System.Web.Http;

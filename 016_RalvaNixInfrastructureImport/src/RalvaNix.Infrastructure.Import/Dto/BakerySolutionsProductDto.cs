@@ -1,0 +1,73 @@
+namespace RalvaNix.Infrastructure.Import.Dto
+{
+    public class BakerySolutionsProductDto
+    {
+        public string Brand { get; set; }
+        public string CategoryNl { get; set; }
+        public string CategoryFr { get; set; }
+        public string SubcategoryNl { get; set; }
+        public string SubcategoryFr { get; set; }
+        public string SegmentNl { get; set; }
+        public string SegmentFr { get; set; }
+        public string ProductCode { get; set; }
+        public string CatalogueNameNl { get; set; }
+        public string CatalogueNameFr { get; set; }
+        public string WeightInCatalogue { get; set; }
+        public string DimensionInCatalogue { get; set; }
+        public string Packaging { get; set; }
+        public string Palletization { get; set; }
+        public string DefrostTemp { get; set; }
+        public string DefrostTime { get; set; }
+        public string BakingTemp { get; set; }
+        public string BakingTime { get; set; }
+        public string GrillTemp { get; set; }
+        public string GrillTime { get; set; }
+        public string MicroTemp { get; set; }
+        public string MicroTime { get; set; }
+        public string BakingTechnologyNl { get; set; }
+        public string BakingTechnologyFr { get; set; }
+        public string OnelinerNl { get; set; }
+        public string OnelinerFr { get; set; }
+        public string SquareNewNl { get; set; }
+        public string SquareNewFr { get; set; }
+        public string SquareImprovedRecipeEn { get; set; }
+        public string SquareImprovedRecipeNl { get; set; }
+        public string SquareNewPackagingEn { get; set; }
+        public string SquareNewPackagingNl { get; set; }
+        public string SquareNewPackagingFr { get; set; }
+        public string SquareOnRequestEn { get; set; }
+        public string SquareOnRequestNl { get; set; }
+        public string SquareOnRequestFr { get; set; }
+        public string LabelSourdough { get; set; }
+        public string LabelStoneBaked { get; set; }
+        public string LabelSourceOfFibers { get; set; }
+        public string LabelFibers { get; set; }
+        public string LabelOrganic { get; set; }
+        public string LabelSuitableForVegetarian { get; set; }
+        public string LabelSuitableForVegan { get; set; }
+        public string LabelGlutenFree { get; set; }
+        public string LabelLactoseFree { get; set; }
+        public string Packshot { get; set; }
+        public string TypeSandwichBar { get; set; }
+        public string TypeArtisanBakery { get; set; }
+        public string TypeRestaurant { get; set; }
+        public string TypeHotel { get; set; }
+        public string TypeCatering { get; set; }
+        public string ConceptDeWarmsteBeet { get; set; }
+        public string ConceptViveLaBaguette { get; set; }
+        public string ConceptTartisticTartlets { get; set; }
+        public string ConceptBelgiumsBestLoved { get; set; }
+        public string ConceptImpuls { get; set; }
+        public string ConceptTreatYourCoffee { get; set; }
+        public string ConceptTreatYourDrink { get; set; }
+        public string ConceptLeisureConcept { get; set; }
+        public string ConceptLibaneseAndIndianFlatbreads { get; set; }
+        public string ConceptTasteOfItaly { get; set; }
+        public string ConceptProefDeTijd { get; set; }
+        public string ConceptPopsAndDrops { get; set; }
+        public string ConceptDanishViennosierie { get; set; }
+        public string NewProducts { get; set; }
+        public string NewCodes { get; set; }
+        public string InOut { get; set; }
+    }
+}

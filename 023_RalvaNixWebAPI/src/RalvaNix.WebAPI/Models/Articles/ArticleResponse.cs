@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using RalvaNix.Application.Web.RalvaNix.Models;
+
+namespace RalvaNix.WebAPI.Models.Articles
+{
+    public class ArticleResponse
+    {
+        public List<PanelViewModel> Items { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaNix.WebAPI.Models.BusinessType
+{
+    public class SetBusinessTypeRequest
+    {
+        public string BusinessType { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaNix.WebAPI.Models.BusinessType
+{
+    public class SetBusinessTypeResponse
+    {
+        public string RedirectURL { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace RalvaNix.WebAPI.Models.Forms
+{
+    public class ContactFormItemRequest
+    {
+        [Required]
+        public string Name { get; set; }
+
+        [Required]
+        public string Surname { get; set; }
+
+        [Required]
+        [EmailAddress]
+        public string Email { get; set; }
+
+        public DateTime? Birthday { get; set; }
+
+        public string Shop { get; set; }
+
+        public DateTime? IncidentDate { get; set; }
+
+        public string IncidentHour { get; set; }
+
+        public string Subject { get; set; }
+
+        [MaxLength(1000)]
+        public string Description { get; set; }
+
+        public bool Gdpr { get; set; }
+
+        public bool Marketing { get; set; }
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Zalrenex.Web.MvcApplication" Language="C#" %>

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="Calrator.WebAPI.WebApiApplication" Language="C#" %>

@@ -1,0 +1,104 @@
+using System.Linq;
+using System.Net;
+using CMS.OnlineForms;
+using CMS.OnlineForms.Types;
+using Xunit;
+
+namespace RalvaNix.WebAPI.Tests
+{
+    [Collection("WebApi")]
+    public class FormTests
+    {
+        private readonly WebApiFixture api;
+
+        public FormTests(WebApiFixture api) => this.api = api;
+
+        [Fact]
+        public void FranchiseFormIsSaved()
+        {
+            var (status, body) = api.Send("POST", "http://zaltetix.localhost/api/ZaltetixFranchiseFormItem/Create",
+                new { name = "Jan Peeters", email = "jan@example.com", phone = "+32 2 555 01 01", subject = "Shop", description = "Ghent", gdpr = true });
+
+            Assert.True(status == HttpStatusCode.OK, body?.ToString());
+            Assert.True((bool)body["success"], body.ToString());
+            var item = BizFormItemProvider.GetItems<ZaltetixFranchiseFormItem>().ToList().Last();
+            Assert.Equal("Jan Peeters", item.FullName);
+            Assert.Equal("+32 2 555 01 01", item.Phone);
+            Assert.True(item.IsAgreed);
+        }
+
+        [Fact]
+        public void NewsletterSubscriptionIsSaved()
+        {
+            var (status, body) = api.Send("POST", "http://zaltetix.localhost/api/ZaltetixNewsletter/Subscribe", new { email = "anna@example.com", gdpr = true });
+
+            Assert.True(status == HttpStatusCode.OK, body?.ToString());
+            Assert.True((bool)body["success"], body.ToString());
+            Assert.Contains(BizFormItemProvider.GetItems<ZaltetixNewsletterFormItem>().ToList(), x => x.Email == "anna@example.com" && x.IsAgreed && x.Agreement != System.Guid.Empty);
+        }
+
+        [Fact]
+        public void GenericFormIsFilledFromTheBodyAndSaved()
+        {
+            var (status, body) = api.Send("POST", "http://dorbebex.localhost/api/Form/Subscribe/DorbebexNewsletterForm", new { Email = "piet@example.com", Agreement = true, MarketingAgreement = true });
+
+            Assert.True(status == HttpStatusCode.OK, body?.ToString());
+            Assert.True((bool)body["success"], body.ToString());
+            Assert.Contains(BizFormItemProvider.GetItems<DorbebexNewsletterFormItem>().ToList(), x => x.Email == "piet@example.com");
+        }
+
+        [Fact]
+        public void GenericFormWithAMissingOrWrongFieldReturnsTheFieldErrors()
+        {
+            var (_, body) = api.Send("POST", "http://dorbebex.localhost/api/Form/Subscribe/DorbebexContactForm", new { FirstName = "Piet", Email = "not-an-address" });
+
+            Assert.False((bool)body["success"]);
+            var keys = body["modelErrors"].Select(x => (string)x["key"]).ToList();
+            Assert.Contains("LastName", keys);
+            Assert.Contains("Email", keys);
+        }
+
+        [Fact]
+        public void UnknownFormFails()
+        {
+            var (_, body) = api.Send("POST", "http://dorbebex.localhost/api/Form/Subscribe/NoSuchForm", new { Email = "piet@example.com" });
+
+            Assert.False((bool)body["success"]);
+            Assert.Equal("An error has occurred.", (string)body["message"]);
+        }
+
+        [Fact]
+        public void BakerySolutionsFormNeedsAValidReCaptchaToken()
+        {
+            var form = new { firstname = "Els", lastname = "Claes", email = "els@example.com", country = "Belgium", gdpragreement = true, newsletteragreement = true, reCaptchaToken = "forged" };
+            var (rejected, rejectedBody) = api.Send("POST", "http://bakerysolutions.localhost/api/BakerySolutionsForm/Subscribe/BakerySolutionsContactForm", form);
+
+            var token = new WebClient().DownloadString(api.ServersUrl + "/recaptcha/token?sitekey=bakerysolutions-local-sitekey");
+            var (status, body) = api.Send("POST", "http://bakerysolutions.localhost/api/BakerySolutionsForm/Subscribe/BakerySolutionsContactForm", new { form.firstname, form.lastname, form.email, form.country, form.gdpragreement, form.newsletteragreement, reCaptchaToken = token });
+
+            Assert.True(rejected == HttpStatusCode.BadRequest, rejectedBody?.ToString());
+            Assert.True(status == HttpStatusCode.OK, body?.ToString());
+            Assert.True((bool)body["success"], body.ToString());
+            Assert.Contains(BizFormItemProvider.GetItems<BakerySolutionsContactFormItem>().ToList(), x => x.Email == "els@example.com");
+        }
+
+        [Fact]
+        public void NullRequestIsRejected()
+        {
+            var (status, body) = api.Send("POST", "http://zaltetix.localhost/api/ZaltetixContactFormItem/Create");
+
+            Assert.Equal(HttpStatusCode.BadRequest, status);
+            Assert.Equal("Model can not be null.", (string)body["modelErrors"][0]["errors"][0]);
+        }
+
+        [Fact]
+        public void InvalidRequestIsRejectedWithItsFieldErrors()
+        {
+            var (status, body) = api.Send("POST", "http://zaltetix.localhost/api/ZaltetixContactFormItem/Create", new { name = "Jan", email = "no-address" });
+
+            Assert.Equal(HttpStatusCode.BadRequest, status);
+            Assert.False((bool)body["success"]);
+            Assert.Equal("model.Email", (string)body["modelErrors"][0]["key"]);
+        }
+    }
+}
