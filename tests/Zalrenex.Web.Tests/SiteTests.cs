@@ -86,7 +86,7 @@ namespace Zalrenex.Web.Tests
         public void SitemapListsThePagesAndProductsOfEachCulture()
         {
             var xml = Controller<SitemapController>("/sitemap.xml").Index().Content;
-            Assert.Contains("/en/about-us</loc>", xml);
+            Assert.Contains("<loc>http://127.0.0.1/en/about-us</loc>", xml);
             Assert.Contains("/nl/producten/zx1001-botercroissant</loc>", xml);
         }
 
