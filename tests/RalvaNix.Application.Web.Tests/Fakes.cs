@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web;
+using System.Web.Http;
 using System.Web.Mvc;
 using System.Web.Routing;
 using AutoMapper;
@@ -118,7 +119,7 @@ namespace RalvaNix.Application.Web.Tests
             HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/en-gb/", ""), new HttpResponse(new StringWriter()));
             var routes = new RouteCollection();
             routes.MapRoute("Default", "{culture}/{controller}/{action}", new { culture = "en-gb" });
-            routes.MapRoute("DefaultApi", "api/{controller}/{action}/{id}", new { id = UrlParameter.Optional });
+            routes.MapHttpRoute("DefaultApi", "api/{controller}/{action}/{id}", new { id = RouteParameter.Optional });
             var routeData = new RouteData();
             routeData.Values[UrlFacade.CultureKey] = "en-gb";
             var urlHelper = new UrlHelper(new RequestContext(new Context(HttpContext.Current.Request.Url), routeData), routes);

@@ -69,6 +69,7 @@ namespace RalvaNix.Application.Web.Tests
             Assert.False(facade.EnsureCookieLevel());
             Assert.Equal(new[] { "default" }, levels);
             Assert.Equal("We use cookies", facade.GetCookieBar().Localization["cookieBar/title"]);
+            Assert.StartsWith("/api/Consent/TrackingConsent", facade.GetCookieBar().Api);
         }
     
         [Fact]

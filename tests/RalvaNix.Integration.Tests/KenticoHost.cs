@@ -19,6 +19,8 @@ namespace RalvaNix.Integration.Tests
 
         public KenticoHost()
         {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
             var root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(root.FullName, "stubs/Servers/bin/Debug/Servers.dll"))) root = root.Parent;
             var listener = new TcpListener(IPAddress.Loopback, 0);
