@@ -17,8 +17,8 @@ using Newtonsoft.Json.Linq;
 
 namespace RalvaNix.WebAPI.Tests
 {
-    // Starts the stand-in servers on a free port, loads a temporary copy of the stand-in data pointed at them (plus the
-    // tests' own pages and rows), runs the application's Web API start and serves its configuration in memory.
+    // Starts the stand-in servers on a free port, loads a temporary copy of the stand-in data pointed at them, runs the
+    // application's Web API start and serves its configuration in memory.
     public abstract class ApiFixture : IDisposable
     {
         private readonly Process servers;
@@ -46,7 +46,6 @@ namespace RalvaNix.WebAPI.Tests
                 Copy(Path.Combine(root.FullName, "stubs/Kentico/data"), data);
                 var settings = Path.Combine(data, "settings.json");
                 File.WriteAllText(settings, File.ReadAllText(settings).Replace("http://127.0.0.1:8091", ServersUrl));
-                AddData(data);
                 StandInData.Load(data);
 
                 // Outside a web server: the application's virtual path, and the loaded assemblies as the source of controllers.
@@ -71,8 +70,6 @@ namespace RalvaNix.WebAPI.Tests
         public HttpServer Server { get; }
 
         public HttpResponse LastResponse { get; private set; }
-
-        protected abstract void AddData(string folder);
 
         protected abstract void Start();
 

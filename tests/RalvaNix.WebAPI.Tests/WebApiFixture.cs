@@ -26,8 +26,6 @@ namespace RalvaNix.WebAPI.Tests
     // WebApiConfig, then a route of the shape the site's MVC routes have (the API builds page URLs on them).
     public class WebApiFixture : ApiFixture
     {
-        protected override void AddData(string folder) => TestData.Write(folder);
-
         protected override void Start()
         {
             CMSApplication.Init();

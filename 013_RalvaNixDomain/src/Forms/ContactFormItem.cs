@@ -8,10 +8,6 @@ namespace RalvaNix.Domain.Forms
         
         public string LastName { get; set; }
 
-        public string FullName { get; set; }
-
-        public string Phone { get; set; }
-
         public string Email { get; set; }
 
         public string Shop { get; set; }

@@ -444,12 +444,12 @@ namespace RalvaNix.Application.Web.Facades
 
         public string GetCookieBarApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Consent", action = "TrackingConsent" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Consent", action = "TrackingConsent" });
         }
 
         public string GetCalratorCookieBarApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "CookieConsent", action = "TrackingConsent" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "CookieConsent", action = "TrackingConsent" });
         }
 
         public string GetProductCategoryApi(int id, string title, string siteName)
@@ -457,49 +457,49 @@ namespace RalvaNix.Application.Web.Facades
             var category = $"{id}-{this.GetSafeUrlPart(title, siteName)}";
 
             return
-                urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ProductCategory", action = "Index" }) +
+                urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ProductCategory", action = "Index" }) +
                 "?category=" + category;
         }
 
         public string GetProductCatalogueApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Products", action = "GetProducts" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Products", action = "GetProducts" });
         }
 
         public string GetContactFormApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ContactFormItem", action = "Create" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ContactFormItem", action = "Create" });
         }
 
         public string GetZaltetixContactFormApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ZaltetixContactFormItem", action = "Create" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ZaltetixContactFormItem", action = "Create" });
         }
 
         public string GetFranchiseFormApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "FranchiseFormItem", action = "Create" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "FranchiseFormItem", action = "Create" });
         }
 
         public string GetZaltetixFranchiseFormApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ZaltetixFranchiseFormItem", action = "Create" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ZaltetixFranchiseFormItem", action = "Create" });
         }
 
         public string GetZalrenexNewsletterFormApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ZalrenexNewsletter", action = "Subscribe" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ZalrenexNewsletter", action = "Subscribe" });
         }
 
         public string GetBakerySolutionsContactFormApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "BakerySolutionsContactFormItem", action = "Create" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "BakerySolutionsContactFormItem", action = "Create" });
         }
 
         public string GetFormApi(string name, NameValueCollection parameters = null)
         {
             var controllerName = this.siteFacade.GetCurrentSiteName() == "BakerySolutions" ? "BakerySolutionsForm" : "Form";
-            var result = urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = controllerName, action = "Subscribe", name });
+            var result = urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = controllerName, action = "Subscribe", name });
 
             if (parameters != null)
             {
@@ -514,12 +514,12 @@ namespace RalvaNix.Application.Web.Facades
 
         public string GetZalrenexContactFormApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ZalrenexContactFormItem", action = "Create" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ZalrenexContactFormItem", action = "Create" });
         }
 
         public string GetArticleCategoryApi(ArticleCategory category)
         {
-            var result = urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ArticleList", action = "Category" });
+            var result = urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ArticleList", action = "Category" });
 
             if (category != null)
             {
@@ -532,27 +532,27 @@ namespace RalvaNix.Application.Web.Facades
 
         public string GetArticleApi(int nodeParentId)
         {
-            return string.Format("{0}?category={1}", urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Article", action = "Index" }), nodeParentId);
+            return string.Format("{0}?category={1}", urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Article", action = "Index" }), nodeParentId);
         }
 
         public string GetSearchArticlesApi()
         {
             if (siteFacade.GetCurrentSiteName() == "Zaltetix")
             {
-                return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ZaltetixSearch", action = "Articles" });
+                return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ZaltetixSearch", action = "Articles" });
             }
 
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Search", action = "Articles" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Search", action = "Articles" });
         }
 
         public string GetSearchProductsApi()
         {
             if (siteFacade.GetCurrentSiteName() == "Zaltetix")
             {
-                return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ZaltetixSearch", action = "Products" });
+                return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ZaltetixSearch", action = "Products" });
             }
 
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Search", action = "Products" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Search", action = "Products" });
         }
 
         public string GetSearchPagesApi()
@@ -561,80 +561,80 @@ namespace RalvaNix.Application.Web.Facades
 
             if (currentSiteName == "Zaltetix")
             {
-                return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ZaltetixSearch", action = "Pages" });
+                return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ZaltetixSearch", action = "Pages" });
             }
 
             if (currentSiteName == "RalvaNix")
             {
-                return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "RalvaNixSearch", action = "Pages" });
+                return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "RalvaNixSearch", action = "Pages" });
             }
 
             if (currentSiteName == "BakerySolutions")
             {
-                return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "BakerySolutionsSearch", action = "Pages" });
+                return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "BakerySolutionsSearch", action = "Pages" });
             }
 
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Search", action = "Pages" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Search", action = "Pages" });
         }
 
         public string GetOverviewApi(int id)
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Overview", action = "Index", id });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Overview", action = "Index", id });
         }
 
         public string GetAnalyticApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Analytic", action = "Index" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Analytic", action = "Index" });
         }
 
         public string GetMeetDonutsApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "MeetDonuts", action = "Index" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "MeetDonuts", action = "Index" });
         }
 
         public string GetProductOverviewApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ProductOverview", action = "Index" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ProductOverview", action = "Index" });
         }
 
         public string GetProductOverviewApi(string typeIds)
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ProductOverview", action = "Index" }) + "?types=" + typeIds;
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ProductOverview", action = "Index" }) + "?types=" + typeIds;
         }
 
         public string GetLikeApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Like", action = "Index" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Like", action = "Index" });
         }
 
         public string GetDonutsB2bDownloadsListApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "DownloadsList", action = "Index" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "DownloadsList", action = "Index" });
         }
 
         public string GetRalvaNixNewsletterFormApi(string listId)
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "RalvaNixNewsletter", action = "Subscribe", listId });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "RalvaNixNewsletter", action = "Subscribe", listId });
         }
 
         public string GetWishListApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "WishList", action = "GetWishList" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "WishList", action = "GetWishList" });
         }
 
         public string GetUpdateWishListApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "WishList", action = "UpdateWishList" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "WishList", action = "UpdateWishList" });
         }
 
         public string GetAdvisorApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "AdvisorSettings", action = "Index" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "AdvisorSettings", action = "Index" });
         }
 
         public string GetClearWishListApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "WishList", action = "ClearWishList" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "WishList", action = "ClearWishList" });
         }
 
         public string GetStoreDetailUrl(Store store)
@@ -672,7 +672,7 @@ namespace RalvaNix.Application.Web.Facades
 
         public string GetStoreSearchApi(int? pageId = null)
         {
-            var url = urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Store", action = "Search" });
+            var url = urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Store", action = "Search" });
 
             if (pageId.HasValue) return $"{url}/{pageId}";
 
@@ -681,37 +681,37 @@ namespace RalvaNix.Application.Web.Facades
 
         public string GetCalratorNewsletterFormApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "CalratorNewsletter", action = "Subscribe" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "CalratorNewsletter", action = "Subscribe" });
         }
 
         public string GetCalratorListingApi(string datasource, int nodeId)
         {
-            return $"{urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Listing", action = "Index" })}?source={datasource}&parentNodeId={nodeId}";
+            return $"{urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Listing", action = "Index" })}?source={datasource}&parentNodeId={nodeId}";
         }
 
         public string GetOrganisationMapApi(int nodeId)
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "OrganisationMapItem", action = "Index", nodeId });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "OrganisationMapItem", action = "Index", nodeId });
         }
 
         public string GetSetBusinessTypeApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "BusinessType", action = "SetBusinessType" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "BusinessType", action = "SetBusinessType" });
         }
 
         public string GetProductListingApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "ProductListing", action = "Index" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "ProductListing", action = "Index" });
         }
 
         public string GetInspirationListingApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "Inspiration", action = "GetInspirationItems" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "Inspiration", action = "GetInspirationItems" });
         }
 
         public string GetDownloadCatalogApi()
         {
-            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", culture = string.Empty, controller = "DownloadCatalog", action = "Submit" });
+            return urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = "DownloadCatalog", action = "Submit" });
         }
 
         public string GetAbsoluteUrl(string relativeUrl)

@@ -36,8 +36,8 @@ namespace RalvaNix.Infrastructure.Kentico.MappingProfiles
             MapItem<DorbebexContactFormItem, ContactFormItem>();
             MapItem<DorbebexFranchiseFormItem, FranchiseFormItem>();
             MapItem<DorbebexNewsletterFormItem, Domain.Dorbebex.Forms.NewsletterFormItem>();
-            MapItem<ZaltetixContactFormItem, ContactFormItem>();
-            MapItem<ZaltetixFranchiseFormItem, FranchiseFormItem>();
+            MapItem<ZaltetixContactFormItem, Domain.Zaltetix.Forms.ContactFormItem>();
+            MapItem<ZaltetixFranchiseFormItem, Domain.Zaltetix.Forms.FranchiseFormItem>();
             MapItem<ZaltetixNewsletterFormItem, Domain.Zaltetix.Forms.NewsletterFormItem>();
             MapItem<BakerySolutionsContactFormItem, Domain.BakerySolutions.Forms.ContactFormItem>();
         }

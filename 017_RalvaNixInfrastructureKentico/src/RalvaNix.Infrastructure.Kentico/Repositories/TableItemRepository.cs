@@ -39,7 +39,7 @@ namespace RalvaNix.Infrastructure.Kentico.Repositories
 
         public virtual IEnumerable<TEntity> GetAll()
         {
-            var result = CustomTableItemProvider.GetItems(className);
+            var result = CustomTableItemProvider.GetItems<TItem>();
             return mapper.Map<IEnumerable<TEntity>>(result);
         }
 

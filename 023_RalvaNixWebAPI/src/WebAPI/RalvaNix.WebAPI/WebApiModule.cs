@@ -34,7 +34,9 @@ namespace RalvaNix.WebAPI
                 typeof(ZalrenexContactFormItemMappingProfile),
                 typeof(BakerySolutionsContactFormItemMappingProfile),
                 typeof(Models.Articles.ArticleMappingProfile),
-                typeof(Models.Search.SerpItemMappingProfile)
+                typeof(Models.Search.SerpItemMappingProfile),
+                typeof(Models.ProductListing.ProductListingItemMappingProfile),
+                typeof(Models.DownloadsList.DownloadsItemMappingProfile)
             };
         }
 

@@ -1,6 +1,7 @@
 // Stand-in for Kentico 12 (CMS.Search): a plain search over the text fields of what an index covers (rows of
 // objects/CMS.SearchIndex.json: IndexName, IndexSiteName, IndexClassNames "A;B" for pages, or IndexObjectType for objects),
-// ranked by the number of matches of the searched words.
+// ranked by the number of matches of the searched words. A page hit carries all node, document and page type columns; its
+// content is the text of its own fields.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -118,8 +119,8 @@ namespace CMS.Search
             var position = parameters.StartingPosition;
             foreach (var f in ordered.Skip(parameters.StartingPosition).Take(parameters.DisplayResults > 0 ? parameters.DisplayResults : int.MaxValue))
             {
-                var row = StandInData.ToDataSet(new[] { f.Item1 }).Tables[0].Rows[0];
                 var isPage = f.Item2 == TreeNode.OBJECT_TYPE;
+                var row = StandInData.ToDataSet(new[] { f.Item1 }, isPage ? PageColumns(f.Item1) : null).Tables[0].Rows[0];
                 result.Items.Add(new SearchResultItem
                 {
                     Id = isPage ? row["DocumentID"] + ";" + row["DocumentCulture"] : Convert.ToString(row[0]),
@@ -127,12 +128,20 @@ namespace CMS.Search
                     Score = (float)f.Item3 / max,
                     Position = ++position,
                     Title = ValidationHelper.GetString(isPage ? f.Item1["DocumentName"] : f.Item1.TryGetValue("Title", out var t) ? t : null, ""),
-                    Content = TextHelper.LimitLength(Regex.Replace(string.Join(" ", f.Item1.Values.OfType<string>()), "<[^>]+>", " "), 300),
+                    Content = TextHelper.LimitLength(Regex.Replace(string.Join(" ", f.Item1.Where(v => !isPage || !Regex.IsMatch(v.Key, "^(Node|Document|Class)")).Select(v => v.Value).OfType<string>()), "<[^>]+>", " "), 300),
                     Created = ValidationHelper.GetDateTime(f.Item1.TryGetValue(isPage ? "DocumentCreatedWhen" : "ItemCreatedWhen", out var c) ? c : null, DateTimeHelper.ZERO_TIME),
                     ResultData = row
                 });
             }
             return result;
+        }
+
+        // A page's row has the node and document columns and the fields of its page type, empty or not.
+        private static List<string> PageColumns(IDictionary<string, object> page)
+        {
+            var columns = typeof(TreeNode).GetProperties().Where(p => p.CanWrite && p.DeclaringType == typeof(TreeNode)).Select(p => p.Name)
+                .Concat(ClassStructureInfo.GetColumns(page["ClassName"] as string)).Concat(page.Keys);
+            return columns.Distinct(StringComparer.OrdinalIgnoreCase).ToList();
         }
 
         private static IEnumerable<Tuple<IDictionary<string, object>, string>> Rows(IDictionary<string, object> index, SearchParameters parameters, List<string> classNames)

@@ -2,6 +2,7 @@ using Jalvetix.Common.Utils;
 using RalvaNix.Domain.Abstractions.Providers;
 using RalvaNix.Domain.Zaltetix.Forms;
 using RalvaNix.Domain.Forms;
+using ContactFormItem = RalvaNix.Domain.Zaltetix.Forms.ContactFormItem;
 using RalvaNix.Domain.Services.Consents;
 using RalvaNix.Domain.Services.Forms;
 using Jalvetix.EventBus.Abstactions;

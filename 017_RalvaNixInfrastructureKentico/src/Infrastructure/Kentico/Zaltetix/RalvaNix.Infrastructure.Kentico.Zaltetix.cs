@@ -22,8 +22,8 @@ using System.Linq;
 using ZaltetixContactPage = CMS.DocumentEngine.Types.Zaltetix.ContactPage;
 using ZaltetixHeroIntro = CMS.DocumentEngine.Types.Zaltetix.HeroIntro;
 using ZaltetixForms = RalvaNix.Domain.Abstractions.Zaltetix.Repositories.Forms;
-using ContactFormItem = RalvaNix.Domain.Forms.ContactFormItem;
-using FranchiseFormItem = RalvaNix.Domain.Forms.FranchiseFormItem;
+using ContactFormItem = RalvaNix.Domain.Zaltetix.Forms.ContactFormItem;
+using FranchiseFormItem = RalvaNix.Domain.Zaltetix.Forms.FranchiseFormItem;
 
 namespace RalvaNix.Infrastructure.Kentico.Zaltetix
 {

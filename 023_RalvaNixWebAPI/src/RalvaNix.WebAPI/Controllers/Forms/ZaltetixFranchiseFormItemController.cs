@@ -11,7 +11,7 @@ using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.Forms;
 using Calrator.WebAPI.Models.Forms;
-using FranchiseFormItem = RalvaNix.Domain.Forms.FranchiseFormItem;
+using FranchiseFormItem = RalvaNix.Domain.Zaltetix.Forms.FranchiseFormItem;
 using Swashbuckle.Swagger.Annotations;
 
 namespace RalvaNix.WebAPI.Controllers.Forms

@@ -1,5 +1,6 @@
 using AutoMapper;
 using RalvaNix.Domain.Forms;
+using ContactFormItem = RalvaNix.Domain.Zaltetix.Forms.ContactFormItem;
 
 namespace RalvaNix.WebAPI.Models.Forms
 {

@@ -1,6 +1,7 @@
 using AutoMapper;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Domain.Forms;
+using FranchiseFormItem = RalvaNix.Domain.Zaltetix.Forms.FranchiseFormItem;
 
 namespace RalvaNix.WebAPI.Models.Forms
 {

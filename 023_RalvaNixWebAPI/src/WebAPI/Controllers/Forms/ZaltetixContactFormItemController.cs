@@ -7,7 +7,7 @@ using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.Forms;
 using Calrator.WebAPI.Models.Forms;
-using ContactFormItem = RalvaNix.Domain.Forms.ContactFormItem;
+using ContactFormItem = RalvaNix.Domain.Zaltetix.Forms.ContactFormItem;
 using ContactFormItemService = RalvaNix.Domain.Services.Zaltetix.Services.ContactFormItemService;
 using Swashbuckle.Swagger.Annotations;
 using System.Net;

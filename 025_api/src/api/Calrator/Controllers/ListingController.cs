@@ -72,7 +72,7 @@ namespace Calrator.WebAPI.Controllers
             {
                 var result = request.ParentNodeId > 0 ?
                     this.articleFacade.GetPagedDataOrderedByCreationDate(request.Page, request.PageSize, request.ParentNodeId) :
-                    this.articleFacade.GetPagedData(request.PageSize, request.ParentNodeId);
+                    this.articleFacade.GetPagedData(request.Page, request.PageSize);
                 itemViewModels = this.mapper.Map<List<ListingItemViewModel>>(result.Data, opts =>
                 {
                     opts.Items["SiteFacade"] = siteFacade;

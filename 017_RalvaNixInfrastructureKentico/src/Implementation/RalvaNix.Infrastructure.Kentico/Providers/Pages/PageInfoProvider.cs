@@ -387,7 +387,7 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Pages
 
 			var cacheSettings = new CacheSettings(CMS.PortalEngine.PortalContext.ViewMode.IsLiveSite()
 				? CacheHelper.CacheMinutes(currentSiteName)
-				: 0, $"custompageinfotree", culture);
+				: 0, $"custompageinfotree", culture, siteId);
 
 			var treeData = CacheHelper.Cache(cs =>
 			{
@@ -466,7 +466,7 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Pages
 
 			var cacheSettings = new CacheSettings(PortalContext.ViewMode.IsLiveSite()
 				? CacheHelper.CacheMinutes(currentSiteName)
-				: 0, $"custompageinfotree", culture);
+				: 0, $"custompageinfotree", culture, siteId);
 
 			var treeData = CacheHelper.Cache(cs =>
 			{

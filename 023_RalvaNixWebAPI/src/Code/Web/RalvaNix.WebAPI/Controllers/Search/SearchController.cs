@@ -52,7 +52,7 @@ namespace RalvaNix.WebAPI.Controllers.Search
         public Response<SearchResultSectionModel<SearchResultItemModel>> Pages([FromUri] SearchRequest request)
         {
             var searchTerm = this.GetSearchTerm(request);
-            var result = this.searchFacade.GetPages(searchTerm, request.Offset / request.Limit + 1, request.Limit);
+            var result = this.searchFacade.GetPages(searchTerm, request.Offset, request.Limit);
             return new Response<SearchResultSectionModel<SearchResultItemModel>>(true, null, result);
         }
 
