@@ -6,6 +6,7 @@ namespace RalvaNix.Infrastructure.Kentico.Repositories
     using CMS.DataEngine;
     using CMS.Helpers;
     using Helpers;
+    using Helpers.Extensions;
     using Jalvetix.Common.Utils;
     using Jalvetix.Common.Extensions;
     using Force.DeepCloner;

@@ -7,6 +7,7 @@ using CMS.FormEngine;
 using CMS.Helpers;
 using CMS.MacroEngine;
 using RalvaNix.Domain.BakerySolutions.Forms;
+using RalvaNix.Infrastructure.Kentico.Entities.Forms;
 using RalvaNix.Infrastructure.Kentico.Repositories;
 using System.Collections.Generic;
 using System.Linq;

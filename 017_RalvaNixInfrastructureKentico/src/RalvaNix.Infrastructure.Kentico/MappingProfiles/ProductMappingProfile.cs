@@ -7,6 +7,7 @@ using CMS.DataEngine;
 using CMS.Helpers;
 using RalvaNix.Domain.Attachments;
 using RalvaNix.Domain.Products;
+using RalvaNix.Infrastructure.Kentico.Models;
 using Newtonsoft.Json;
 using Dorbebex;
 using System;

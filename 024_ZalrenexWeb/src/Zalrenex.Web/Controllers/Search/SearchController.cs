@@ -1,5 +1,7 @@
 using System;
 using System.Web.Mvc;
+using RalvaNix.Application.Web.Controllers;
+using RalvaNix.Application.Web.Products.Facades;
 using RalvaNix.Domain.Products;
 using RalvaNix.Application.Web.Zalrenex.Facades;
 using Zalrenex.Web.Models.Search;

@@ -1,5 +1,6 @@
 using Kentico.Forms.Web.Mvc;
 using Kentico.PageBuilder.Web.Mvc;
+using RalvaNix.Infrastructure.Kentico.Utils;
 
 namespace Zalrenex.Web.Models.Widgets
 {

@@ -2,6 +2,7 @@ using AutoMapper;
 using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Faqs;
 using RalvaNix.Domain.Zalrenex.Faqs;
 using RalvaNix.Infrastructure.Kentico.Repositories;
+using RalvaNix.Infrastructure.Kentico.Utils;
 
 namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.Faqs
 {

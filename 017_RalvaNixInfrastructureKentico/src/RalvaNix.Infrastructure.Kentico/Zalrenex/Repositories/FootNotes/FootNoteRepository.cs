@@ -2,6 +2,7 @@ using AutoMapper;
 using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.FootNotes;
 using RalvaNix.Domain.Zalrenex.FootNotes;
 using RalvaNix.Infrastructure.Kentico.Repositories;
+using RalvaNix.Infrastructure.Kentico.Utils;
 
 namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.FootNotes
 {

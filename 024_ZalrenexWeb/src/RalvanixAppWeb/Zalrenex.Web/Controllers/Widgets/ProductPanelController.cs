@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Web.Mvc;
+using RalvaNix.Application.Web.Controllers;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Domain.Services.Products;
 using Zalrenex.Web.Models.Widgets.ProductPanel;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Web.Mvc;
 using Kentico.PageBuilder.Web.Mvc;
+using RalvaNix.Application.Web.Controllers;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Application.Web.Models;
 using RalvaNix.Application.Web.Zalrenex.Models;

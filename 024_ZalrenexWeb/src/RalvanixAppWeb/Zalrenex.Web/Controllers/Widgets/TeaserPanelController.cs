@@ -4,6 +4,7 @@ using System.Linq;
 using System.Web.Mvc;
 using Jalvetix.Common.Utils;
 using Kentico.PageBuilder.Web.Mvc;
+using RalvaNix.Application.Web.Controllers;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Application.Web.RalvaNix.Models;
 using RalvaNix.Application.Web.Pages;

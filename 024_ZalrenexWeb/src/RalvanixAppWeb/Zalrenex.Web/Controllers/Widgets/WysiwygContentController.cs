@@ -1,5 +1,6 @@
 using System.Web.Mvc;
 using Kentico.PageBuilder.Web.Mvc;
+using RalvaNix.Application.Web.Controllers;
 using Zalrenex.Web.Models.Widgets.WysiwygContent;
 using Jalvetix.Common.Utils;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Web.Mvc;
+using RalvaNix.Application.Models.Icons;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Application.Web.Zalrenex.Facades;
 using Zalrenex.Web.Models.Widgets.BenefitsSection;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Kentico.Components.Web.Mvc.FormComponents;
 using Kentico.Forms.Web.Mvc;
+using RalvaNix.Infrastructure.Kentico.Utils;
 
 namespace Zalrenex.Web.Models.Widgets.ProductNavigation
 {

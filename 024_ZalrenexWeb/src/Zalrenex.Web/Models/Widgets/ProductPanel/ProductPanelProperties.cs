@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Kentico.Forms.Web.Mvc;
+using RalvaNix.Infrastructure.Kentico.FormComponents;
+using RalvaNix.Infrastructure.Kentico.Utils;
 
 namespace Zalrenex.Web.Models.Widgets.ProductPanel
 {

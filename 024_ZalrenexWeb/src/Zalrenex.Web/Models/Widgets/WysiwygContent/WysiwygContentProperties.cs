@@ -1,6 +1,9 @@
 using System.ComponentModel.DataAnnotations;
 using Kentico.Forms.Web.Mvc;
 using Kentico.PageBuilder.Web.Mvc;
+using RalvaNix.Infrastructure.Kentico.Attributes;
+using RalvaNix.Infrastructure.Kentico.FormComponents;
+using RalvaNix.Infrastructure.Kentico.Utils;
 
 
 namespace Zalrenex.Web.Models.Widgets.WysiwygContent

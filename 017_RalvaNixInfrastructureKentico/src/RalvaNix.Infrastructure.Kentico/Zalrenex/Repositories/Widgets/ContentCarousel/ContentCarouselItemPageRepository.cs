@@ -2,6 +2,7 @@ using AutoMapper;
 using RalvaNix.Domain.Abstractions.Zalrenex.Repositories.Widgets;
 using RalvaNix.Domain.Zalrenex.Widgets.ContentCarousel;
 using RalvaNix.Infrastructure.Kentico.Repositories;
+using RalvaNix.Infrastructure.Kentico.Utils;
 using CMS.SiteProvider;
 using CMS.DocumentEngine;
 using CMS.Helpers;

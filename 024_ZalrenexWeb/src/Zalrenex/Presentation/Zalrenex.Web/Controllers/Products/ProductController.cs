@@ -1,4 +1,5 @@
 using Jalvetix.Common.Utils;
+using Jalvetix.HttpClient.Core;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Application.Web.Zalrenex.Models;
 using RalvaNix.Application.Web.Zalrenex.Models.Widgets;
@@ -8,7 +9,10 @@ using RalvaNix.Domain.Attachments;
 using RalvaNix.Domain.Products;
 using RalvaNix.Domain.Services.Zalrenex.Services;
 using RalvaNix.Domain.Services.Products;
+using RalvaNix.WebAPI.Clients.Zalrenex.Models;
 using Zalrenex.Web.Helpers;
+using Zalrenex.Web.Models.Catalogue;
+using Zalrenex.Web.Models.Contact;
 using Zalrenex.Web.Models.General;
 using Zalrenex.Web.Models.Metadata;
 using Zalrenex.Web.Models.Products;

@@ -1,0 +1,6 @@
+namespace Jalvetix.HttpClient.Core
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Models.Icons
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

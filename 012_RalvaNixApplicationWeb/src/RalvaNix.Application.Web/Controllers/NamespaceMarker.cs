@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Web.Controllers
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Application.Web.Products.Facades
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.Infrastructure.Kentico.Attributes
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

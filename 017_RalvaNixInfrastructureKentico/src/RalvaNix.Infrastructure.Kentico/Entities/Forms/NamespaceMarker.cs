@@ -1,0 +1,6 @@
+namespace RalvaNix.Infrastructure.Kentico.Entities.Forms
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

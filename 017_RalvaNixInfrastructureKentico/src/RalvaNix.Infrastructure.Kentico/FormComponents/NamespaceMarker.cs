@@ -1,0 +1,6 @@
+namespace RalvaNix.Infrastructure.Kentico.FormComponents
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

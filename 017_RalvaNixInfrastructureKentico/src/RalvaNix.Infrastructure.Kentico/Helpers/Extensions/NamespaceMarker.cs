@@ -1,0 +1,6 @@
+namespace RalvaNix.Infrastructure.Kentico.Helpers.Extensions
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

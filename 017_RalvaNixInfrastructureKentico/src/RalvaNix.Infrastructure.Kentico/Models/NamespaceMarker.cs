@@ -1,0 +1,6 @@
+namespace RalvaNix.Infrastructure.Kentico.Models
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

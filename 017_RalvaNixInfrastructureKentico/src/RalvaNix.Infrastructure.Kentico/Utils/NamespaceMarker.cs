@@ -1,0 +1,6 @@
+namespace RalvaNix.Infrastructure.Kentico.Utils
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalvaNix.WebAPI.Clients.Zalrenex.Models
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Zalrenex.Web.Models.Catalogue
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

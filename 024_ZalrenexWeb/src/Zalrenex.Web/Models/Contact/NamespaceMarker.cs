@@ -1,0 +1,6 @@
+namespace Zalrenex.Web.Models.Contact
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
