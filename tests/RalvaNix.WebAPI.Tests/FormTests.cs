@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using CMS.OnlineForms;
@@ -25,6 +28,32 @@ namespace RalvaNix.WebAPI.Tests
             Assert.Equal("Jan Peeters", item.FullName);
             Assert.Equal("+32 2 555 01 01", item.Phone);
             Assert.True(item.IsAgreed);
+        }
+
+        [Fact]
+        public void ZalrenexContactFormIsStoredAndMailedToTheRecipientsOfItsCountry()
+        {
+            var pickup = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            System.Configuration.ConfigurationManager.AppSettings["CMSStandInMailPickupFolder"] = pickup;
+            var inserted = new List<BizFormItem>();
+            EventHandler<BizFormItemEventArgs> onInsert = (sender, e) => inserted.Add(e.Item);
+            BizFormItemEvents.Insert.After += onInsert;
+            try
+            {
+                var (status, body) = api.Send("POST", "http://localhost/api/ZalrenexContactFormItem/Create",
+                    new { fullName = "Anna Test", country = "be", email = "anna.contact@example.com", question = "Do you deliver to Ghent?" });
+
+                Assert.True(status == HttpStatusCode.OK, body?.ToString());
+                Assert.Contains(inserted, x => x.BizFormClassName == "BizForm.ZalrenexContactForm" && x.GetStringValue("Email", "") == "anna.contact@example.com");
+                var mails = Directory.GetFiles(pickup, "*.eml").Select(File.ReadAllText).ToList();
+                Assert.Contains(mails, x => x.Contains("To: sales.be@zalrenex.localhost"));
+                Assert.Contains(mails, x => x.Contains("To: anna.contact@example.com"));
+            }
+            finally
+            {
+                BizFormItemEvents.Insert.After -= onInsert;
+                System.Configuration.ConfigurationManager.AppSettings["CMSStandInMailPickupFolder"] = null;
+            }
         }
 
         [Fact]
