@@ -66,5 +66,19 @@ namespace RalvaNix.Integration.Tests
             var text = ProductTextInfoProvider.GetProductTexts().WhereEquals("ProductID", product.ProductID).WhereEquals("Culture", "nl-BE").First();
             Assert.Equal(("Chocoladebroodje", "Met pure chocolade"), (text.Title, text.Description));
         }
+
+        [Fact]
+        public void ZalrenexProductImporterAddsTheProductToZalrenexWithItsParameterValues()
+        {
+            var count = IoContainer.Resolve<ZalrenexProductImporter>().Import(Workbook("Products",
+                new[] { "12", "IT3001", "Spelt roll", "85 g", "", "60", "48", "", "", "190°C", "12'", "", "", "", "", "", "", "", "", "", "", "x", "", "", "", "" }));
+
+            Assert.Equal(1, count);
+            var product = ProductInfoProvider.GetProducts().WhereEquals("Code", "IT3001").First();
+            Assert.Equal(new[] { "{$custom.BakingTemperature$}=190", "{$custom.BakingTime$}=12", "{$custom.LabelSuitableForVegan$}=True", "{$custom.Packaging$}=60", "{$custom.PalletPackaging$}=48", "{$custom.Weight$}=85" },
+                ProductParameterValueInfoProvider.GetProductParameterValues().WhereEquals("ProductID", product.ProductID).ToList()
+                    .Select(x => ProductParameterInfoProvider.GetProductParameterInfo(x.ProductParameterID).Title + "=" + x.Value).OrderBy(x => x, System.StringComparer.Ordinal));
+            Assert.Single(ProductSiteInfoProvider.GetProductSites().WhereEquals("ProductId", product.ProductID).WhereEquals("SiteId", CMS.SiteProvider.SiteInfoProvider.GetSiteInfo("Zalrenex").SiteID).ToList());
+        }
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for Kentico 12 (CMS.DataEngine): the project's named queries and stored procedures, answered by C# over the
 // in-memory product catalogue (RalvaNix.* classes) and page tree. A product row is the product joined with its text in the
 // asked culture (Title, LegalName, ..., Culture, IsNewLocalized), plus SiteID and one column per parameter value named after
-// the parameter's title without spaces; packaging values are the values of the parameters of the group named "Packaging".
+// the parameter's icon (else its title) in Pascal case (pieces_per_box: PiecesPerBox), as titles may be resource macros;
+// packaging values are the values of the parameters of the group named "Packaging".
 using System;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
@@ -129,7 +130,7 @@ namespace CMS.DataEngine
             var culture = Str(p, "Culture");
             var onSite = new HashSet<int>(Rows("RalvaNix.ProductSite").Where(s => Int(s, "SiteId") == siteId).Select(s => Int(s, "ProductId")));
             var texts = Rows("RalvaNix.ProductText").Where(t => Eq(t, "Culture", culture)).GroupBy(t => Int(t, "ProductID")).ToDictionary(g => g.Key, g => g.First());
-            var parameters = Rows("RalvaNix.ProductParameter").ToDictionary(x => Int(x, "ProductParameterID"), x => (Str(x, "Title") ?? "").Replace(" ", ""));
+            var parameters = Rows("RalvaNix.ProductParameter").ToDictionary(x => Int(x, "ProductParameterID"), x => string.Concat((DataHelper.GetNotEmpty(Str(x, "Icon"), Str(x, "Title")) ?? "").Split(' ', '_').Select(w => w == "" ? w : char.ToUpperInvariant(w[0]) + w.Substring(1))));
             var values = Rows("RalvaNix.ProductParameterValue").GroupBy(v => Int(v, "ProductID")).ToDictionary(g => g.Key, g => g.ToList());
             foreach (var product in Rows("RalvaNix.Product").Where(x => onSite.Contains(Int(x, "ProductID"))))
             {
