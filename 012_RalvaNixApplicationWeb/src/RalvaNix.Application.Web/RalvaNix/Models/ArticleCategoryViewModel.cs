@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using RalvaNix.Application.Web.BakerySolutions.Models;
 
 namespace RalvaNix.Application.Web.RalvaNix.Models
 {

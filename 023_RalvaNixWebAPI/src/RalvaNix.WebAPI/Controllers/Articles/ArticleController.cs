@@ -4,6 +4,7 @@ using AutoMapper;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Application.Web.RalvaNix.Facades;
 using RalvaNix.Application.Web.RalvaNix.Models;
+using RalvaNix.Application.Web.BakerySolutions.Models;
 using RalvaNix.WebAPI.Attributes;
 using RalvaNix.WebAPI.Models;
 using RalvaNix.WebAPI.Models.Articles;

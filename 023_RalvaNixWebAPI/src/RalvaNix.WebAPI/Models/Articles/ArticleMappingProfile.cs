@@ -3,6 +3,7 @@ using AutoMapper;
 using Jalvetix.Common.Utils;
 using RalvaNix.Application.Web.Facades;
 using RalvaNix.Application.Web.RalvaNix.Models;
+using RalvaNix.Application.Web.BakerySolutions.Models;
 using RalvaNix.Domain.RalvaNix.Pages;
 
 namespace RalvaNix.WebAPI.Models.Articles

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using RalvaNix.Application.Web.RalvaNix.Models;
+using RalvaNix.Application.Web.BakerySolutions.Models;
 
 namespace RalvaNix.WebAPI.Models.Articles
 {
