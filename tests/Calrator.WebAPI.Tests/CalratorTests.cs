@@ -43,6 +43,15 @@ namespace Calrator.WebAPI.Tests
         }
 
         [Fact]
+        public void SwaggerDocumentListsCalratorsApi()
+        {
+            var (status, body) = api.Send("GET", "http://calrator.localhost/swagger/docs/v1");
+
+            Assert.True(status == HttpStatusCode.OK, body?.ToString());
+            Assert.NotNull(body["paths"]["/api/CalratorNewsletter/Subscribe"]);
+        }
+
+        [Fact]
         public void CookieConsentSetsTheCookieLevel()
         {
             var (status, body) = api.Send("POST", "http://calrator.localhost/api/CookieConsent/TrackingConsent");

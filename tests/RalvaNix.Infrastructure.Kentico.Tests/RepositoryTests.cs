@@ -63,11 +63,13 @@ namespace RalvaNix.Infrastructure.Kentico.Tests
         public void Route_translations_and_redirects_come_from_their_tables()
         {
             var translation = new RouteTranslationRepository(data.Mapper).GetRouteTranslations().Single();
-            var redirects = new GeneralRedirectRepository(data.Mapper, NullLogger<GeneralRedirectRepository>.Instance).GetAllGeneralRedirectsDictionary(KenticoData.SiteId);
+            var repository = new GeneralRedirectRepository(data.Mapper, NullLogger<GeneralRedirectRepository>.Instance);
+            var redirects = repository.GetAllGeneralRedirectsDictionary(KenticoData.SiteId);
 
             Assert.Equal("de-DE products produkte", $"{translation.Culture.Name} {translation.RouteValue} {translation.TranslatedValue}");
             Assert.Equal("/old-page", redirects.Keys.Single());
             Assert.Equal(301, redirects["/old-page"].StatusCode);
+            Assert.Equal("/other", repository.GetAllGeneralRedirectsDictionary(1).Keys.Single());
         }
 
         [Fact]

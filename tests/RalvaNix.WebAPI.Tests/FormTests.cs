@@ -28,6 +28,7 @@ namespace RalvaNix.WebAPI.Tests
             Assert.Equal("Jan Peeters", item.FullName);
             Assert.Equal("+32 2 555 01 01", item.Phone);
             Assert.True(item.IsAgreed);
+            Assert.Equal("franchise.gent@zaltetix.localhost", item.Recipient);
         }
 
         [Fact]
@@ -74,6 +75,26 @@ namespace RalvaNix.WebAPI.Tests
             Assert.True(status == HttpStatusCode.OK, body?.ToString());
             Assert.True((bool)body["success"], body.ToString());
             Assert.Contains(BizFormItemProvider.GetItems<DorbebexNewsletterFormItem>().ToList(), x => x.Email == "piet@example.com");
+        }
+
+        [Fact]
+        public void GenericFormWithARecipientLinkIsSavedAndMailedToThatRecipient()
+        {
+            var pickup = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            System.Configuration.ConfigurationManager.AppSettings["CMSStandInMailPickupFolder"] = pickup;
+            try
+            {
+                var (status, body) = api.Send("POST", "http://localhost/api/Form/Subscribe/ZalrenexGeneralForm?h=2a1e0000-0000-4000-8000-000000000c02", new { FullName = "Tom Peeters", Email = "tom@example.com" });
+
+                Assert.True(status == HttpStatusCode.OK, body?.ToString());
+                Assert.True((bool)body["success"], body.ToString());
+                Assert.Contains(BizFormItemProvider.GetItems("BizForm.ZalrenexGeneralForm").ToList(), x => x.GetStringValue("Recipient", "") == "bakery.visits@zalrenex.localhost");
+                Assert.Contains(Directory.GetFiles(pickup, "*.eml").Select(File.ReadAllText), x => x.Contains("To: bakery.visits@zalrenex.localhost"));
+            }
+            finally
+            {
+                System.Configuration.ConfigurationManager.AppSettings["CMSStandInMailPickupFolder"] = null;
+            }
         }
 
         [Fact]

@@ -23,6 +23,16 @@ namespace RalvaNix.WebAPI.Tests
         }
 
         [Fact]
+        public void DownloadsListWithoutAPathIsEmpty()
+        {
+            var (status, body) = api.Send("POST", "http://donutsb2b.localhost/api/DownloadsList/Index", new { path = "", page = 1 });
+
+            Assert.True(status == HttpStatusCode.OK, body?.ToString());
+            Assert.Empty(body["payload"]["items"]);
+            Assert.Equal(0, (int)body["payload"]["totalRecords"]);
+        }
+
+        [Fact]
         public void SiteSearchFindsPagesByTerm()
         {
             var (status, body) = api.Send("POST", "http://bakerysolutions.localhost/api/BakerySolutionsSearch/Pages", new { search = "sourdough", offset = 0, limit = 10 });

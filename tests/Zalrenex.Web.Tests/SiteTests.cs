@@ -9,9 +9,11 @@ using System.Web.Routing;
 using CMS.DataEngine;
 using CMS.SiteProvider;
 using Dorbebex.Web.Controllers.General;
+using Jalvetix.RouteTranslations.Kentico;
 using Kentico.PageBuilder.Web.Mvc;
 using Kentico.Web.Mvc;
 using RalvaNix.Ioc;
+using RalvaNix.WebAPI;
 using Zalrenex.Web.App_Start;
 using Zalrenex.Web.Controllers;
 using Zalrenex.Web.Controllers.Attachments;
@@ -33,6 +35,7 @@ namespace Zalrenex.Web.Tests
             HttpContext.Current = Context("/", null);
             ApplicationBuilder.Current.UsePageBuilder();
             new DependencyResolverConfig().Register();
+            WebApiConfig.Register();
             IoContainer.Resolve<RouteConfig>().Register();
             RouteTable.Routes.RouteExistingFiles = true;
             return true;
@@ -88,6 +91,18 @@ namespace Zalrenex.Web.Tests
             var xml = Controller<SitemapController>("/sitemap.xml").Index().Content;
             Assert.Contains("<loc>http://127.0.0.1/en/about-us</loc>", xml);
             Assert.Contains("/nl/producten/zx1001-botercroissant</loc>", xml);
+            Assert.Contains("/en/products/zx1004-rye-bread</loc>", xml);
+        }
+
+        [Fact]
+        public void ProductRoutesOfTheSiteStandAfterAnotherSiteBuiltItsOwn()
+        {
+            _ = Controller<SitemapController>("/sitemap.xml");
+            SiteContext.CurrentSiteName = "Dorbebex";
+            IoContainer.Resolve<ProductTranslationRepository>().GetRouteTranslations();
+            SiteContext.CurrentSiteName = "Zalrenex";
+
+            Assert.Contains(IoContainer.Resolve<ProductTranslationRepository>().GetRouteTranslations(), x => x.Culture.Name == "en-GB" && x.TranslatedValue == "zx1001-butter-croissant");
         }
 
         [Fact]
@@ -106,6 +121,15 @@ namespace Zalrenex.Web.Tests
             using (var zip = new ZipArchive(new MemoryStream(file.FileContents)))
                 Assert.Equal(new[] { "zx1001.png", "zx1001-side.png", "zx1001-cut.png" }, zip.Entries.Select(e => e.Name));
             Assert.IsType<HttpNotFoundResult>(Controller<MetaFileController>("/en/MetaFile/Product/999").Product(999));
+        }
+
+        [Fact]
+        public void FormWidgetPostsItsFormToTheFormApi()
+        {
+            var controller = Controller<FormController>("/Kentico.PageBuilder/Widgets/en-GB/Form");
+            controller.RouteData.DataTokens["Kentico.PageBuilder.WidgetProperties"] = "{\"SelectedForm\":\"ZalrenexGeneralForm\"}";
+            var model = (RalvaNix.Application.Web.Zalrenex.Models.Widgets.Forms.FormViewModel)controller.Index(2, "en-GB").Model;
+            Assert.Equal("/api/Form/Subscribe/ZalrenexGeneralForm", model.Api);
         }
 
         [Fact]

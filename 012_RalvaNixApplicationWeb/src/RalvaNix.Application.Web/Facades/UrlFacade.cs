@@ -499,7 +499,7 @@ namespace RalvaNix.Application.Web.Facades
         public string GetFormApi(string name, NameValueCollection parameters = null)
         {
             var controllerName = this.siteFacade.GetCurrentSiteName() == "BakerySolutions" ? "BakerySolutionsForm" : "Form";
-            var result = urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = controllerName, action = "Subscribe", name });
+            var result = urlHelper.RouteUrl("DefaultApi", new { httproute = "", controller = controllerName, action = "Subscribe", id = name });
 
             if (parameters != null)
             {

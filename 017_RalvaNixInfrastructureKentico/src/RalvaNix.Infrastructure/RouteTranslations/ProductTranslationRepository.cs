@@ -44,7 +44,7 @@ namespace Jalvetix.RouteTranslations.Kentico
         public IEnumerable<RouteTranslation> GetRouteTranslations()
         {
             // create cache settings
-            var cs = new CacheSettings(cacheMinutes, "RepCache_GetRouteTranslations", className)
+            var cs = new CacheSettings(cacheMinutes, "RepCache_GetRouteTranslations", className, siteProvider.GetCurrentSiteId())
             {
                 CacheDependency = CacheHelper.GetCacheDependency(className.ToLower() + "|all")
             };

@@ -16,6 +16,7 @@ namespace Calrator.WebAPI
                 {
                     c.IncludeXmlComments(xmlCommentsPath);
                 }
+                c.UseFullTypeNameInSchemaIds();
             })
             .EnableSwaggerUi(c =>
             {

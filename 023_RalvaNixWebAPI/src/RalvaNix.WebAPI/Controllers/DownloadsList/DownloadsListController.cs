@@ -46,7 +46,7 @@ namespace RalvaNix.WebAPI.Controllers.DownloadsList
         path = HttpUtility.UrlDecode(path);
 
       var downloadsPagedData = string.IsNullOrEmpty(path)
-        ? new global::RalvaNix.Domain.Common.PagedData<DownloadsItem>()
+        ? global::RalvaNix.Domain.Common.PagedData<DownloadsItem>.Empty()
         : downloadsFacade.GetPagedDownloadsItemsByNodeAliasPath(path, currentPage, pageSize);
 
       var downloadsList = downloadsPagedData.Data != null

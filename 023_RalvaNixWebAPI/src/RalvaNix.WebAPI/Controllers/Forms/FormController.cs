@@ -64,7 +64,7 @@ namespace RalvaNix.WebAPI.Controllers.Forms
         /// </returns>
         [HttpPost]
         [SwaggerResponse(HttpStatusCode.OK, Description = "Subscribes the general form item.", Type = typeof(Response<FormResponse>))]
-        public Response<FormResponse> Subscribe(string id, [FromUri] string h = null, [FromUri] string subject = null)
+        public Response<FormResponse> Subscribe(string id, [FromUri] Guid? h = null, [FromUri] string subject = null)
         {
             try
             {

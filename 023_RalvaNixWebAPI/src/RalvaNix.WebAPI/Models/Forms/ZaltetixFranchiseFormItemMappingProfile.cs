@@ -38,7 +38,7 @@ namespace RalvaNix.WebAPI.Models.Forms
                     {
                         SiteFacade siteFacade = (SiteFacade)ctx.Items["SiteFacade"];
 
-                        return ((FranchiseFormRecipient)ctx.Items[RecipientItemKey])?.Recipient
+                        return ((FormRecipient)ctx.Items[RecipientItemKey])?.Recipient
                             ?? siteFacade.GetSettingsKey<string>("ZaltetixFranchiseFormRecipients");
                     }))
                 .ForMember(

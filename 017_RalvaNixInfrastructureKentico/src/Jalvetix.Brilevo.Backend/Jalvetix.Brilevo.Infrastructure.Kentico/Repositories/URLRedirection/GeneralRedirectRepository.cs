@@ -39,7 +39,8 @@ namespace RalvaNix.Infrastructure.Kentico.Repositories.URLRedirection
             var cacheSettings = new CacheSettings(
                 cacheMinutes,
                 "GetAllGeneralRedirectsAsRules",
-                className)
+                className,
+                siteId)
             {
                 CacheDependency = GetTypeCacheDependency(),
             };

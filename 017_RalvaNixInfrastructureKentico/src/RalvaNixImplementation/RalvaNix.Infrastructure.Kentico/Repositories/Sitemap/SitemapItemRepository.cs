@@ -34,7 +34,7 @@ namespace RalvaNix.Infrastructure.Kentico.Repositories.Sitemap
         {
             var productCategories = productCategoryService
                 .GetProductCategories(siteId, culture)
-                .Where(x => x.Culture != null);
+                .Where(x => !string.IsNullOrEmpty(x.Culture));
 
             return mapper.Map<IEnumerable<SitemapItem>>(productCategories);
         }
@@ -42,7 +42,7 @@ namespace RalvaNix.Infrastructure.Kentico.Repositories.Sitemap
         public IEnumerable<SitemapItem> GetProductSitemapItems(int siteId, string culture)
         {
             var products = productService.GetAllProducts(siteId, culture, true)
-                .Where(x => x.Culture != null);
+                .Where(x => !string.IsNullOrEmpty(x.Culture));
 
             return mapper.Map<IEnumerable<SitemapItem>>(products);
         }
