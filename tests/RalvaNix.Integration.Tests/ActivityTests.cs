@@ -5,9 +5,12 @@ using System.Text;
 using System.Web;
 using System.Web.Hosting;
 using System.Web.Routing;
+using CMS.Base;
+using CMS.CustomTables;
 using CMS.SiteProvider;
 using Kentico.Activities.Web.Mvc;
 using Kentico.Web.Mvc;
+using RalvaNix.Infrastructure.Kentico.Providers.CustomTables.Generated;
 using Xunit;
 
 namespace RalvaNix.Integration.Tests
@@ -50,6 +53,33 @@ namespace RalvaNix.Integration.Tests
 
             var record = host.Records("hybris-odata.jsonl").Single(x => x.Contains("http://127.0.0.1/en"));
             Assert.Contains("/Home", record);
+        }
+
+        // A page of the site's layout, with the UTM tracking substitution, answered through the request's output filter.
+        private static string Page(string query)
+        {
+            var output = new StringWriter();
+            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("en", query, output));
+            SiteContext.CurrentSiteName = "Zalrenex";
+            RequestEvents.Begin.StartEvent(EventArgs.Empty);
+            HttpContext.Current.Response.ContentType = "text/html";
+            HttpContext.Current.Response.Write("<body>{~trackutm~}</body>");
+            HttpContext.Current.Response.Flush();
+            return output.ToString();
+        }
+
+        [Fact]
+        public void UtmParametersOfAPageRequestAreStoredForTheSite()
+        {
+            int Stored() => CustomTableItemProvider.GetItems<UTMTrackingItem>().ToList().Count;
+            var before = Stored();
+
+            Assert.DoesNotContain("{~", Page(""));
+            Assert.Equal(before, Stored());
+            Assert.DoesNotContain("{~", Page("utm_Channel=mail&utm_Medium=news"));
+
+            var item = CustomTableItemProvider.GetItems<UTMTrackingItem>().ToList().Single();
+            Assert.Equal("mail|news|Zalrenex", $"{item.UTMChannel}|{item.UTMMedium}|{item.SiteCodeName}");
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Kentico 12 (CMS.DataEngine): the application start; loads the data, then creates the modules that the loaded
-// assemblies register with [assembly: RegisterModule(typeof(X))] and runs their pre-init and init, once.
+// assemblies register with [assembly: RegisterModule(typeof(X))] and runs their pre-init and init, once; hooks the output filter.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +20,7 @@ namespace CMS.DataEngine
             {
                 if (modules != null) return;
                 StandInData.EnsureLoaded();
+                OutputFilter.ResponseOutputFilter.Init();
                 var assemblies = HostingEnvironment.IsHosted ? BuildManager.GetReferencedAssemblies().Cast<Assembly>() : AppDomain.CurrentDomain.GetAssemblies();
                 modules = assemblies.Where(a => !a.IsDynamic)
                     .SelectMany(a => a.GetCustomAttributes<RegisterModuleAttribute>())

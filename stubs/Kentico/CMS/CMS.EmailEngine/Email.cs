@@ -65,17 +65,25 @@ namespace CMS.EmailEngine
             }
             if (!Path.IsPathRooted(folder)) folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder);
             Directory.CreateDirectory(folder);
-            using (var mail = new MailMessage { From = new MailAddress(message.From), Subject = message.Subject ?? "", Body = message.Body ?? "", IsBodyHtml = message.EmailFormat == EmailFormatEnum.Html, BodyEncoding = Encoding.UTF8, SubjectEncoding = Encoding.UTF8 })
+            // As Kentico's queue: a send that fails is recorded in the event log, not thrown to the caller.
+            try
             {
-                foreach (var a in Split(message.Recipients)) mail.To.Add(a);
-                foreach (var a in message.Attachments) mail.Attachments.Add(a);
-                if (mail.To.Count == 0) return;
-                WithoutRequest(() =>
+                using (var mail = new MailMessage { From = new MailAddress(message.From), Subject = message.Subject ?? "", Body = message.Body ?? "", IsBodyHtml = message.EmailFormat == EmailFormatEnum.Html, BodyEncoding = Encoding.UTF8, SubjectEncoding = Encoding.UTF8 })
                 {
-                    using (var client = new SmtpClient("127.0.0.1") { DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory, PickupDirectoryLocation = folder })
-                        client.Send(mail);
-                    return 0;
-                });
+                    foreach (var a in Split(message.Recipients)) mail.To.Add(a);
+                    foreach (var a in message.Attachments) mail.Attachments.Add(a);
+                    if (mail.To.Count == 0) return;
+                    WithoutRequest(() =>
+                    {
+                        using (var client = new SmtpClient("127.0.0.1") { DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory, PickupDirectoryLocation = folder })
+                            client.Send(mail);
+                        return 0;
+                    });
+                }
+            }
+            catch (Exception e) when (e is FormatException || e is SmtpException)
+            {
+                EventLogProvider.LogEvent(EventType.ERROR, "EmailEngine", "EMAILNOTSENT", $"The e-mail '{message.Subject}' to {message.Recipients} was not sent: {e.Message}");
             }
         }
 

@@ -1,16 +1,18 @@
 // Stand-in for Kentico 12 (CMS.Search): a plain search over the text fields of what an index covers (rows of
 // objects/CMS.SearchIndex.json: IndexName, IndexSiteName, IndexClassNames "A;B" for pages, or IndexObjectType for objects),
 // ranked by the number of matches of the searched words. A page hit carries all node, document and page type columns; its
-// content is the text of its own fields.
+// content is the text of its own fields. An object index of a site holds the objects of that site.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using CMS.DataEngine;
 using CMS.DocumentEngine;
 using CMS.Helpers;
 using CMS.Membership;
+using CMS.SiteProvider;
 
 namespace CMS.Search
 {
@@ -150,7 +152,9 @@ namespace CMS.Search
             if (!string.IsNullOrEmpty(objectType))
             {
                 List<Dictionary<string, object>> rows;
-                lock (StandInData.Sync) rows = StandInData.Table(objectType).ToList();
+                var siteId = SiteInfoProvider.GetSiteID(index.TryGetValue("IndexSiteName", out var site) ? site as string : null);
+                var typeInfo = TypeInfos().FirstOrDefault(t => string.Equals(t.ObjectClassName, objectType, StringComparison.OrdinalIgnoreCase));
+                lock (StandInData.Sync) rows = StandInData.Table(objectType).Where(r => siteId == 0 || OnSite(typeInfo, r, siteId)).ToList();
                 return rows.Where(r => string.IsNullOrEmpty(parameters.CurrentCulture) || !r.ContainsKey("Culture") || string.Equals(r["Culture"] as string, parameters.CurrentCulture, StringComparison.OrdinalIgnoreCase))
                     .Select(r => Tuple.Create((IDictionary<string, object>)r, objectType.ToLowerInvariant()));
             }
@@ -161,6 +165,39 @@ namespace CMS.Search
             if (indexClasses.Length > 0) query = query.Types(indexClasses);
             return query.ToList().Where(n => classNames == null || classNames.Contains(n.ClassName, StringComparer.OrdinalIgnoreCase))
                 .Select(n => Tuple.Create((IDictionary<string, object>)n.Data, TreeNode.OBJECT_TYPE));
+        }
+
+        // An object is on a site by its site column, through its parent, or through a binding of its type to the site; else it is global.
+        private static bool OnSite(ObjectTypeInfo typeInfo, IDictionary<string, object> row, int siteId)
+        {
+            if (typeInfo == null) return true;
+            if (typeInfo.SiteIDColumn != null) return Id(row, typeInfo.SiteIDColumn) == siteId;
+            var parent = TypeInfos().FirstOrDefault(t => t.ObjectType == typeInfo.ParentObjectType);
+            if (parent != null) return StandInData.Table(parent.ObjectClassName).Any(p => Id(p, parent.IDColumn) == Id(row, typeInfo.ParentIDColumn) && OnSite(parent, p, siteId));
+            foreach (var binding in TypeInfos())
+            {
+                var own = binding.DependsOn.FirstOrDefault(d => d.DependencyObjectType == typeInfo.ObjectType);
+                var site = binding.DependsOn.FirstOrDefault(d => d.DependencyObjectType == SiteInfo.OBJECT_TYPE);
+                if (own != null && site != null)
+                    return StandInData.Table(binding.ObjectClassName).Any(b => Id(b, own.DependencyColumn) == Id(row, typeInfo.IDColumn) && Id(b, site.DependencyColumn) == siteId);
+            }
+            return true;
+        }
+
+        private static int Id(IDictionary<string, object> row, string column) => ValidationHelper.GetInteger(row.TryGetValue(column, out var v) ? v : null, 0);
+
+        private static List<ObjectTypeInfo> typeInfos;
+
+        // The object types that the loaded assemblies declare (the TYPEINFO of their info classes).
+        private static List<ObjectTypeInfo> TypeInfos()
+        {
+            var own = typeof(ObjectTypeInfo).Assembly;
+            return typeInfos ?? (typeInfos = AppDomain.CurrentDomain.GetAssemblies()
+                .Where(a => !a.IsDynamic && (a == own || a.GetReferencedAssemblies().Any(r => r.Name == own.GetName().Name)))
+                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                .Where(t => typeof(BaseInfo).IsAssignableFrom(t))
+                .Select(t => t.GetField("TYPEINFO", BindingFlags.Public | BindingFlags.Static)?.GetValue(null) as ObjectTypeInfo)
+                .Where(t => t != null).ToList());
         }
     }
 }
