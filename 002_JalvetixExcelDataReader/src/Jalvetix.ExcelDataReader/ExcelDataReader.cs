@@ -52,7 +52,7 @@ namespace Jalvetix.ExcelDataReader
         {
             var result = new List<TData>();
 
-            var sharedStringTable = workbookPart.GetPartsOfType<SharedStringTablePart>().First().SharedStringTable;
+            var sharedStringTable = workbookPart.GetPartsOfType<SharedStringTablePart>().FirstOrDefault()?.SharedStringTable;
 
             foreach (var worksheetPart in workbookPart.WorksheetParts)
             {
