@@ -84,17 +84,25 @@ namespace Jalvetix.Tests
         public async Task RefusedConnectionIsRetriedUntilTheServerAnswers()
         {
             var port = FreePort();
-            HttpListener listener = null;
-            var late = Task.Delay(700).ContinueWith(_ => listener = Serve(port, (method, path, body) => (200, "\"up\"")));
+            var headersPort = FreePort();
+            HttpListener listener = null, headersListener = null;
+            var late = Task.Delay(700).ContinueWith(_ =>
+            {
+                listener = Serve(port, (method, path, body) => (200, "\"up\""));
+                headersListener = Serve(headersPort, (method, path, body) => (200, "\"up\""));
+            });
             try
             {
+                var withHeaders = Client(1).GetAsync<string>($"http://127.0.0.1:{headersPort}/", message => message.Headers.Add("X-Key", "key"));
                 Assert.Equal("up", await Client(1).GetAsync<string>($"http://127.0.0.1:{port}/"));
+                Assert.Equal("up", await withHeaders);
                 await Assert.ThrowsAnyAsync<System.Net.Http.HttpRequestException>(() => Client(0).GetAsync($"http://127.0.0.1:{FreePort()}/"));
             }
             finally
             {
                 await late;
                 listener?.Close();
+                headersListener?.Close();
             }
         }
     }

@@ -47,10 +47,13 @@ namespace Jalvetix.HttpClient
 
         public async Task<string> GetAsync(string requestUri, Action<HttpRequestMessage> requestAction)
         {
-            HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Get, requestUri);
-            requestAction?.Invoke(requestMessage);
+            using (HttpResponseMessage response = await policy.ExecuteAsync(() =>
+            {
+                HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Get, requestUri);
+                requestAction?.Invoke(requestMessage);
 
-            using (HttpResponseMessage response = await policy.ExecuteAsync(() => client.SendAsync(requestMessage)))
+                return client.SendAsync(requestMessage);
+            }))
             {
                 response.EnsureSuccessResponse();
 
@@ -70,10 +73,13 @@ namespace Jalvetix.HttpClient
 
         public async Task<TOutput> GetAsync<TOutput>(string requestUri, Action<HttpRequestMessage> requestAction)
         {
-            HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Get, requestUri);
-            requestAction?.Invoke(requestMessage);
+            using (HttpResponseMessage response = await policy.ExecuteAsync(() =>
+            {
+                HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Get, requestUri);
+                requestAction?.Invoke(requestMessage);
 
-            using (HttpResponseMessage response = await policy.ExecuteAsync(() => client.SendAsync(requestMessage)))
+                return client.SendAsync(requestMessage);
+            }))
             {
                 response.EnsureSuccessResponse();
 
@@ -101,12 +107,15 @@ namespace Jalvetix.HttpClient
 
         public async Task PostAsync<TInput>(string requestUri, TInput value, Action<HttpRequestMessage> requestAction)
         {
-            HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Post, requestUri);
-            requestMessage.Content = new ObjectContent<TInput>(value, this.formatter);
+            using (HttpResponseMessage response = await policy.ExecuteAsync(() =>
+            {
+                HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Post, requestUri);
+                requestMessage.Content = new ObjectContent<TInput>(value, this.formatter);
 
-            requestAction?.Invoke(requestMessage);
+                requestAction?.Invoke(requestMessage);
 
-            using (HttpResponseMessage response = await policy.ExecuteAsync(() => client.SendAsync(requestMessage)))
+                return client.SendAsync(requestMessage);
+            }))
             {
                 response.EnsureSuccessResponse();
             }
@@ -114,12 +123,15 @@ namespace Jalvetix.HttpClient
 
         public async Task<TOutput> PostAsync<TInput, TOutput>(string requestUri, TInput value, Action<HttpRequestMessage> requestAction)
         {
-            HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Post, requestUri);
-            requestMessage.Content = new ObjectContent<TInput>(value, this.formatter);
+            using (HttpResponseMessage response = await policy.ExecuteAsync(() =>
+            {
+                HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Post, requestUri);
+                requestMessage.Content = new ObjectContent<TInput>(value, this.formatter);
 
-            requestAction?.Invoke(requestMessage);
+                requestAction?.Invoke(requestMessage);
 
-            using (HttpResponseMessage response = await policy.ExecuteAsync(() => client.SendAsync(requestMessage)))
+                return client.SendAsync(requestMessage);
+            }))
             {
                 response.EnsureSuccessResponse();
 
@@ -129,10 +141,13 @@ namespace Jalvetix.HttpClient
 
         public async Task<TOutput> PostAsync<TOutput>(string requestUri, Action<HttpRequestMessage> requestAction)
         {
-            HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Post, requestUri);
-            requestAction?.Invoke(requestMessage);
+            using (HttpResponseMessage response = await policy.ExecuteAsync(() =>
+            {
+                HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Post, requestUri);
+                requestAction?.Invoke(requestMessage);
 
-            using (HttpResponseMessage response = await policy.ExecuteAsync(() => client.SendAsync(requestMessage)))
+                return client.SendAsync(requestMessage);
+            }))
             {
                 response.EnsureSuccessResponse();
 
