@@ -52,14 +52,14 @@ namespace Jalvetix.RouteTranslations
 
         public override VirtualPathData GetVirtualPath(RequestContext requestContext, RouteValueDictionary values)
         {
-            var suppliedValues = values;
+            var suppliedValues = new RouteValueDictionary(values);
 
             var culture = CultureInfo.CurrentCulture;
             if (values.ContainsKey("culture") && values["culture"] != null)
             {
                 var cultureValue = values["culture"].ToString();
 
-                if (Constraints.ContainsKey("culture") && Constraints["culture"] is ICultureConstraint)
+                if (Constraints != null && Constraints.ContainsKey("culture") && Constraints["culture"] is ICultureConstraint)
                 {
                     culture = ((ICultureConstraint)Constraints["culture"]).GetAllowedCulture(cultureValue);
                 }
