@@ -346,6 +346,8 @@ namespace RalvaNix.Application.GlobalEvents.InitializationModule
             if (contactId <= 0)
                 return;
 
+            try
+            {
             var request = HttpContext.Current.Request;
 
             var rx = new Regex(@"(\/getmedia\/)([0-9A-Fa-f]{8}[-][0-9A-Fa-f]{4}[-][0-9A-Fa-f]{4}[-][0-9A-Fa-f]{4}[-][0-9A-Fa-f]{12})");
@@ -362,6 +364,11 @@ namespace RalvaNix.Application.GlobalEvents.InitializationModule
                 var alias = GetAliasFromUrlReferrer();
                 var documentName = media.FileName + media.FileExtension;
                 CreateCatalogueDownloadInteraction(contactId, documentName, alias);
+            }
+            }
+            catch (Exception ex)
+            {
+                EventLogProvider.LogException("TrackingModule", "OnRequestBegin", ex);
             }
         }
 
