@@ -37,10 +37,12 @@ namespace RalvaNix.Application.GlobalEvents.Helpers
 
                 if (!useCustomUrlPath)
                 {
-                    var culturePrefixRegex = new Regex($"^/?{node.DocumentCulture}/", RegexOptions.IgnoreCase);
-                    var parentUrlPath = culturePrefixRegex.Replace(node.Parent?.DocumentUrlPath ?? string.Empty, string.Empty);
+                    var culturePrefixRegex = new Regex($"^/?{node.DocumentCulture}(/|$)", RegexOptions.IgnoreCase);
+                    var parentUrlPath = culturePrefixRegex.Replace(node.Parent?.DocumentUrlPath ?? string.Empty, string.Empty).Trim('/');
 
-                    node.DocumentUrlPath = $"/{node.DocumentCulture}/{parentUrlPath}/{documentAlias}";
+                    node.DocumentUrlPath = string.IsNullOrEmpty(parentUrlPath)
+                        ? $"/{node.DocumentCulture}/{documentAlias}"
+                        : $"/{node.DocumentCulture}/{parentUrlPath}/{documentAlias}";
                 }
             }
         }
