@@ -35,7 +35,7 @@ namespace RalvaNix.Application.Web.BakerySolutions.Facades {
                 currentCultureCode,
                 parentNodeId,
                 pageSize * (currentPage - 1),
-                InspirationListingFacade.NumberOfListingItems);
+                pageSize);
 
             return new PagedData<InspirationListingItemViewModel> {
                 Data = this.mapper.Map<IList<InspirationListingItemViewModel>>(recipeItems.Data, opts => {
