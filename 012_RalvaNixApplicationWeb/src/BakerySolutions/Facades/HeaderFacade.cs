@@ -38,7 +38,7 @@ namespace RalvaNix.Application.Web.BakerySolutions.Facades {
             // lekérdezzük az aktuális nyelvhez tartozó üzletágakat
             var businessTypes = businessTypeService.GetBusinessTypes(currentCulture, websiteChannelId).ToList();
             string businessTypeGuidCookie = businessTypeService.GetBusinessTypeCookieValue();
-            int selectedBusinessTypeId = int.Parse(businessTypeGuidCookie);
+            int selectedBusinessTypeId = int.TryParse(businessTypeGuidCookie, out var parsedBusinessTypeId) ? parsedBusinessTypeId : -1;
 
             for (int i = 0; i < headerAggregate.LanguageSwitcher.Count; i++)
             {
