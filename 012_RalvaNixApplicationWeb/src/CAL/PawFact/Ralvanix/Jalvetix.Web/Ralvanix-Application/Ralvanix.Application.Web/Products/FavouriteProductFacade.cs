@@ -44,7 +44,7 @@ namespace RalvaNix.Application.Web.Products
                     {
                         opts.Items["UrlFacade"] = this.urlFacade;
                         opts.Items["SiteFacade"] = this.siteFacade;
-                        opts.Items["SiteName"] = culture;
+                        opts.Items["SiteName"] = siteName;
                         opts.Items["Language"] = language;
                     });
         }
