@@ -33,7 +33,7 @@ namespace RalvaNix.Application.Web.Zalrenex.Facades
                             {
                                 Size = "(min-width: 768px)",
                                 Url = urlFacade.GetImageUrl(src.ImageSmall.Guid, src.ImageSmall.Name, 332, 332),
-                                UrlHiRes = urlFacade.GetImageUrl(src.ImageLarge.Guid, src.ImageLarge.Name, 664, 664)
+                                UrlHiRes = urlFacade.GetImageUrl(src.ImageSmall.Guid, src.ImageSmall.Name, 664, 664)
                             }
                         }
                     };
