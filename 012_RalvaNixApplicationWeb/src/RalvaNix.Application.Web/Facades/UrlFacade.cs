@@ -667,7 +667,7 @@ namespace RalvaNix.Application.Web.Facades
                 return this.GetPageUrl(page);
             }
 
-            return urlHelper.Action("StoresPage", "Index").ToLower();
+            return urlHelper.Action("Index", "StoresPage").ToLower();
         }
 
         public string GetStoreSearchApi(int? pageId = null)
