@@ -21,6 +21,7 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades.Metadata
         public Schema.NET.Store GetStoreSchemaItem(Domain.Stores.Store store)
         {
             var storeUri = GetStoreUri(store);
+            var eshopUri = GetEshopUri(store.EshopUrl);
 
             var localBusinessItem = new Schema.NET.Store
             {
@@ -36,8 +37,8 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades.Metadata
                     Latitude = store.Latitude,
                     Longitude = store.Longitude
                 },
-                Url = !string.IsNullOrEmpty(store.EshopUrl)
-                            ? new List<Uri> { storeUri, new Uri(store.EshopUrl) }
+                Url = eshopUri != null
+                            ? new List<Uri> { storeUri, eshopUri }
                             : new List<Uri> { storeUri },
                 Telephone = store.Phone,
                 Email = store.Email,
@@ -70,6 +71,21 @@ namespace RalvaNix.Application.Web.Dorbebex.Facades.Metadata
         }
 
 
+
+        private static Uri GetEshopUri(string eshopUrl)
+        {
+            if (string.IsNullOrEmpty(eshopUrl))
+            {
+                return null;
+            }
+
+            if (Uri.TryCreate(eshopUrl, UriKind.Absolute, out var uri) || Uri.TryCreate("http://" + eshopUrl, UriKind.Absolute, out uri))
+            {
+                return uri;
+            }
+
+            return null;
+        }
 
         private Uri GetStoreUri(Domain.Stores.Store store)
         {
