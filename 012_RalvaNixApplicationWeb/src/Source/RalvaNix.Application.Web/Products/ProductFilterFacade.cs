@@ -75,7 +75,7 @@ namespace RalvaNix.Application.Web.Products
                 return null;
             }
 
-            return categories.Select(x => this.CategoryMapping[x]);
+            return categories.Where(x => this.CategoryMapping.ContainsKey(x)).Select(x => this.CategoryMapping[x]);
         }
 
         public IEnumerable<int> TranslateParameters(
