@@ -26,7 +26,7 @@ namespace RalvaNix.Application.Web.Zalrenex.Facades
                     opt => opt.ResolveUsing((src, dst, mem, ctx) => {
                         var currentUrl = ((UrlFacade) ctx.Items["UrlFacade"]).GetCurrentUrl();
                         var fromUrl = NormalizeUrl(currentUrl, !currentUrl.EndsWith("?isNew=true"));
-                        var toUrl = NormalizeUrl(src.Url, !src.Url.EndsWith("?isNew=true"));
+                        var toUrl = NormalizeUrl(src.Url, src.Url?.EndsWith("?isNew=true") != true);
 
                         return fromUrl.Equals(toUrl);
                     }))
