@@ -100,7 +100,7 @@ namespace RalvaNix.Application.Web.Zalrenex.Facades
 							{
 								opts.Items["SiteFacade"] = siteFacade;
 								opts.Items["NewsletterConsent"] = newsletterConsent;
-								opts.Items["NewsletterConsent"] = productInspirationNewsletterConsent;
+								opts.Items["ProductInspirationNewsletterConsent"] = productInspirationNewsletterConsent;
 							})
 						};
 					})
