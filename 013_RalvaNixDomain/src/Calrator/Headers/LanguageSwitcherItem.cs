@@ -14,6 +14,6 @@ namespace RalvaNix.Domain.Calrator.Headers
 
         public bool IsSelected(string culture) =>
             (Flag != InternationalFlag && ContentCulture == culture && ContentCulture != InternationalCulture) ||
-            (Flag == InternationalFlag && ContentCulture == InternationalCulture);
+            (Flag == InternationalFlag && ContentCulture == InternationalCulture && culture == InternationalCulture);
     }
 }
