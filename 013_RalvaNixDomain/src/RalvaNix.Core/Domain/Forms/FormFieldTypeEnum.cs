@@ -25,6 +25,6 @@ namespace RalvaNix.Domain.Forms
         MultiChoice = RadioButtonList,
         Date = DatePicker,
         DateTime = DatePicker,
-        AgreementCheckbox
+        AgreementCheckbox = Phone + 1
     }
 }
