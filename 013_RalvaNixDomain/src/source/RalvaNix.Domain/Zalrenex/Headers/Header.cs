@@ -35,7 +35,7 @@ namespace RalvaNix.Domain.Zalrenex.Headers
                 return true;
             }
 
-            if (this.Flag == InternationalFlag && this.ContentCulture == InternationalCulture)
+            if (this.Flag == InternationalFlag && this.ContentCulture == InternationalCulture && culture == InternationalCulture)
             {
                 return true;
             }
