@@ -41,7 +41,7 @@ namespace RalvaNix.Domain.Services.Products
         public List<WishListItemAggregate> CreateOrDeleteWishListItem(Guid wishListGuid, string productCode, string culture, int siteId)
         {
             var wishListItemLists = this.wishListItemRepository.GetAll(x => x.WishListGuid == wishListGuid);
-            if (wishListItemLists.Any(x => x.ProductCode == productCode && x.Culture == culture))
+            if (wishListItemLists.Any(x => x.ProductCode == productCode && x.Culture == culture && x.SiteId == siteId))
             {
                 var wishListItemToDelete = wishListItemLists.FirstOrDefault(x => x.ProductCode == productCode && x.Culture == culture && x.SiteId == siteId);
                 wishListItemRepository.Delete(wishListItemToDelete.Id);
