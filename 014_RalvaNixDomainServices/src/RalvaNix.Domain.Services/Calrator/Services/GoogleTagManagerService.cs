@@ -11,7 +11,7 @@ namespace RalvaNix.Domain.Services.Calrator.Services {
         }
 
         public string GetGoogleTagManagerCode(int siteId, string culture, string defaultCulture) {
-            return languageSwitcherItemRepository.GetSingle(siteId, defaultCulture, x => x.ContentCulture == culture).GtmCode;
+            return languageSwitcherItemRepository.GetSingle(siteId, defaultCulture, x => x.ContentCulture == culture)?.GtmCode;
         }
     }
 }
