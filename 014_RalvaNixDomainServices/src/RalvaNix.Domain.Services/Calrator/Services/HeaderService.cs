@@ -45,8 +45,7 @@ namespace RalvaNix.Domain.Services.Calrator.Services {
                 if(!topNavigation.ContainsKey(item.Device))
                     topNavigation.Add(item.Device, new List<HeaderTopLink>());
 
-                if(!topNavigation[item.Device].Any())
-                    topNavigation[item.Device].Add(item);
+                topNavigation[item.Device].Add(item);
             }
 
             var languageSwitcher = languageSwitcherItemRepository.GetAll(siteId, defaultCulture, null, x => x.OrderBy(y => y.Order)).ToList();
