@@ -35,11 +35,11 @@ namespace RalvaNix.Domain.Services.Products
             {
                 Product = x.product,
                 Category = x.subcategory.category.Value?.PageTitle,
-                SubCategory = x.subcategory.subcategory.PageTitle,
+                SubCategory = x.subcategory.subcategory?.PageTitle,
                 Segment = segments.FirstOrDefault(y => y.Key == x.product.ProductSegment).Value?.SegmentName ?? string.Empty,
                 Technology = technologies.FirstOrDefault(y => y.Key == x.product.ProductBakingTechnology).Value ?? string.Empty,
                 Filters = GetFilters(x.product),
-                Concepts = (x.subcategory.subcategory.Concept?.ConceptName != null) ? new[] { x.subcategory.subcategory.Concept?.ConceptName } : new string[0]
+                Concepts = (x.subcategory.subcategory?.Concept?.ConceptName != null) ? new[] { x.subcategory.subcategory.Concept?.ConceptName } : new string[0]
             }).ToList();
 
             foreach (var product in products)
