@@ -42,17 +42,20 @@ namespace RalvaNix.Domain.Services.RalvaNix.Services
             {
                 var homePage = homePageRepository.GetSingle(siteId, siteCulture.Value.Name);
 
-                var languageSitemapItem = new SitemapItem()
+                if (homePage != null)
                 {
-                    ChangeFrequency = ChangeFrequency.Weekly,
-                    Location = string.Empty,
-                    Type = SitemapItemType.Home,
-                    Language = siteCulture.Value.TwoLetterISOLanguageName,
-                    LastModification = homePage.ModifiedWhen,
-                    CultureAlias = siteCulture.Key.ToLower(),
-                };
+                    var languageSitemapItem = new SitemapItem()
+                    {
+                        ChangeFrequency = ChangeFrequency.Weekly,
+                        Location = string.Empty,
+                        Type = SitemapItemType.Home,
+                        Language = siteCulture.Value.TwoLetterISOLanguageName,
+                        LastModification = homePage.ModifiedWhen,
+                        CultureAlias = siteCulture.Key.ToLower(),
+                    };
 
-                sitemapItems.Add(languageSitemapItem);
+                    sitemapItems.Add(languageSitemapItem);
+                }
 
                 var pages = sitemapItemRepository.GetSitemapItems(siteId, siteCulture.Value.Name, classes);
 
