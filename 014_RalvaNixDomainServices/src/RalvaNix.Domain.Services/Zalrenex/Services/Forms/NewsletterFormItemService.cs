@@ -112,11 +112,11 @@ namespace RalvaNix.Domain.Services.Zalrenex.Services.Forms
             var siteId = this.siteProvider.GetCurrentSiteId();
             var siteName = this.siteProvider.GetCurrentSiteName();
             var culture = this.cultureProvider.GetSiteCurrentCulture(siteName).Name;
-            var country = HttpContext.Current?.Request.Cookies["country"]?.Value 
-                          ?? this.cultureProvider.GetSiteCurrentCountry(siteName);
+            var country = HttpContext.Current?.Request.Cookies["country"]?.Value;
             var form = this.formService.GetForm("ZalrenexNewsletterForm", siteId, culture);
             newsletterFormItem.RecipientEmails =
-                form.RecipientEmails.Options.First(x => x.Text.ToLower() == country.ToLower())
+                (form.RecipientEmails.Options.FirstOrDefault(x => x.Text.ToLower() == country?.ToLower())
+                 ?? form.RecipientEmails.Options.First(x => x.Text.ToLower() == this.cultureProvider.GetSiteCurrentCountry(siteName).ToLower()))
                     .Value;
             this.formItemService.CreateOrUpdate(newsletterFormItem);
             this.eventBus.Publish(
