@@ -43,7 +43,7 @@ namespace RalvaNix.Domain.Services.BakerySolutions.Services.Forms
 
             var form = formService.GetForm("BakerySolutionsContactForm", siteId, currentCulture);
 
-            formItem.RecipientEmails = form.RecipientEmails?.Options.First(x => x.Text.ToLower() == formItem.Country.ToLower()).Value;
+            formItem.RecipientEmails = form.RecipientEmails?.Options.FirstOrDefault(x => formItem.Country != null && x.Text?.ToLower() == formItem.Country.ToLower())?.Value;
             formItem.CampaignID = resourceProvider.GetSettingsKey<string>("BakerySolutions_Forms_SapCampaignID");
 
             formItemService.CreateOrUpdate(formItem);
