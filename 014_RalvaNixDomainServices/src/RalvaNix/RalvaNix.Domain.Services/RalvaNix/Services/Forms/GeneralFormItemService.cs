@@ -45,7 +45,7 @@ public class GeneralFormItemService
 
         if (item.FormName == "DonutsWhereToBuyForm") 
         {
-            if (item.GetValue("agreement").ToString() == "true") 
+            if (item.GetValue("agreement")?.ToString() == "true") 
             {
                 item.SetValue("agreementConsent", consentService.AcceptConsent("Donuts.WhereToBuy.Gdpr"));
             }
@@ -65,7 +65,7 @@ public class GeneralFormItemService
         else if (item.FormName == "DonutsB2BNewsletterForm")
         {
             var agreement = item.GetValue("agreement");
-            if (agreement.ToString() == "true")
+            if (agreement?.ToString() == "true")
             {
                 item.SetValue("marketing", agreement);
                 item.SetValue("agreementConsent", consentService.AcceptConsent("DonutsB2B.NewsletterForm.Gdpr"));
