@@ -48,39 +48,41 @@ namespace RalvaNix.Domain.Services.Products
             {
                 return null;
             }
-            return PrepareProductAggregate(product);
+            return PrepareProductAggregate(product, siteId, culture);
         }
 
         public IEnumerable<ProductAggregate> GetProducts(int siteId, string culture)
         {
             return productService.GetAllProducts(siteId, culture, true)
-                .Select(x => PrepareProductAggregate(x));
+                .Select(x => PrepareProductAggregate(x, siteId, culture));
         }
 
         public IEnumerable<ProductAggregate> GetProductListing(int siteId, string culture, IEnumerable<int> categoryIds, IEnumerable<int> claimIds,
             IEnumerable<int> bakingTechnologyIds, IEnumerable<int> brandIds, IEnumerable<int> businessTypeIds, IEnumerable<int> conceptIds)
         {
             return productService.GetProductListing(siteId, culture, categoryIds, claimIds, bakingTechnologyIds, brandIds, businessTypeIds, conceptIds)
-                .Select(x => PrepareProductAggregate(x));
+                .Select(x => PrepareProductAggregate(x, siteId, culture));
         }
 
         public IEnumerable<ProductAggregate> GetRelatedProducts(int pageId, string culture, System.Guid group)
         {
-            return productService.GetRelatedProducts(pageId, culture, group).Select(x => PrepareProductAggregate(x));
+            return productService.GetRelatedProducts(pageId, culture, group).Select(x => PrepareProductAggregate(x, siteProvider.GetCurrentSiteId(), culture));
         }
 
         public IEnumerable<ProductAggregate> GetLinkedProducts(int siteId, string culture, int productId, string type)
         {
-            return productService.GetLinkedProducts(siteId, culture, productId, type).Select(x => PrepareProductAggregate(x));
+            return productService.GetLinkedProducts(siteId, culture, productId, type).Select(x => PrepareProductAggregate(x, siteId, culture));
         }
 
         private ProductAggregate PrepareProductAggregate(Product product)
         {
-            Jalvetix.Common.Utils.Guard.Null(() => product);
-
-            var siteId = siteProvider.GetCurrentSiteId();
             var siteName = siteProvider.GetCurrentSiteName();
-            var culture = cultureProvider.GetSiteCurrentCulture(siteName).Name;
+            return PrepareProductAggregate(product, siteProvider.GetCurrentSiteId(), cultureProvider.GetSiteCurrentCulture(siteName).Name);
+        }
+
+        private ProductAggregate PrepareProductAggregate(Product product, int siteId, string culture)
+        {
+            Jalvetix.Common.Utils.Guard.Null(() => product);
 
             var categories = categoryService.GetProductCategoriesByProductId(product.Id, siteId, culture);
             var category = categories?.FirstOrDefault(x => x.ParentId == 0);
