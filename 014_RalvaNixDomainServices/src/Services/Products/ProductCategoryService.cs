@@ -133,7 +133,8 @@ namespace RalvaNix.Domain.Services.Products
             if (text != null)
             {
                 text.ProductCategoryId = category.Id;
-                categoryTextRepository.CreateOrUpdate(text);
+                text = categoryTextRepository.CreateOrUpdate(text);
+                productCategoryTexts[string.Format("{0}_{1}", text.Culture.ToLower(), text.ProductCategoryId)] = text;
             }
 
             return category;
