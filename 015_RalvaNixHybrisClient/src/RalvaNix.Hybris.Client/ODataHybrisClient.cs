@@ -83,47 +83,49 @@ namespace RalvaNix.Hybris.Client
 
         private async Task<bool> CreateInteractionAsync<T>(T interaction) where T : class
         {
-            var httpClient = await this.CreateHttpClient();
-            var odata = new ODataClient(httpClient, serializer);
-
-            // create batch request
-            var batch = new BatchRequest(this.options.ODataApiUrl + BatchUrl);
-
-            var json = serializer.Serialize(interaction);
-            var operation = odata.RequestFactory.Post(this.options.ODataApiUrl + InteractionsUrl, json, null, "odata.type");
-
-            var mediaTypeProperty =
-                operation.GetType()
-                    .GetProperty("MediaType", BindingFlags.Instance | BindingFlags.Public);
-            mediaTypeProperty.SetValue(operation, "application/json");
-
-            batch.Requests = new[]{ operation };
-
-            if (this.options.LogCommunication)
+            using (var httpClient = await this.CreateHttpClient())
             {
-                var batchLog = await batch.CreateMessage().Content.ReadAsStringAsync();
-                this.logger.LogInfo("HybrisClient", "Request", batchLog);
+                var odata = new ODataClient(httpClient, serializer);
+
+                // create batch request
+                var batch = new BatchRequest(this.options.ODataApiUrl + BatchUrl);
+
+                var json = serializer.Serialize(interaction);
+                var operation = odata.RequestFactory.Post(this.options.ODataApiUrl + InteractionsUrl, json, null, "odata.type");
+
+                var mediaTypeProperty =
+                    operation.GetType()
+                        .GetProperty("MediaType", BindingFlags.Instance | BindingFlags.Public);
+                mediaTypeProperty.SetValue(operation, "application/json");
+
+                batch.Requests = new[]{ operation };
+
+                if (this.options.LogCommunication)
+                {
+                    var batchLog = await batch.CreateMessage().Content.ReadAsStringAsync();
+                    this.logger.LogInfo("HybrisClient", "Request", batchLog);
+                }
+
+                var response = (await odata.BatchAsync(batch)).First();
+
+                if (this.options.LogCommunication)
+                {
+                    this.logger.LogInfo(
+                        "HybrisClient",
+                        "Response",
+                        response.StatusCode + Environment.NewLine + response.Body);
+                }
+
+                if (!response.Success)
+                {
+                    this.logger.LogWarning(
+                        "HybrisClient",
+                        "CreateInteractionError",
+                        response.ErrorMessage);
+                }
+
+                return response.Success;
             }
-
-            var response = (await odata.BatchAsync(batch)).First();
-
-            if (this.options.LogCommunication)
-            {
-                this.logger.LogInfo(
-                    "HybrisClient",
-                    "Response",
-                    response.StatusCode + Environment.NewLine + response.Body);
-            }
-
-            if (!response.Success)
-            {
-                this.logger.LogWarning(
-                    "HybrisClient",
-                    "CreateInteractionError",
-                    response.ErrorMessage);
-            }
-
-            return response.Success;
         }
     }
 }
