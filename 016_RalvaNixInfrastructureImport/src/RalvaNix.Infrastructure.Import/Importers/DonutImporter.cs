@@ -62,6 +62,7 @@ namespace RalvaNix.Infrastructure.Import.Importers
             productInfo.Name = donut.Name;
             productInfo.Code = donut.Code;
             productInfo.IsMix = donut.Mix;
+            productInfo.IsEnabled = true;
 
             ProductInfoProvider.SetProductInfo(productInfo);
 
@@ -74,7 +75,6 @@ namespace RalvaNix.Infrastructure.Import.Importers
             productTextInfo.LegalName = donut.LegalName;
             productTextInfo.Oneliner = donut.Oneliner;
             productTextInfo.ShortDescription = donut.ShortDescription;
-            productInfo.IsEnabled = true;
             productTextInfo.IsNew = donut.New;
 
             ProductTextInfoProvider.SetProductTextInfo(productTextInfo);
@@ -83,12 +83,12 @@ namespace RalvaNix.Infrastructure.Import.Importers
             this.ImportProductParameterValue(productInfo.ProductID, Guid.Parse("458A4DA1-D030-41D1-A319-6D4F901BF06D"), donut.DefrostTemperature);
             this.ImportProductParameterValue(productInfo.ProductID, Guid.Parse("22B7955B-85F3-4719-A18C-6C1F7651BCCE"), donut.DefrostTime);
 
-            if (donut.Vegan.ToLower() == "yes")
+            if (donut.Vegan?.ToLower() == "yes")
             {
                 this.ImportProductParameterValue(productInfo.ProductID, "Claims", "{$custom.LabelSuitableForVegan$}");
             }
 
-            if (donut.Veggie.ToLower() == "yes")
+            if (donut.Veggie?.ToLower() == "yes")
             {
                 this.ImportProductParameterValue(productInfo.ProductID, "Claims", "{$custom.LabelSuitableForVegetarian$}");
             }
@@ -141,6 +141,11 @@ namespace RalvaNix.Infrastructure.Import.Importers
 
         private void ImportProductParameterValue(int productId, Guid productParameterGuid, string value)
         {
+            if (productParameterGuid == Guid.Empty)
+            {
+                return;
+            }
+
             var productParameter = ProductParameterInfoProvider.GetProductParameters().WhereEquals(nameof(ProductParameterInfo.ProductParameterGuid), productParameterGuid).TopN(1).First();
 
             var productParameterValue = ProductParameterValueInfoProvider.GetProductParameterValues().WhereEquals(nameof(ProductParameterValueInfo.ProductID), productId).WhereEquals(nameof(ProductParameterValueInfo.ProductParameterID), productParameter.ProductParameterID).TopN(1).FirstOrDefault() ?? new ProductParameterValueInfo();
@@ -171,6 +176,11 @@ namespace RalvaNix.Infrastructure.Import.Importers
 
         private Guid GetProductParameterGuid(string value, string productParameterGroupName, string culture)
         {
+            if (string.IsNullOrEmpty(value))
+            {
+                return Guid.Empty;
+            }
+
             var productParameterGuid = ProductParameterInfoProvider.GetProductParameters()
                               .WhereIn(nameof(ProductParameterInfo.ProductParameterGroupID), ProductParameterGroupInfoProvider.GetProductParameterGroups().WhereEquals(nameof(ProductParameterGroupInfo.Name), productParameterGroupName).Columns(nameof(ProductParameterGroupInfo.ProductParameterGroupID)))
                               .ToList().First(x => ResHelper.LocalizeString(x.Title, culture).ToLower() == value.ToLower()).ProductParameterGuid;
