@@ -6,6 +6,7 @@ using RalvaNix.Domain.Products;
 using RalvaNix.Domain.Services.Products;
 using RalvaNix.Infrastructure.Import.Dto;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
@@ -27,7 +28,8 @@ namespace RalvaNix.Infrastructure.Import.Importers
         public int Import(Stream stream)
         {
             int count = 0;
-            foreach (var dataItem in this.dataReader.Read(stream, 1).OrderBy(x => x.ParentName))
+            var dataItems = this.dataReader.Read(stream, 1).ToList();
+            foreach (var dataItem in dataItems.OrderBy(x => GetDepth(x, dataItems)))
             {
                 this.ImportDataItem(dataItem);
                 count++;
@@ -50,6 +52,19 @@ namespace RalvaNix.Infrastructure.Import.Importers
             productCategory = this.productCategoryService.CreateOrUpdate(productCategory);
 
             this.DataItemImportedEvent?.Invoke(productCategory);
+        }
+
+        private static int GetDepth(ProductCategoryDto dataItem, List<ProductCategoryDto> dataItems)
+        {
+            int depth = 0;
+            var current = dataItem;
+            while (current != null && !string.IsNullOrWhiteSpace(current.ParentName) && depth < dataItems.Count)
+            {
+                var parentName = current.ParentName;
+                current = dataItems.FirstOrDefault(x => string.Equals(x.Name, parentName, StringComparison.OrdinalIgnoreCase));
+                depth++;
+            }
+            return depth;
         }
 
         private int GetParentId(string parentName)
