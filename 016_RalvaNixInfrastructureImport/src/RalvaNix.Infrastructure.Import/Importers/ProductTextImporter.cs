@@ -38,7 +38,11 @@ namespace RalvaNix.Infrastructure.Import.Importers
         {
             Guard.Null(() => dataItem);
 
-            var product = this.productService.GetProductVariants(dataItem.Code, dataItem.Culture).First(x => x.Code == dataItem.Code);
+            var product = this.productService.GetProductVariants(dataItem.Code, dataItem.Culture).FirstOrDefault(x => x.Code == dataItem.Code);
+            if (product == null)
+            {
+                return;
+            }
             product.Title = dataItem.Title;
             product.Description = dataItem.Description;
             product.Culture = dataItem.Culture;
