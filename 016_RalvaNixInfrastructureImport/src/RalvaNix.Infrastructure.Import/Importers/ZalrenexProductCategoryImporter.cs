@@ -49,6 +49,11 @@ namespace RalvaNix.Infrastructure.Import.Importers
             this.CategoryImportStartedEvent?.Invoke(dataItem);
 
             var productInfo = ProductInfoProvider.GetProducts().WhereEquals(nameof(ProductInfo.Code), dataItem.ProductCode).FirstOrDefault();
+            if (productInfo == null)
+            {
+                this.CategoryItemImportedEvent?.Invoke($"Product <strong>{dataItem.ProductCode}</strong> is not found.");
+                return;
+            }
 
             var categoryInfo = this.ImportCategory(dataItem);
             this.AddCategoryTexts(categoryInfo, dataItem);
@@ -65,7 +70,7 @@ namespace RalvaNix.Infrastructure.Import.Importers
                 this.CategoryItemImportedEvent?.Invoke($"Product <strong>{productInfo.Name}</strong> is added to the <strong>{subCategoryInfo.ProductCategoryDisplayName}</strong> subcategory.");
             }
 
-            var segment = this.ImportSegment(dataItem, subCategoryInfo);
+            var segment = this.ImportSegment(dataItem, subCategoryInfo ?? categoryInfo);
             if (segment != null)
             {
                 this.AddSegmentTexts(segment, dataItem);
