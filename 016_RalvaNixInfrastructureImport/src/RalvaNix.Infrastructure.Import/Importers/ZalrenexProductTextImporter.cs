@@ -37,6 +37,10 @@ namespace RalvaNix.Infrastructure.Import.Importers
             this.ProductTextImportStartedEvent?.Invoke(dataItem);
 
             var productInfo = ProductInfoProvider.GetProducts().WhereEquals("Code", dataItem.ProductCode).FirstOrDefault();
+            if (productInfo == null)
+            {
+                return;
+            }
             var productTextInfo = ProductTextInfoProvider.GetProductTexts().WhereEquals("ProductID", productInfo.ProductID).WhereEquals("Culture", culture).FirstOrDefault();
             if (productTextInfo == null)
             {
