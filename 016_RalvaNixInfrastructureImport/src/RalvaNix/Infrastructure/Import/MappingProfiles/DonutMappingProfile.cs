@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Jalvetix.ExcelDataReader.Helpers;
@@ -106,7 +107,7 @@ namespace RalvaNix.Infrastructure.Import.MappingProfiles
                     Size = cells.GetCellValue("V", sharedStrings),
                     PiecesPerBox = cells.GetCellValue("W", sharedStrings),
                     BoxesPerPallet = cells.GetCellValue("X", sharedStrings),
-                    PackagingLabel = !string.IsNullOrWhiteSpace(cells.GetCellValue("Y", sharedStrings)) ? Translations.First(x => x.Translated == cells.GetCellValue("Y", sharedStrings)).English : string.Empty
+                    PackagingLabel = !string.IsNullOrWhiteSpace(cells.GetCellValue("Y", sharedStrings)) ? Translations.FirstOrDefault(x => string.Equals(x.Translated.Trim(), cells.GetCellValue("Y", sharedStrings).Trim(), StringComparison.OrdinalIgnoreCase))?.English ?? string.Empty : string.Empty
                 };
 
 
