@@ -114,7 +114,7 @@ namespace RalvaNix
 			}
 			set
 			{
-				SetValue("ProductCategoryPriority", value, 0);
+				SetValue("ProductCategoryPriority", value);
 			}
 		}
 
