@@ -226,13 +226,14 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.Pages
 			// Get the current absolute path from the URL
 			string requestUrl = new System.Uri(url).AbsolutePath;
 			// Remove any aliases defined from the URL
-			var pattern = new Regex(@"^/([a-zA-Z0-9]*-[a-zA-Z0-9]*)*");
-			url = pattern.Replace(requestUrl, string.Empty);
+			var pattern = new Regex("^/" + Regex.Escape(culture ?? string.Empty) + "(/|$)", RegexOptions.IgnoreCase);
+			url = pattern.Replace(requestUrl, "/");
 
 			var dataSet = new TreeProvider()
 				.SelectNodes()
 				.All()
 				.OnSite(siteId, false)
+				.Culture(culture)
 				.Columns(PageInfoColumns)
 				.Published(isLiveSite)
 				.WhereEquals("DocumentUrlPath", url)
