@@ -35,6 +35,7 @@ namespace RalvaNix.Infrastructure.Kentico.Zaltetix
             {
                 typeof(Repositories.Pages.ContactPageMappingProfile),
                 typeof(Repositories.Pages.HeroIntroMappingProfile),
+                typeof(Repositories.Forms.ContactFormSubjectMappingProfile),
                 typeof(Repositories.Forms.FranchiseFormSubjectMappingProfile)
             };
         }
