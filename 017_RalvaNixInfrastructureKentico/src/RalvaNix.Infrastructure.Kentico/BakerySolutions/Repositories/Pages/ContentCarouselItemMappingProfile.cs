@@ -81,7 +81,7 @@ namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
                 .MapTreeNodeBaseFields<ContentCarouselItem, CMS.DocumentEngine.Types.BakerySolutions.ContentCarouselItem>()
                 .ForMember(
                     dst => dst.TitleImage,
-                    opt => { opt.ResolveUsing((src) => src.TitleImage.Guid); }
+                    opt => { opt.ResolveUsing((src) => src.TitleImage?.Guid ?? System.Guid.Empty); }
                 )
                 .ForMember(
                     dst => dst.Text,
