@@ -102,6 +102,7 @@ namespace RalvaNix.Infrastructure.Kentico.MappingProfiles
                 .ForMember(dst => dst.ProductTextID, opt => opt.MapFrom(src => src.Id))
                 .ForMember(dst => dst.ProductID, opt => opt.MapFrom(src => src.ProductId))
                 .ForMember(dst => dst.Title, opt => opt.MapFrom(src => src.Title))
+                .ForMember(dst => dst.LegalName, opt => opt.MapFrom(src => src.LegalName))
                 .ForMember(dst => dst.Oneliner, opt => opt.MapFrom(src => src.Oneliner))
                 .ForMember(dst => dst.PackagingNote, opt => opt.MapFrom(src => src.PackagingNote))
                 .ForMember(dst => dst.ShortDescription, opt => opt.MapFrom(src => src.ShortDescription))
@@ -343,6 +344,7 @@ namespace RalvaNix.Infrastructure.Kentico.MappingProfiles
                 .ForMember(dst => dst.ItemSiteId, opt => opt.MapFrom(src => src.SiteId))
                 .ForMember(dst => dst.ItemTitle, opt => opt.MapFrom(src => src.Title))
                 .ForMember(dst => dst.ItemImage, opt => opt.MapFrom(src => src.Image))
+                .ForMember(dst => dst.ItemImageLarge, opt => opt.MapFrom(src => src.ImageLarge))
                 .ForMember(dst => dst.ItemRibbon, opt => opt.MapFrom(src => src.Ribbon))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
