@@ -37,6 +37,8 @@ namespace CMS.ContactManagement
     {
         public ContactInfoProvider() : base(ContactInfo.TYPEINFO) { }
 
+        public static ObjectQuery<ContactInfo> GetContacts() => ProviderObject.GetObjectQuery();
+
         public static ContactInfo GetContactInfo(Guid contactGuid) => ProviderObject.GetInfoByGuid(contactGuid);
 
         // The most recently created contact with the e-mail address.

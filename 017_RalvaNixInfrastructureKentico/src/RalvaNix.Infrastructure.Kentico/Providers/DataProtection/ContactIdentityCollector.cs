@@ -18,11 +18,9 @@ namespace RalvaNix.Infrastructure.Kentico.Providers.DataProtection
                 return;
             }
 
-            var contact = ContactInfoProvider.GetContactInfo((string)email);
-            if (contact != null)
-            {
-                identities.Add(contact);
-            }
+            var contacts = ContactInfoProvider.GetContacts()
+                                              .WhereEquals("ContactEmail", (string)email);
+            identities.AddRange(contacts);
         }
     }
 }
