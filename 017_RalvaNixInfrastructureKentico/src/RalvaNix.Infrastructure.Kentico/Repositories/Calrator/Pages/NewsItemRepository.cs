@@ -26,7 +26,7 @@ namespace RalvaNix.Infrastructure.Kentico.Calrator.Repositories.Pages
             bool cacheEnabled = PortalContext.ViewMode.IsLiveSite();
 
             var cacheSettings = new CacheSettings((cacheEnabled ? CacheHelper.CacheMinutes(siteName) : 0),
-                "repCache_GetValuesItemsByNodeAliasPath",
+                "repCache_NewsItem_GetValuesItemsByNodeAliasPath",
                 siteId, CacheHelper.GetCultureCacheKey(culture),
                 nodeAliasPath);
 
