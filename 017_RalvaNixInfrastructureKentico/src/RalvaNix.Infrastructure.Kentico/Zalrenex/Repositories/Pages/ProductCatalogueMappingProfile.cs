@@ -21,9 +21,9 @@ namespace RalvaNix.Infrastructure.Kentico.Zalrenex.Repositories.Pages
                     .MapTreeNodeBasePageFields()
                     .ForMember(dst => dst.Description, opt => opt.MapFrom(src => src.Description))
                     .ForMember(dst => dst.IsHeroBannerDisplayed, opt => opt.MapFrom(src => src.IsHeroBannerDisplayed))
-                    .ForMember(dst => dst.ImageDesktop, opt => opt.ResolveUsing(src => src.ImageDesktop.Guid))
-                    .ForMember(dst => dst.ImageTablet, opt => opt.ResolveUsing(src => src.ImageTablet.Guid))
-                    .ForMember(dst => dst.ImageMobile, opt => opt.ResolveUsing(src => src.ImageMobile.Guid))
+                    .ForMember(dst => dst.ImageDesktop, opt => opt.ResolveUsing(src => src.ImageDesktop?.Guid ?? Guid.Empty))
+                    .ForMember(dst => dst.ImageTablet, opt => opt.ResolveUsing(src => src.ImageTablet?.Guid ?? Guid.Empty))
+                    .ForMember(dst => dst.ImageMobile, opt => opt.ResolveUsing(src => src.ImageMobile?.Guid ?? Guid.Empty))
                     .ForAllOtherMembers(opt => opt.Ignore()); // Not available
         }
     }
