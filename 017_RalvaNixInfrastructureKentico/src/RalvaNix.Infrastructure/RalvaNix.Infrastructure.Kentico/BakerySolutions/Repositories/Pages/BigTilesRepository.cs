@@ -38,6 +38,16 @@ namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
                     .TopN(1)
                     .FirstOrDefault();
 
+                if (cs.Cached)
+                {
+                    var siteName = SiteInfoProvider.GetSiteName(siteId);
+                    cs.CacheDependency = CacheHelper.GetCacheDependency(new[]
+                    {
+                        "node|" + siteName + "|" + nodeAliasPath,
+                        "node|" + siteName + "|" + nodeAliasPath + "|childnodes"
+                    });
+                }
+
                 return mapper.Map<Domain.BakerySolutions.Pages.BigTiles>(item,
                     opts => { opts.Items["pageInfoProvider"] = provider; });
             }, cacheSettings);
