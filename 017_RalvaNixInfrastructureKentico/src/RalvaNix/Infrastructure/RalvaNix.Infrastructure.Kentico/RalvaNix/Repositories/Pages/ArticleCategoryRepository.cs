@@ -30,6 +30,11 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 
             return CacheHelper.Cache(cs =>
             {
+                if (cs.Cached)
+                {
+                    cs.CacheDependency = CacheHelper.GetCacheDependency("node|" + SiteInfoProvider.GetSiteName(siteId) + "|" + nodeAliasPath + "|childnodes");
+                }
+
                 var pages = provider.GetPages()
                     .OnSite(siteId)
                     .Culture(culture)
