@@ -152,7 +152,7 @@ namespace RalvaNix.Infrastructure.Kentico.Repositories
 
         protected virtual CMSCacheDependency GetPageCacheDependency(Guid nodeGuid)
         {
-            return CacheHelper.GetCacheDependency(string.Format("nodeguid|{0}", nodeGuid));
+            return CacheHelper.GetCacheDependency(string.Format("nodeguid|{0}|{1}", SiteContext.CurrentSiteName.ToLower(), nodeGuid));
         }
     }
 

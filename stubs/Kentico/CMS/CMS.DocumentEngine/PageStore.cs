@@ -117,7 +117,7 @@ namespace CMS.DocumentEngine
             var parentPath = path.LastIndexOf('/') <= 0 ? "/" : path.Substring(0, path.LastIndexOf('/'));
             foreach (var key in new[] { $"nodes|{site}|{node.ClassName.ToLowerInvariant()}|all", $"node|{site}|{path}", $"node|{site}|{path}|childnodes",
                 $"node|{site}|{parentPath}|childnodes", $"node|{site}|/|childnodes", $"documentid|{node.DocumentID}", $"documentid|{node.DocumentID}|attachments",
-                $"nodeid|{node.NodeID}", $"nodeguid|{node.NodeGUID}", "cms.document|all" })
+                $"nodeid|{node.NodeID}", $"nodeguid|{site}|{node.NodeGUID}", "cms.document|all" })
                 CacheHelper.TouchKey(key);
         }
     }
