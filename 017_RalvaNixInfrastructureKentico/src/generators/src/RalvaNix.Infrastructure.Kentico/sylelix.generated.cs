@@ -1220,11 +1220,11 @@ namespace CMS.DocumentEngine.Types.Calrator
 			{
                 get
                 {
-				    return ValidationHelper.GetBoolean(GetValue("DisallowIndexing"), false);
+				    return ValidationHelper.GetBoolean(mInstance.GetValue("DisallowIndexing"), false);
                 }
                 set
                 {
-                    SetValue("DisallowIndexing", value);
+                    mInstance.SetValue("DisallowIndexing", value);
                 }
 			}
 
