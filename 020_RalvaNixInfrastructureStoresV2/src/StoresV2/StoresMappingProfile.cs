@@ -15,7 +15,7 @@ namespace RalvaNix.Infrastructure.StoresV2
                             .ForMember(dst => dst.Latitude, opt => { opt.MapFrom(src => src.Latitude); })
                             .ForMember(dst => dst.Distance, opt => { opt.MapFrom(src => src.Distance); })
                             .ForMember(dst => dst.Longitude, opt => { opt.MapFrom(src => src.Longitude); })
-                            .ForMember(dst => dst.Name, opt => { opt.ResolveUsing((src, dst, mem, ctx) => src.TranslatedName.FirstOrDefault(x => x.Language.ToLower() == ((string)ctx.Items["Language"]).ToLower())?.Value ?? src.Name); })
+                            .ForMember(dst => dst.Name, opt => { opt.ResolveUsing((src, dst, mem, ctx) => src.TranslatedName?.FirstOrDefault(x => x.Language?.ToLower() == ((string)ctx.Items["Language"]).ToLower())?.Value ?? src.Name); })
                             .ForMember(dst => dst.Street, opt => { opt.MapFrom(src => MapStreet(src.Address)); })
                             .ForMember(dst => dst.StreetNumber, opt => { opt.MapFrom(src => MapStreetNumber(src.Address)); })
                             .ForMember(dst => dst.City, opt => { opt.MapFrom(src => src.City); })
