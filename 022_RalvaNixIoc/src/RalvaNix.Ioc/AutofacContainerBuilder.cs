@@ -147,7 +147,7 @@ namespace RalvaNix.Ioc
             where TService : class
             where TImplementation : class, TService
         {
-            containerBuilder.RegisterGeneric(typeof(TImplementation)).As(typeof(TService));
+            containerBuilder.RegisterType<TImplementation>().As<TService>();
         }
 
         public void AddTransientGeneric(Type serviceType)
@@ -157,7 +157,7 @@ namespace RalvaNix.Ioc
 
         public void AddTransientGeneric<TService>() where TService : class
         {
-            containerBuilder.RegisterGeneric(typeof(TService));
+            containerBuilder.RegisterType<TService>();
         }
 
         #endregion
