@@ -47,12 +47,20 @@ namespace RalvaNix.WebAPI.Controllers.Attachments
       foreach (string file in httpRequest.Files)
       {
         var uploadedFile = httpRequest.Files[file];
-        var tempFilePath = HttpContext.Current.Server.MapPath(TempFolder + "/" + System.IO.Path.GetFileName(uploadedFile.FileName));
-        uploadedFile.SaveAs(tempFilePath);
+        var tempFileFolder = HttpContext.Current.Server.MapPath(TempFolder + "/" + System.Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(tempFileFolder);
+        var tempFilePath = System.IO.Path.Combine(tempFileFolder, System.IO.Path.GetFileName(uploadedFile.FileName));
+        try
+        {
+          uploadedFile.SaveAs(tempFilePath);
 
-        var createdAttachment = service.AddPageAttachment(documentId, attachmentGuid, tempFilePath);
-        createdAttachments.Add(mapper.Map<PageAttachmentModel>(createdAttachment));
-        System.IO.File.Delete(tempFilePath);
+          var createdAttachment = service.AddPageAttachment(documentId, attachmentGuid, tempFilePath);
+          createdAttachments.Add(mapper.Map<PageAttachmentModel>(createdAttachment));
+        }
+        finally
+        {
+          System.IO.Directory.Delete(tempFileFolder, true);
+        }
       }
 
       var result = new PageAttachmentResponse
