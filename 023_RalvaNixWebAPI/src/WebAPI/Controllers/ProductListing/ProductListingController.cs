@@ -175,7 +175,7 @@ namespace RalvaNix.WebAPI.Controllers.ProductListing
             if (slugs.ContainsKey(slug) && !string.IsNullOrWhiteSpace(slugs[slug]))
             {
                 return slugs[slug].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(x => claims.First(y => siteFacade.GetLocalizedString(y.Title).Slugify() == x)).Select(x => x.Id);
+                    .SelectMany(x => claims.Where(y => siteFacade.GetLocalizedString(y.Title).Slugify() == x).Take(1)).Select(x => x.Id);
             }
 
             return Enumerable.Empty<int>();
@@ -187,7 +187,7 @@ namespace RalvaNix.WebAPI.Controllers.ProductListing
             if (slugs.ContainsKey(slug) && !string.IsNullOrWhiteSpace(slugs[slug]))
             {
                 return slugs[slug].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(x => bakingTechnologies.First(y => siteFacade.GetLocalizedString(y.Title).Slugify() == x))
+                    .SelectMany(x => bakingTechnologies.Where(y => siteFacade.GetLocalizedString(y.Title).Slugify() == x).Take(1))
                     .Select(x => x.Id);
             }
 
@@ -200,7 +200,7 @@ namespace RalvaNix.WebAPI.Controllers.ProductListing
             if (slugs.ContainsKey(slug) && !string.IsNullOrWhiteSpace(slugs[slug]))
             {
                 return slugs[slug].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(x => brands.First(y => siteFacade.GetLocalizedString(y.Title).Slugify() == x))
+                    .SelectMany(x => brands.Where(y => siteFacade.GetLocalizedString(y.Title).Slugify() == x).Take(1))
                     .Select(x => x.Id);
             }
 
@@ -213,7 +213,7 @@ namespace RalvaNix.WebAPI.Controllers.ProductListing
             if (slugs.ContainsKey(slug) && !string.IsNullOrWhiteSpace(slugs[slug]))
             {
                 return slugs[slug].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(x => businessTypes.First(y => siteFacade.GetLocalizedString(y.DisplayName).Slugify() == x))
+                    .SelectMany(x => businessTypes.Where(y => siteFacade.GetLocalizedString(y.DisplayName).Slugify() == x).Take(1))
                     .Select(x => x.Id);
             }
 
@@ -226,7 +226,7 @@ namespace RalvaNix.WebAPI.Controllers.ProductListing
             if (slugs.ContainsKey(slug) && !string.IsNullOrWhiteSpace(slugs[slug]))
             {
                 return slugs[slug].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(x => concepts.First(y => siteFacade.GetLocalizedString(y.Title).Slugify() == x))
+                    .SelectMany(x => concepts.Where(y => siteFacade.GetLocalizedString(y.Title).Slugify() == x).Take(1))
                     .Select(x => x.Id);
             }
 
