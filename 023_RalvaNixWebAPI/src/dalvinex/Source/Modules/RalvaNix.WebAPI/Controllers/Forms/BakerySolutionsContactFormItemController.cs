@@ -42,7 +42,8 @@ namespace RalvaNix.WebAPI.Controllers.Forms
         [SwaggerResponse(HttpStatusCode.OK, Description = "Creates the newsletter form item (BakerySolutions).", Type = typeof(Response))]
         public HttpResponseMessage Create(BakerySolutionsContactFormItemRequest model)
         {
-            if (!string.IsNullOrWhiteSpace(model.ReCaptchaToken) && !reCaptchaService.ValidateReCaptchaToken(model.ReCaptchaToken))
+            var reCaptchaEnabled = !string.IsNullOrWhiteSpace(siteFacade.GetSettingsKey<string>("BakerySolutions_ReCaptcha_SiteKey"));
+            if ((reCaptchaEnabled || !string.IsNullOrWhiteSpace(model.ReCaptchaToken)) && !reCaptchaService.ValidateReCaptchaToken(model.ReCaptchaToken))
             {
                 var response = new Response<BakerySolutionsFormResponse>(false, null, null) { Message = siteFacade.GetResourceString("BakerySolutions.Form.ReCaptchaInvalid") };
                 return Request.CreateResponse(HttpStatusCode.BadRequest, response);
