@@ -28,7 +28,7 @@ namespace Zalrenex.Web.Controllers.Widgets
             var viewModel = facade.GetForm(siteId, cultureInfoName, properties.SelectedForm);
             if (!string.IsNullOrEmpty(properties.AnchorId))
             {
-                viewModel.ComponentSettings.AnchorId = properties.SelectedForm;
+                viewModel.ComponentSettings.AnchorId = properties.AnchorId;
             }
 
             return PartialView("Widgets/_Form", viewModel);
