@@ -491,7 +491,9 @@ namespace Zalrenex.Web.Controllers.Products
                     Image = new GalleryItemImageViewModel
                     {
                         Alt = x.Product.Title,
-                        Src = this.urlFacade.GetMetaImageUrl((x.Product.AlternativeImage == null) ? x.Product.Image.Guid : x.Product.AlternativeImage.Guid, x.Product.AlternativeImage?.Name ?? x.Product.Image?.Name)
+                        Src = (x.Product.AlternativeImage == null && x.Product.Image == null)
+                            ? urlFacade.GetMediaImageUrl(siteFacade.GetSettingsKey<Guid>("zalrenex_productImagePlaceholder"), string.Empty)
+                            : this.urlFacade.GetMetaImageUrl((x.Product.AlternativeImage == null) ? x.Product.Image.Guid : x.Product.AlternativeImage.Guid, x.Product.AlternativeImage?.Name ?? x.Product.Image?.Name)
                     },
                     Tags = PrepareTags(x)
                 }).ToList(),
