@@ -62,7 +62,7 @@ namespace RalvaNix.Infrastructure.StoresV2
             CreateMap<MongoPropertyItem, StoreItem>()
                 .ForMember(dst => dst.Id, opt => { opt.MapFrom(src => src.Key); })
                 .ForMember(dst => dst.ExternalId, opt => { opt.MapFrom(src => src.ExternalId); })
-                .ForMember(dst => dst.Title, opt => { opt.ResolveUsing((src, dst, mem, ctx) => src.TranslatedLabels.FirstOrDefault(x => x.Language.ToLower() == ((string)ctx.Items["Language"]).ToLower())?.Value ?? src.Label); })
+                .ForMember(dst => dst.Title, opt => { opt.ResolveUsing((src, dst, mem, ctx) => src.TranslatedLabels?.FirstOrDefault(x => x.Language?.ToLower() == ((string)ctx.Items["Language"]).ToLower())?.Value ?? src.Label); })
                 .ForMember(dst => dst.Language, opt => { opt.ResolveUsing((src, dst, mem, ctx) => (string)ctx.Items["Language"]); })
                 .ForAllOtherMembers(opt => { opt.Ignore(); })
                 ;
@@ -70,7 +70,7 @@ namespace RalvaNix.Infrastructure.StoresV2
             CreateMap<MongoLocation, StoreItem>()
                 .ForMember(dst => dst.Id, opt => { opt.MapFrom(src => src.Id); })
                 .ForMember(dst => dst.ExternalId, opt => { opt.MapFrom(src => src.ExternalId); })
-                .ForMember(dst => dst.Title, opt => { opt.ResolveUsing((src, dst, mem, ctx) => src.TranslatedName.FirstOrDefault(x => x.Language.ToLower() == ((string)ctx.Items["Language"]).ToLower())?.Value ?? src.Name); })
+                .ForMember(dst => dst.Title, opt => { opt.ResolveUsing((src, dst, mem, ctx) => src.TranslatedName?.FirstOrDefault(x => x.Language?.ToLower() == ((string)ctx.Items["Language"]).ToLower())?.Value ?? src.Name); })
                 .ForMember(dst => dst.Language, opt => { opt.ResolveUsing((src, dst, mem, ctx) => (string)ctx.Items["Language"]); })
                 .ForAllOtherMembers(opt => { opt.Ignore(); })
                 ;

@@ -331,7 +331,8 @@ namespace RalvaNix.Domain.Services.Products
             if (productText != null)
             {
                 productText.ProductId = product.Id;
-                this.productTextRepository.CreateOrUpdate(productText);
+                productText = this.productTextRepository.CreateOrUpdate(productText);
+                this.productTexts[$"{productText.Culture.ToLower()}_{productText.ProductId}"] = productText;
             }
 
             return product;

@@ -31,6 +31,11 @@ namespace RalvaNix.Infrastructure.Kentico.BakerySolutions.Repositories.Pages
             var cacheSettings = new CacheSettings(isLiveSite ? CacheHelper.CacheMinutes(siteName) : 0, "repCache_BakerySolutions_GetBigTilesItemsByNodeAliasPath", siteId, CacheHelper.GetCultureCacheKey(culture), nodeAliasPath);
             return CacheHelper.Cache(cs =>
             {
+                if (cs.Cached)
+                {
+                    cs.CacheDependency = CacheHelper.GetCacheDependency("node|" + CMS.SiteProvider.SiteInfoProvider.GetSiteName(siteId) + "|" + nodeAliasPath + "|childnodes");
+                }
+
                 var query = provider.GetPages()
                    .OnSite(siteId)
                    .Culture(culture)

@@ -76,7 +76,7 @@ public class GeneralFormItemService
         {
             foreach (var field in formService.GetForm(item.FormName, siteId, culture).Fields.Where(x => x.IsConsentAgreement))
             {
-                if (item.GetValue(field.Name).ToString() == "True")
+                if (item.GetValue(field.Name)?.ToString() == "True")
                 {
                     item.SetValue(field.Name, consentService.AcceptConsent(field.ConsentName));
                 }

@@ -38,7 +38,7 @@ namespace RalvaNix.Infrastructure.Kentico.RalvaNix.Repositories.Pages
 
             CreateMap<DomainRepository.ProductionFacilitiesItem, KenticoRepository.ProductionFacilitiesItem>()
                 .MapTreeNodeBaseFields()
-                .ForMember(dst => dst.TitleImage, opt => opt.ResolveUsing(src => src.TitleImage.Guid))
+                .ForMember(dst => dst.TitleImage, opt => opt.ResolveUsing(src => src.TitleImage?.Guid ?? Guid.Empty))
                 .ForMember(dst => dst.Text, opt => opt.MapFrom(src => src.Text))
                 .ForMember(dst => dst.ImageShape, opt => opt.MapFrom(src => src.ImageShape))
                 .ForMember(dst => dst.Image, opt => opt.MapFrom(src => src.Image))
