@@ -64,7 +64,13 @@ namespace RalvaNix.Integration.Tests
             Assert.Equal(1, count);
             var product = ProductInfoProvider.GetProducts().WhereEquals("Code", "ZX1002").First();
             var text = ProductTextInfoProvider.GetProductTexts().WhereEquals("ProductID", product.ProductID).WhereEquals("Culture", "nl-BE").First();
-            Assert.Equal(("Chocoladebroodje", "Met pure chocolade"), (text.Title, text.Description));
+            Assert.Equal(("Chocoladebroodje", "Met pure chocolade", "Chocoladebroodje"), (text.Title, text.Description, text.LegalName));
+
+            var importer = IoContainer.Resolve<ProductTextImporter>();
+            var imported = new System.Collections.Generic.List<string>();
+            importer.DataItemImportedEvent += x => imported.Add(x.Code);
+            importer.Import(Workbook("nl-BE", new[] { "ZX9999", "Onbekend", "Geen product" }, new[] { "ZX1002", "Chocoladebroodje", "Met pure chocolade" }));
+            Assert.Equal(new[] { "ZX1002" }, imported);
         }
 
         [Fact]

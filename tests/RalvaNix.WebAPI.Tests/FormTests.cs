@@ -68,6 +68,16 @@ namespace RalvaNix.WebAPI.Tests
         }
 
         [Fact]
+        public void ZalrenexNewsletterSubscriptionFromACountryWithoutItsOwnRecipientIsSaved()
+        {
+            var (status, body) = api.Send("POST", "http://localhost/api/ZalrenexNewsletter/Subscribe", new { email = "lea@example.com", gdpr = true }, new System.Web.HttpCookie("country", "fr"));
+
+            Assert.True(status == HttpStatusCode.OK, body?.ToString());
+            Assert.True((bool)body["success"], body.ToString());
+            Assert.Contains(BizFormItemProvider.GetItems<ZalrenexNewsletterFormItem>().ToList(), x => x.Email == "lea@example.com");
+        }
+
+        [Fact]
         public void GenericFormIsFilledFromTheBodyAndSaved()
         {
             var (status, body) = api.Send("POST", "http://dorbebex.localhost/api/Form/Subscribe/DorbebexNewsletterForm", new { Email = "piet@example.com", Agreement = true, MarketingAgreement = true });
@@ -130,6 +140,20 @@ namespace RalvaNix.WebAPI.Tests
             Assert.True(status == HttpStatusCode.OK, body?.ToString());
             Assert.True((bool)body["success"], body.ToString());
             Assert.Contains(BizFormItemProvider.GetItems<BakerySolutionsContactFormItem>().ToList(), x => x.Email == "els@example.com");
+        }
+
+        [Fact]
+        public void BakerySolutionsContactFormItemNeedsAReCaptchaToken()
+        {
+            var form = new { firstName = "Wim", lastName = "Claes", country = "be", email = "wim@example.com", gdprAgreement = true };
+            var (rejected, rejectedBody) = api.Send("POST", "http://bakerysolutions.localhost/api/BakerySolutionsContactFormItem/Create", form);
+
+            var token = new WebClient().DownloadString(api.ServersUrl + "/recaptcha/token?sitekey=bakerysolutions-local-sitekey");
+            var (status, body) = api.Send("POST", "http://bakerysolutions.localhost/api/BakerySolutionsContactFormItem/Create", new { form.firstName, form.lastName, form.country, form.email, form.gdprAgreement, reCaptchaToken = token });
+
+            Assert.True(rejected == HttpStatusCode.BadRequest, rejectedBody?.ToString());
+            Assert.True(status == HttpStatusCode.OK, body?.ToString());
+            Assert.Single(BizFormItemProvider.GetItems<BakerySolutionsContactFormItem>().ToList(), x => x.Email == "wim@example.com");
         }
 
         [Fact]

@@ -23,6 +23,15 @@ namespace RalvaNix.WebAPI.Tests
         }
 
         [Fact]
+        public void ProductListingSkipsAFilterValueThatNamesNoBrand()
+        {
+            var (status, body) = api.Send("POST", "http://bakerysolutions.localhost/api/ProductListing/Index", new { page = 1, pageSize = 5, merken = "verdwenen-merk" });
+
+            Assert.True(status == HttpStatusCode.OK, body?.ToString());
+            Assert.Contains(body["payload"]["items"], x => (string)x["id"] == "ZX1001");
+        }
+
+        [Fact]
         public void LikeCountsOnTheProductTextOfTheCulture()
         {
             int Likes() => ProductTextInfoProvider.GetProductTexts().ToList().Single(x => x.ProductID == 201 && x.Culture == "nl-BE").Likes;
