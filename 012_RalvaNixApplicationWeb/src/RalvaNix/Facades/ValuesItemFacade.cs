@@ -7,13 +7,13 @@ namespace RalvaNix.Application.Web.RalvaNix.Facades
 {
     public class ValuesItemFacade
     {
-        private readonly ValuesItemService heroCarouselItemService;
+        private readonly ValuesItemService valuesItemService;
         private readonly SiteFacade siteFacade;
 
-        public ValuesItemFacade(ValuesItemService heroCarouselItemService, SiteFacade siteFacade)
+        public ValuesItemFacade(ValuesItemService valuesItemService, SiteFacade siteFacade)
         {
             this.siteFacade = siteFacade;
-            this.heroCarouselItemService = heroCarouselItemService;
+            this.valuesItemService = valuesItemService;
         }
 
         public IEnumerable<ValuesItem> GetValuesItemsByNodeAliasPath(string nodeAliasPath)
@@ -21,7 +21,7 @@ namespace RalvaNix.Application.Web.RalvaNix.Facades
             var siteId = this.siteFacade.GetCurrentSiteId();
             var culture = this.siteFacade.GetCurrentCulture();
 
-            return this.heroCarouselItemService.GetValuesItemsByNodeAliasPath(siteId, culture, nodeAliasPath);
+            return this.valuesItemService.GetValuesItemsByNodeAliasPath(siteId, culture, nodeAliasPath);
         }
     }
 }

@@ -10,20 +10,20 @@ namespace RalvaNix.Application.Web.Calrator.Facades
     /// </summary>
     public class ValuesItemFacade
     {
-        private readonly ValuesItemService valiuesItemService;
+        private readonly ValuesItemService valuesItemService;
         private readonly SiteFacade siteFacade;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ValuesItemFacade"/> class.
         /// </summary>
-        /// <param name="valiuesItemService">The values item service.</param>
+        /// <param name="valuesItemService">The values item service.</param>
         /// <param name="siteFacade">The site facade.</param>
         public ValuesItemFacade(
-            ValuesItemService valiuesItemService,
+            ValuesItemService valuesItemService,
             SiteFacade siteFacade)
         {
             this.siteFacade = siteFacade;
-            this.valiuesItemService = valiuesItemService;
+            this.valuesItemService = valuesItemService;
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace RalvaNix.Application.Web.Calrator.Facades
         {
             var siteId = this.siteFacade.GetCurrentSiteId();
             var culture = this.siteFacade.GetCurrentCulture();
-            return this.valiuesItemService.GetValuesItemsByNodeAliasPath(siteId, culture, nodeAliasPath);
+            return this.valuesItemService.GetValuesItemsByNodeAliasPath(siteId, culture, nodeAliasPath);
         }
     }
 }
