@@ -6,6 +6,6 @@ namespace RalvaNix.Domain.Abstractions.Calrator.Pages
 {
     public interface IArticleRepository : IBasePageRepository<Article>
     {
-        IEnumerable<Article> GetValuesItemsByNodeAliasPath(int siteId, string culture, string nodeAliasPath);
+        IEnumerable<Article> GetArticlesByNodeAliasPath(int siteId, string culture, string nodeAliasPath);
     }
 }

@@ -14,8 +14,8 @@ namespace RalvaNix.Domain.Services.Calrator.Services {
             this.articleRepository = articleRepository;
         }
 
-        public IEnumerable<Article> GetValuesItemsByNodeAliasPath(int siteId, string culture, string nodeAliasPath) {
-            return articleRepository.GetValuesItemsByNodeAliasPath(siteId, culture, nodeAliasPath);
+        public IEnumerable<Article> GetArticlesByNodeAliasPath(int siteId, string culture, string nodeAliasPath) {
+            return articleRepository.GetArticlesByNodeAliasPath(siteId, culture, nodeAliasPath);
         }
 
         public PagedData<Article> GetPagedData(int siteId, string culture, int page, int pageSize) {

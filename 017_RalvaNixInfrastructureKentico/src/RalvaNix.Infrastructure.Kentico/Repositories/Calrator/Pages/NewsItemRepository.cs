@@ -20,13 +20,13 @@ namespace RalvaNix.Infrastructure.Kentico.Calrator.Repositories.Pages
         {
         }
 
-        public IEnumerable<DomainPage> GetValuesItemsByNodeAliasPath(int siteId, string culture, string nodeAliasPath)
+        public IEnumerable<DomainPage> GetArticlesByNodeAliasPath(int siteId, string culture, string nodeAliasPath)
         {
             string siteName = SiteContext.CurrentSiteName;
             bool cacheEnabled = PortalContext.ViewMode.IsLiveSite();
 
             var cacheSettings = new CacheSettings((cacheEnabled ? CacheHelper.CacheMinutes(siteName) : 0),
-                "repCache_NewsItem_GetValuesItemsByNodeAliasPath",
+                "repCache_NewsItem_GetArticlesByNodeAliasPath",
                 siteId, CacheHelper.GetCultureCacheKey(culture),
                 nodeAliasPath);
 

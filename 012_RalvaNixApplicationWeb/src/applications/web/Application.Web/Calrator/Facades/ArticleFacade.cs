@@ -47,7 +47,7 @@ namespace RalvaNix.Application.Web.Calrator.Facades
         {
             var siteId = this.siteFacade.GetCurrentSiteId();
             var culture = this.siteFacade.GetCurrentCulture();
-            return this.articleService.GetValuesItemsByNodeAliasPath(siteId, culture, null);
+            return this.articleService.GetArticlesByNodeAliasPath(siteId, culture, null);
         }
 
         /// <summary>
