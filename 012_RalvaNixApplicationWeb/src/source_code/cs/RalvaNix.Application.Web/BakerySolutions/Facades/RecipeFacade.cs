@@ -192,8 +192,7 @@ namespace RalvaNix.Application.Web.BakerySolutions.Facades
         {
             var currentSiteId = siteFacade.GetCurrentSiteId();
             var currentCulture = siteFacade.GetCurrentCulture();
-            var recipesCount = pageSize;
-            var recipesDetail = recipeDetailService.GetRecipeDetailsByNodeParentId(currentSiteId, currentCulture, parentNodeId, pageSize * (currentPage - 1), recipesCount);
+            var recipesDetail = recipeDetailService.GetRecipeDetailsByNodeParentId(currentSiteId, currentCulture, parentNodeId, pageSize * (currentPage - 1), pageSize);
 
             return new PagedData<InspirationListingItemViewModel>
             {
