@@ -74,12 +74,6 @@ namespace RalvaNix.Domain.Services.Products
             return productService.GetLinkedProducts(siteId, culture, productId, type).Select(x => PrepareProductAggregate(x, siteId, culture));
         }
 
-        private ProductAggregate PrepareProductAggregate(Product product)
-        {
-            var siteName = siteProvider.GetCurrentSiteName();
-            return PrepareProductAggregate(product, siteProvider.GetCurrentSiteId(), cultureProvider.GetSiteCurrentCulture(siteName).Name);
-        }
-
         private ProductAggregate PrepareProductAggregate(Product product, int siteId, string culture)
         {
             Jalvetix.Common.Utils.Guard.Null(() => product);
