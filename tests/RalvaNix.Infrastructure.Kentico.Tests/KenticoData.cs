@@ -35,7 +35,8 @@ namespace RalvaNix.Infrastructure.Kentico.Tests
  'Cultures':{'en-GB':{'DocumentName':'About','Title':'About us','DocumentUrlPath':'/en-GB/about-us'},'de-DE':{'DocumentName':'Über uns','Title':'Über uns','DocumentUrlPath':'/de-DE/ueber-uns'}}},
 {'NodeAliasPath':'/Articles'},
 {'NodeAliasPath':'/Articles/Bread','ClassName':'Zalrenex.Article','Cultures':{'en-GB':{'Title':'Bread','Perex':'Fresh'}}},
-{'NodeAliasPath':'/Articles/Cake','ClassName':'Zalrenex.Article','Cultures':{'en-GB':{'Title':'Cake'}}}]");
+{'NodeAliasPath':'/Articles/Cake','ClassName':'Zalrenex.Article','Cultures':{'en-GB':{'Title':'Cake'}}},
+{'NodeAliasPath':'/Languages','ClassName':'Calrator.LanguageSwitcher','Cultures':{'en-GB':{'DocumentName':'Languages','Title':'Languages'}}}]");
             Write("objects/Jalvetix.RouteTranslation.json", "[{'RouteTranslationID':1,'Culture':'de-DE','RouteValue':'products','TranslatedValue':'produkte'}]");
             Write("objects/UrlRedirection.GeneralRedirect.json", @"[{'GeneralRedirectID':1,'GeneralRedirectSiteID':2,'GeneralRedirectFrom':' /Old-Page ','GeneralRedirectTo':'/en/about-us','GeneralRedirectStatusCode':301},
 {'GeneralRedirectID':2,'GeneralRedirectSiteID':1,'GeneralRedirectFrom':'/other','GeneralRedirectTo':'/','GeneralRedirectStatusCode':302}]");

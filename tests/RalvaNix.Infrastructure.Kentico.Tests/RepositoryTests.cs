@@ -60,6 +60,14 @@ namespace RalvaNix.Infrastructure.Kentico.Tests
         }
 
         [Fact]
+        public void Calrator_language_switcher_page_maps_to_its_own_domain_model()
+        {
+            var switcher = new Calrator.Repositories.Headers.LanguageSwitcherRepository(data.Mapper).GetSingle(KenticoData.SiteId, "en-GB");
+
+            Assert.Equal("/Languages", switcher.NodeAliasPath);
+        }
+
+        [Fact]
         public void Route_translations_and_redirects_come_from_their_tables()
         {
             var translation = new RouteTranslationRepository(data.Mapper).GetRouteTranslations().Single();

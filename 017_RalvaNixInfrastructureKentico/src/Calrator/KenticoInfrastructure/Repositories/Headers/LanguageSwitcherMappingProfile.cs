@@ -1,7 +1,7 @@
 using AutoMapper;
-using CMS.DocumentEngine.Types.Zalrenex;
+using CMS.DocumentEngine.Types.Calrator;
 using RalvaNix.Infrastructure.Kentico.Repositories;
-using LanguageSwitcherDomainModel = RalvaNix.Domain.Zalrenex.Headers.LanguageSwitcher;
+using LanguageSwitcherDomainModel = RalvaNix.Domain.Calrator.Headers.LanguageSwitcher;
 
 namespace RalvaNix.Infrastructure.Kentico.Calrator.Repositories.Headers
 {
