@@ -62,6 +62,7 @@ namespace Jalvetix.Tests
 
             Assert.Equal("nl/producten", route.GetVirtualPath(context, new RouteValueDictionary { { "culture", "nl" }, { "controller", "Products" }, { "action", "Index" } }).VirtualPath);
             Assert.Equal("nl/Contact", route.GetVirtualPath(context, new RouteValueDictionary { { "culture", "nl" }, { "controller", "Contact" }, { "action", "Index" } }).VirtualPath);
+            Assert.Null(route.GetVirtualPath(context, new RouteValueDictionary { { "culture", "de" }, { "controller", "Products" }, { "action", "Index" } }));
         }
     }
 }

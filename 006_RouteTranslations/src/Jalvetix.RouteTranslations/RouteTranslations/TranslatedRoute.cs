@@ -61,7 +61,7 @@ namespace Jalvetix.RouteTranslations
 
                 if (Constraints != null && Constraints.ContainsKey("culture") && Constraints["culture"] is ICultureConstraint)
                 {
-                    culture = ((ICultureConstraint)Constraints["culture"]).GetAllowedCulture(cultureValue);
+                    culture = ((ICultureConstraint)Constraints["culture"]).GetAllowedCulture(cultureValue) ?? culture;
                 }
                 else
                 {
