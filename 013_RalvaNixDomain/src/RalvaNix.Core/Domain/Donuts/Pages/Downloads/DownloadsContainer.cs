@@ -4,6 +4,6 @@ namespace RalvaNix.Domain.Donuts.Pages.Downloads
 {
     public class DownloadsContainer : Base
     {
-        private List<DownloadsItem> Items { get; set; }
+        public List<DownloadsItem> Items { get; set; }
     }
 }
