@@ -33,7 +33,7 @@ Write(Model.TemplateSelectorDialogId);
 WriteLiteral("\">");
 
 
-Write(Model.TemplateSearchNoResultsPlaceholder);
+Write(Model.ConditionTypeDialogTemplateSelectorTooltip);
 
 WriteLiteral("</label>\r\n<input type=\"text\"");
 
